@@ -1,0 +1,63 @@
+using UnityEngine;
+
+public class ikikatpackCS : Photon.MonoBehaviour {
+	
+	public bool alindi;
+	void OnPhotonSerializeView(PhotonStream stream, PhotonMessageInfo info)
+	{
+		
+		if(stream.isWriting )
+		{
+
+			stream.SendNext(alindi);
+		}
+		if(stream.isReading)
+		{
+
+			alindi= (bool) stream.ReceiveNext();
+			
+		}
+	}
+	
+	
+	void Update () 
+	{
+		
+		if(alindi)
+		{
+			transform.position += new Vector3(0f,0.05f,0);
+		}
+	}
+	
+	
+	[RPC]void guncellefn()
+	{
+		alindi=true;
+	}
+	
+	
+	
+	void Start () {
+		
+	}
+	void bitir()
+	{
+		Destroy(transform.root.gameObject);
+	}
+	void OnTriggerEnter( Collider playertemas)
+	{
+		if(playertemas.gameObject.tag=="tank" && !alindi)
+
+			if(playertemas.gameObject.layer!=20)
+		{
+			tankCS tank=playertemas.gameObject.transform.root.gameObject.GetComponent<tankCS>();
+			tank.kattetikle();
+			alindi=true;
+			photonView.RPC("guncellefn", PhotonTargets.All);
+			Invoke("bitir",1f*Time.timeScale);
+		}
+
+
+
+	}
+}

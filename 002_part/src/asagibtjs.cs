@@ -1,0 +1,107 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class asagibtjs : MonoBehaviour
+{
+	public GameObject playergo;
+
+	public bool durum;
+
+	public bool MPdurum;
+
+	public asagibtjs()
+	{
+	}
+
+	public virtual void Start()
+	{
+		bool value = true;
+		if (MPdurum == value)
+		{
+			adkontrolfn();
+		}
+	}
+
+	/// <summary>
+	/// Same name polling as SmoothFollow: it binds playergo to the local player's "&lt;name&gt;tnk"
+	/// object.
+	/// </summary>
+	public virtual void adkontrolfn()
+	{
+		if (GameObject.FindGameObjectWithTag("mpplayerad").name != "PlayerAd")
+		{
+			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition("kontrolson:", GameObject.FindGameObjectWithTag("mpplayerad").name), "tnk"));
+			playergo = GameObject.Find(RuntimeServices.op_Addition(GameObject.FindGameObjectWithTag("mpplayerad").name, "tnk")).gameObject;
+		}
+		else
+		{
+			Invoke("adkontrolfn", 0.5f * Time.deltaTime);
+		}
+	}
+
+	public virtual void FixedUpdate()
+	{
+		bool value = true;
+		// Releasing the mouse anywhere stops the drive, even when it was not pressed on this
+		// button.
+		if (Input.GetMouseButtonUp(0))
+		{
+			((tankjs)playergo.gameObject.GetComponent(typeof(tankjs))).hareketdurdur();
+			durum = false;
+			tankjs.hareketsw = false;
+		}
+		bool flag = durum;
+		if (flag != value)
+		{
+			return;
+		}
+		// Both tracks are flagged as moving every physics step while driving is toggled on.
+		tankjs.paletsagbilgi = 1;
+		tankjs.paletsolbilgi = 1;
+		// Force is pushed only when movement is not blocked and the tank is on the ground; it
+		// scales by 55 times the saved tank speed.
+		if (tankjs.hareketengelle != value && tankjs.yeredeg && durum)
+		{
+			tankjs.hareketsw = true;
+			playergo.gameObject.rigidbody.AddRelativeForce(Vector3.right * (55f * PlayerPrefs.GetFloat("sectanksayihiz")));
+			Debug.Log("asagi>>>>>>>");
+		}
+	}
+
+	/// <summary>
+	/// Each press flips between driving and stopped.
+	/// </summary>
+	public virtual void OnPress()
+	{
+		bool value = true;
+		bool flag = durum;
+		if (!flag)
+		{
+			durum = true;
+			Debug.Log("sagi>>true");
+		}
+		else if (flag == value)
+		{
+			Debug.Log("asagi>>false");
+			((tankjs)playergo.gameObject.GetComponent(typeof(tankjs))).hareketdurdur();
+			durum = false;
+			tankjs.hareketsw = false;
+		}
+	}
+
+	public virtual void OnClick()
+	{
+		Debug.Log("asagi>>>>>>>iptal");
+		durum = false;
+		((tankjs)playergo.gameObject.GetComponent(typeof(tankjs))).hareketdurdur();
+		tankjs.paletsagbilgi = 0;
+		tankjs.paletsolbilgi = 0;
+		tankjs.hareketsw = false;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

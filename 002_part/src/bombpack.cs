@@ -1,0 +1,64 @@
+using System;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Rocket pickup: on touch by a tank it adds 20 saved rockets, floats up and is destroyed after one
+/// second.
+/// </summary>
+[Serializable]
+public class bombpack : MonoBehaviour
+{
+	public bool alindi;
+
+	public bombpack() : base()
+	{
+	}
+
+	public virtual void OnEnable()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (this.alindi == flag)
+		{
+			// Rises 0.05 per frame once taken, so its height depends on frame rate.
+			float num = this.@transform.position.y + 0.05f;
+			Vector3 vector = this.@transform.position;
+			float num2;
+			vector.y = num2 = num;
+			this.@transform.position = vector;
+		}
+	}
+
+	public virtual IEnumerator bitir()
+	{
+		yield return new WaitForSeconds(1f);
+		// The root is destroyed so the whole pickup prefab goes, not only this child.
+		UnityEngine.Object.Destroy(this.@transform.root.gameObject);
+	}
+
+	public virtual void OnTriggerEnter(Collider playertemas)
+	{
+		// alindi is never checked here, so a second tank touch within the second would grant the
+		// bonus again.
+		if (playertemas.gameObject.tag == "tank")
+		{
+			PlayerPrefs.SetFloat("roketbtbecerisayi", PlayerPrefs.GetFloat("roketbtbecerisayi") + 20f);
+			this.alindi = true;
+			this.StartCoroutine_Auto(this.bitir());
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

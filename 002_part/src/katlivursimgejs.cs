@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class katlivursimgejs : MonoBehaviour
+{
+	public Image ekransimgeGO;
+
+	public GameObject simgeobje;
+
+	public virtual void OnEnable()
+	{
+		((katlivursimgejs)this).ekransimgeGO = (Image)(object)GameObject.FindGameObjectWithTag("MPikikatsimge").GetComponent(typeof(Image));
+		((katlivursimgejs)this).simgeobje = GameObject.FindGameObjectWithTag("MPikikatsimge").gameObject;
+		// Toggling off then on makes the icon's own OnEnable handlers run again even if it was
+		// already active.
+		simgeobje.SetActive(false);
+		simgeobje.SetActive(true);
+		((Behaviour)ekransimgeGO).enabled = true;
+	}
+
+	public virtual void OnDisable()
+	{
+		((Behaviour)ekransimgeGO).enabled = false;
+		simgeobje.SetActive(false);
+	}
+}
