@@ -31,7 +31,7 @@ public class hizlivurusCS : MonoBehaviour {
 		{
 			stream.SendNext(vurusguc);
 			stream.SendNext(aktif);
-			stream.SendNext(carpisikGO.GetActive());
+			stream.SendNext(carpisikGO.activeSelf);
 			stream.SendNext(guckatsayi);
 		}
 		if(stream.isReading )

@@ -12,7 +12,7 @@ public class packsjs : MonoBehaviour{
 	public virtual  void Start() {
 		var pack = null as Transform ;
 		// Collects the direct children; one picked at random is turned on.
-		foreach (object packItem in UnityRuntimeServices.GetEnumerator(transform)) {
+		foreach (object packItem in transform) {
 			pack = (Transform)packItem ;
 			packs.Push(pack);
 		}
