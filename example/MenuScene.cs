@@ -1,0 +1,42 @@
+// The engine's part: the "Menu" scene.
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Scenes
+{
+	static void Menu()
+	{
+		GameObject canvas = Obj("Canvas");
+		LevelSelect(canvas);
+	}
+
+	/// <summary>The level select: a page of eight level buttons under their SeviyesayiCS.</summary>
+	static void LevelSelect(GameObject canvas)
+	{
+		GameObject page = Obj("seviyeler", canvas);
+		GameObject pageObject = Obj("seviyesayfa", page, active: false);
+		SeviyesayiCS pages = Add<SeviyesayiCS>(pageObject, s =>
+		{
+			s.geribt = Picture("geribt", page);
+			s.ileribt = Picture("ileribt", page);
+		});
+		for (int i = 1; i <= 8; i++)
+		{
+			GameObject b = Obj("seviye" + i, pageObject);
+			Add<SeviyeSecBtCS>(b, s =>
+			{
+				s.seviyesayi = i;
+				s.gereklipuan = 50;
+				s.zaman = Label("zaman", b);
+				s.seviyead = Label("seviyead", b);
+				s.puangerek = Obj("puangerek", b, active: false);
+				s.gereklipuanlabel = Label("gereklipuan", s.puangerek);
+				s.gerekliyazi = Label("gerekliyazi", s.puangerek);
+				s.gizliodulvar = Obj("gizliodulvar", b, active: false);
+				s.gizliodulyok = Obj("gizliodulyok", b);
+			});
+		}
+		pageObject.SetActive(true);
+		Add<SeviyeYukleBTCS>(Obj("multiplayerbt", canvas), s => s.yukleseviye = Arena);
+	}
+}
