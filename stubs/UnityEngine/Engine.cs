@@ -261,7 +261,6 @@ namespace UnityEngine
 		internal static void Destroy(Object o, float t)
 		{
 			if (o is null || o.destroyed) return;
-			if (!inFrame && t <= 0f) { Kill(o); return; }
 			doomed.Add(new KeyValuePair<Object, float>(o, Time.time + t));
 		}
 
