@@ -8,6 +8,7 @@ public static partial class Scenes
 	{
 		GameObject canvas = Obj("Canvas");
 		LevelSelect(canvas);
+		MainMenu(canvas);
 	}
 
 	/// <summary>The level select: a page of eight level buttons under their SeviyesayiCS.</summary>
