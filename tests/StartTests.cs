@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -6,19 +7,29 @@ using Xunit;
 public class StartTests
 {
 	[Fact]
-	public void FirstLaunchWritesDefaultsAndOpensMenuAfterItsDelay()
+	public void FirstLaunchWritesDefaultsOnceAndOpensMenuAfterItsDelay()
 	{
-		Engine.Reset();
-		Engine.RegisterScene("ilk", () => new GameObject("ilk").AddComponent<ilkacilisCS>());
-		Engine.RegisterScene("Menu", () => { });
+		Scenes.Reset();
 		Application.LoadLevel(0);
 		Engine.Seconds(4.1f);
 		Assert.Equal("ilk", Application.loadedLevelName);
-		Assert.Equal("en", PlayerPrefs.GetString("dilbilgist"));
-		Assert.Equal(2000f, PlayerPrefs.GetFloat("playerpuan"));
-		Assert.Equal(200f, PlayerPrefs.GetFloat("sectanksayican"));
+		Assert.Equal(new[] { "en", "m", "sec" }, new[] { "dilbilgist", "kalite", "minimapdurum" }.Select(k => PlayerPrefs.GetString(k)));
+		Assert.Equal(new[] { 1f, 2000f, 50f, 30f, 0f, 200f, 5f, 1f },
+			new[] { "kontrolkayit", "playerpuan", "sesduzey", "sfxduzey", "sectanksayi", "sectanksayican", "sectanksayihiz", "tank1" }.Select(k => PlayerPrefs.GetFloat(k)));
+		Assert.Equal(new[] { 40f, 1f, 1f, 1f, 1f, 1f },
+			new[] { "roket", "savunma", "hortum", "testere", "hizlivur", "mayin" }.Select(k => PlayerPrefs.GetFloat(k + "btbecerisayi")));
+		Assert.All(Enumerable.Range(1, 15), i => Assert.True(PlayerPrefs.HasKey("seviye" + i + "gizliodul") && PlayerPrefs.GetString("seviye" + i + "gizliodul") == ""));
 		Engine.Seconds(0.2f);
 		Assert.Equal("Menu", Application.loadedLevelName);
+
+		Scenes.Release(GameObject.Find("ayarlarbt"));
+		Scenes.Release(GameObject.Find("dilbt"));
+		PlayerPrefs.SetFloat("playerpuan", 1200f);
+		PlayerPrefs.SetFloat("roketbtbecerisayi", 3f);
+		Application.LoadLevel(0);
+		Assert.True(Play.Until("Menu"));
+		Assert.Equal("tr", PlayerPrefs.GetString("dilbilgist"));
+		Assert.Equal(new[] { 1200f, 3f }, new[] { "playerpuan", "roketbtbecerisayi" }.Select(k => PlayerPrefs.GetFloat(k)));
 	}
 }
 
