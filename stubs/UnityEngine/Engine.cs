@@ -73,6 +73,7 @@ namespace UnityEngine
 			Input.Reset();
 			Physics.Reset();
 			AudioListener.volume = 1f;
+			QualitySettings.SetQualityLevel(3);
 		}
 
 		internal static void Load(string name)
