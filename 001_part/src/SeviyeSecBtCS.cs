@@ -50,6 +50,7 @@ public class SeviyeSecBtCS : MonoBehaviour {
 		seviyead.text=dilbilgijs.seviyeyazi+" "+seviyesayi;
 		zaman.text=PlayerPrefs.GetString("seviye"+seviyesayi+"zaman");
 		
+		puangerek.SetActive(false);
 		if(PlayerPrefs.GetString("seviye"+seviyesayi)=="bitirildi"){
 			puangerek.SetActive(true);
 			gereklipuanlabel.text=gereklipuan.ToString();
