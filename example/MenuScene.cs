@@ -18,10 +18,7 @@ public static partial class Scenes
 		GameObject pageObject = Obj("seviyesayfa", page, active: false);
 		SeviyesayiCS pages = Add<SeviyesayiCS>(pageObject, s =>
 		{
-			// Sixteen levels make two pages; the first one opens with its back button grey.
-			s.maxsayfa = 1;
 			s.geribt = Picture("geribt", page);
-			s.geribt.color = Color.grey;
 			s.ileribt = Picture("ileribt", page);
 		});
 		for (int i = 1; i <= 8; i++)

@@ -69,6 +69,7 @@ public class ShopTests : System.IDisposable
 		Assert.Equal(-24f, row.transform.position.x, 3);
 		Assert.Equal("17000", Text("tankfiyat"));
 		Assert.True(Shown("satinalyesil"));
+		Assert.Equal(0.4f, Play.Find<Image>("hizgosterge").fillAmount, 4);
 		Assert.False(Shown("tankgelistirbt"));
 		Click("satinalyesil", "tanklar", "tanksatinal");
 		Assert.Equal(2200f, Points);
@@ -205,7 +206,9 @@ public class ShopTests : System.IDisposable
 	public void LevelSelectShowsOpenLevelsPagesAndEntersWithTheReplayCost()
 	{
 		Menu();
+		// Levels 1–8 finished, and 16, whose next one lies past maxseviye.
 		for (int i = 1; i <= 8; i++) PlayerPrefs.SetString("seviye" + i, "bitirildi");
+		PlayerPrefs.SetString("seviye16", "bitirildi");
 		PlayerPrefs.SetString("seviye1gizliodul", "bitti");
 		PlayerPrefs.SetString("seviye1zaman", "00:42");
 		Application.LoadLevel("Menu");
@@ -216,21 +219,23 @@ public class ShopTests : System.IDisposable
 		Assert.Equal("00:42", first.zaman.text);
 		Assert.Equal("50", first.gereklipuanlabel.text);
 		Assert.True(Shown("seviye8"));
-		Assert.Equal(Color.grey, Play.Find<Image>("geribt").color);
 
 		Send("seviyesayfa", "arttir");
 		Engine.Seconds(0.2f);
 		Assert.Equal(9, first.seviyesayi);
+		Assert.True(Shown("seviye1"));
 		Assert.False(first.puangerek.activeSelf);
 		Assert.False(Shown("seviye2"));
-		Assert.Equal(Color.grey, Play.Find<Image>("ileribt").color);
 		Assert.Equal(Color.white, Play.Find<Image>("geribt").color);
-		Send("seviyesayfa", "arttir");
-		Assert.Equal(9, first.seviyesayi);
-		Send("seviyesayfa", "azalt");
+		Send("seviyesayfa", "arttir", 2);
+		Assert.Equal(17, first.seviyesayi);
+		Assert.False(Shown("seviye1"));
+		Assert.Equal(Color.grey, Play.Find<Image>("ileribt").color);
+		Send("seviyesayfa", "azalt", 3);
 		Engine.Seconds(0.2f);
 		Assert.True(Shown("seviye8"));
 		Assert.Equal(Color.grey, Play.Find<Image>("geribt").color);
+		Assert.Equal(Color.white, Play.Find<Image>("ileribt").color);
 
 		Send("seviye1", "girisfn");
 		Assert.Equal("yukle", Application.loadedLevelName);
