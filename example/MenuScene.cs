@@ -8,7 +8,9 @@ public static partial class Scenes
 	{
 		GameObject canvas = Obj("Canvas");
 		LevelSelect(canvas);
-		MainMenu(canvas);
+		GameObject tankSelect = Obj("tanksecekran", canvas, active: false);
+		GameObject upgrade = Obj("gelistirmenu", canvas, active: false);
+		MainMenu(canvas, tankSelect, upgrade, Shop(tankSelect, upgrade));
 	}
 
 	/// <summary>The level select: a page of eight level buttons under their SeviyesayiCS.</summary>

@@ -6,11 +6,11 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
 	/// <summary>The main menu, its settings pages and the screens its buttons switch between.</summary>
-	static void MainMenu(GameObject canvas)
+	static void MainMenu(GameObject canvas, GameObject tankSelect, GameObject upgrade, GameObject tanks)
 	{
 		Add<dilbilgijs>(Obj("dilbilgi", canvas));
 		MenuSounds();
-		GameObject tanks = TankStand();
+		TankStand(tanks);
 		GameObject camera = At(Obj("Main Camera", null, "MainCamera"), 0f, 5f, -10f);
 		Add<Camera>(camera);
 		Add<menucamhareketJS>(camera, s => { s.agent = Add<NavMeshAgent>(camera); s.targetGO = At(Obj("kamerahedef"), 0f, 5f, -15f); });
@@ -18,8 +18,6 @@ public static partial class Scenes
 		GameObject main = Obj("anamenu", canvas);
 		GameObject settings = Obj("ayarlar1", canvas, "ayarlarmenu", active: false);
 		GameObject settings2 = Obj("ayarlar2", canvas, active: false);
-		GameObject tankSelect = Obj("tanksecekran", canvas, active: false);
-		GameObject upgrade = Obj("gelistirmenu", canvas, active: false);
 
 		GameObject settingsButton = Obj("ayarlarbt", main);
 		Add<menuayarlarbtjs>(settingsButton, s => s.ayarlarmenu = settings);
@@ -59,17 +57,15 @@ public static partial class Scenes
 		Add<SFXDuzenle>(click);
 	}
 
-	/// <summary>The stand and the three tanks on it, turned together by a drag.</summary>
-	static GameObject TankStand()
+	/// <summary>The stand and the three tanks on the shop's tank row, turned together by a drag.</summary>
+	static void TankStand(GameObject tanks)
 	{
-		GameObject tanks = Obj("tanklar");
 		Add<menustandJS>(Obj("stand"), s =>
 		{
 			s.tankGO = Obj("tank1", tanks);
 			s.tankGO2 = Obj("tank2", tanks);
 			s.tankGO3 = Obj("tank3", tanks);
 		});
-		return tanks;
 	}
 
 	static T Control<T>(string name, GameObject parent) where T : Selectable

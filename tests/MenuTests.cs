@@ -156,13 +156,13 @@ public class MenuTests
 		back.SendMessage("degistirfn");
 		back.SendMessage("gosterFN");
 		shows(main, tankSelect);
-		Assert.True(GameObject.Find("tanklar").activeSelf);
+		Assert.True(Panel("tanksecekran/tanklar").activeSelf);
 		GameObject.Find("gelistirbt").SendMessage("gelistirmenuyegecfn");
 		shows(upgrade, main);
 		GameObject.Find("gelistirgeribt").SendMessage("anamenuyegecfn");
 		shows(main, upgrade);
 
-		GameObject stand = GameObject.Find("stand"), tank = GameObject.Find("tank3");
+		GameObject stand = GameObject.Find("stand"), tank = Panel("tanksecekran/tanklar/tank3");
 		stand.SendMessage("aktifet");
 		Input.SetAxis("Mouse X", 1f);
 		Engine.Seconds(0.2f);
