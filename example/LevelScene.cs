@@ -10,6 +10,7 @@ public static partial class Scenes
 
 	static void LevelPrefabs()
 	{
+		SkillPrefabs();
 		Engine.RegisterPrefab("roket", () =>
 		{
 			GameObject r = Obj("roket");
@@ -114,6 +115,6 @@ public static partial class Scenes
 	{
 		GameObject fire = Obj("bombbt", canvas, "bombbutton");
 		Add<bombbutton>(fire, b => { b.sayilabel = Label("sayi", fire); b.birbucukkatsimge = Obj("birbucukkat", fire, active: false); });
-		Add<yukaribtjs>(Obj("yukaribt", canvas), b => b.playergo = player);
+		PlayerControls(canvas, player);
 	}
 }
