@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Jobs 10-12: the player's tank in "seviye1", driven, fired and its skills used as a
@@ -79,7 +78,7 @@ public class LevelPlayerTests
 		Engine.SendTo(g, message, message.StartsWith("OnCollision") ? new Collision(c) : (object)c);
 	}
 
-	static bool Logged(string start) { return Engine.log.Any(l => l.StartsWith(start)); }
+	static bool Thrown() { return Engine.log.Any(l => l.StartsWith("Exception:")); }
 
 	[Fact]
 	public void JoystickPressAndDragDriveAndTurnTheTankAndClickSlowsIt()
@@ -115,7 +114,7 @@ public class LevelPlayerTests
 		Assert.Equal("sw00", tank.sw.name);
 		Assert.Equal(0.95f, tank.rigidbody.velocity.magnitude, 3);
 		Assert.True(tank.audio.pitch < 0.5f);
-		Assert.False(Logged("Exception"));
+		Assert.False(Thrown());
 	}
 
 	[Fact]
@@ -164,7 +163,7 @@ public class LevelPlayerTests
 		Input.SetAxis("Horizontal", 0f);
 		Engine.Frame();
 		Assert.Equal(0.8f, tank.rigidbody.velocity.magnitude, 3);
-		Assert.False(Logged("Exception"));
+		Assert.False(Thrown());
 	}
 
 	[Fact]
@@ -205,7 +204,7 @@ public class LevelPlayerTests
 		Engine.Frame();
 		Assert.Equal(0f, PlayerPrefs.GetFloat("roketbtbecerisayi"));
 		Assert.Null(GameObject.Find("roket(Clone)"));
-		Assert.False(Logged("Exception"));
+		Assert.False(Thrown());
 	}
 
 	[Fact]
@@ -236,6 +235,134 @@ public class LevelPlayerTests
 		Assert.Equal("acyesilisikanim", pack.yesilisik.GetComponent<Animation>().playing);
 		Engine.Seconds(1.6f);
 		Assert.False(pack.yesilisik.activeSelf);
-		Assert.False(Logged("Exception"));
+		Assert.False(Thrown());
+	}
+
+	[Fact]
+	public void LoadoutShowsSawAndMineButtonsThatSpendAChargeHurtAnEnemyOnceAndRefill()
+	{
+		tankjs tank = Level(1f, "testerebt", "mayinbt");
+		Assert.Equal(new Vector3(50f, 145f, 0f), GameObject.Find("testerebt").transform.localPosition);
+		Assert.Equal(new Vector3(150f, 40f, 0f), GameObject.Find("mayinbt").transform.localPosition);
+		Assert.Null(GameObject.Find("hortumbt"));
+		Assert.Null(GameObject.Find("hizlivurbt"));
+		Assert.Null(GameObject.Find("savunmabt"));
+		canjs enemy = Enemy(-3f, 500f);
+		canjs own = tank.tango.GetComponent<canjs>();
+
+		GameObject sawButton = GameObject.Find("testerebt");
+		Scenes.Release(sawButton);
+		Scenes.Release(sawButton);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("testerebtbecerisayi"));
+		Engine.Frame();
+		Assert.True(tank.testere.activeSelf);
+		Touch(tank.testere, "OnTriggerEnter", tank.tango);
+		Touch(tank.testere, "OnTriggerEnter", enemy.gameObject);
+		Touch(tank.testere, "OnTriggerEnter", enemy.gameObject);
+		// Saw level 2 on tank 0: 40 * 1 * (2 + 2 / 2 + 1).
+		Assert.Equal(500f - 160f, enemy.can);
+		Assert.Equal(200f, own.can);
+		Assert.Same(tank.gameObject, enemy.transform.root.GetComponent<targetjs>().targetGO);
+		Engine.Seconds(2.6f);
+		Assert.False(tank.testere.activeSelf);
+		Engine.Seconds(2.7f);
+		Assert.True(sawButton.GetComponent<testerebtjs>().aktif);
+
+		Scenes.Release(GameObject.Find("mayinbt"));
+		Engine.Frames(2);
+		GameObject mine = GameObject.Find("mayin(Clone)");
+		Assert.Equal(tank.transform.position, mine.transform.position);
+		GameObject light = mine.transform.Find("isik").gameObject;
+		Assert.True(light.activeSelf);
+		Engine.Seconds(0.6f);
+		Assert.False(light.activeSelf);
+		Touch(mine, "OnCollisionStay", tank.tango);
+		Touch(mine, "OnCollisionStay", enemy.gameObject);
+		Touch(mine, "OnCollisionStay", enemy.gameObject);
+		// Mine level 2: 20 * (2 + 2 / 8 + 0.8).
+		Assert.Equal(340f - 61f, enemy.can);
+		Assert.True(tank.mayinyazi.activeSelf);
+		Engine.Seconds(2.1f);
+		Assert.Null(GameObject.Find("mayin(Clone)"));
+		Engine.Seconds(1f);
+		Assert.False(tank.mayinyazi.activeSelf);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("mayinbtbecerisayi"));
+		Assert.False(Thrown());
+	}
+
+	[Fact]
+	public void HoseSpinsATouchingEnemyAndDashPushesTheTankAndHurtsOnce()
+	{
+		tankjs tank = Level(1f, "hortumbt", "hizlivurbt");
+		canjs enemy = Enemy(-3f, 500f);
+		Scenes.Release(GameObject.Find("hortumbt"));
+		Engine.Frames(2);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("hortumbtbecerisayi"));
+		GameObject hose = GameObject.Find("hortum(Clone)");
+		Touch(hose, "OnTriggerEnter", enemy.gameObject);
+		Touch(hose, "OnTriggerStay", enemy.gameObject);
+		Touch(hose, "OnTriggerStay", tank.tango);
+		Assert.Equal(20f, enemy.transform.root.eulerAngles.y, 2);
+		Assert.Equal(0f, tank.transform.eulerAngles.y);
+		Touch(hose, "OnTriggerExit", enemy.gameObject);
+		Touch(hose, "OnTriggerStay", enemy.gameObject);
+		Assert.Equal(20f, enemy.transform.root.eulerAngles.y, 2);
+		// Hose level 2 lasts 3 + 2 * 2 seconds.
+		Engine.Seconds(6.8f);
+		Assert.NotNull(GameObject.Find("hortum(Clone)"));
+		Engine.Seconds(0.3f);
+		Assert.Null(GameObject.Find("hortum(Clone)"));
+
+		Scenes.Release(GameObject.Find("hizlivurbt"));
+		Engine.Frame();
+		Assert.True(tankjs.hareketengelle && tank.hizlivurusGO.activeSelf && tank.sariok.activeSelf);
+		Assert.Equal(8f, Vector3.Dot(tank.rigidbody.velocity, -tank.transform.right), 3);
+		Touch(tank.hizlivurusGO, "OnTriggerEnter", tank.tango);
+		Touch(tank.hizlivurusGO, "OnTriggerEnter", enemy.gameObject);
+		Touch(tank.hizlivurusGO, "OnTriggerEnter", enemy.gameObject);
+		// Dash level 2: 20 * (2 + 2 / 4 + 0.9).
+		Assert.Equal(500f - 68f, enemy.can);
+		Assert.Equal(200f, tank.tango.GetComponent<canjs>().can);
+		GameObject flash = tank.hizlivurusGO.transform.Find("carpisik").gameObject;
+		Assert.True(flash.activeSelf && flash.transform.Find("mavi").gameObject.activeSelf);
+		Engine.Seconds(0.8f);
+		Assert.False(tank.hizlivurusGO.activeSelf);
+		Assert.False(tankjs.hareketengelle);
+		Assert.Equal(0.95f, tank.rigidbody.velocity.magnitude, 3);
+		Engine.Seconds(0.3f);
+		Assert.False(tank.sariok.activeSelf);
+		Assert.False(Thrown());
+	}
+
+	[Fact]
+	public void ShieldHeldDrainsTurnsShellsBackAndGoesOnReleaseOrWhenSpent()
+	{
+		tankjs tank = Level(1f, "savunmabt");
+		GameObject button = GameObject.Find("savunmabt");
+		Assert.Equal(new Vector3(50f, 145f, 0f), button.transform.localPosition);
+		// Shield level 2: 20 * (2 + 2 / 8 + 0.8).
+		Assert.Equal(61f, tankjs.shield, 1);
+		Scenes.Press(button);
+		Engine.Frames(10);
+		GameObject shield = GameObject.Find("0protectGO(Clone)player0");
+		Assert.Equal(tank.transform.position, shield.transform.position);
+		Assert.Equal(61f - 1.5f, tankjs.shield, 3);
+
+		canjs enemy = Enemy(-20f, 100f);
+		Touch(Shell(enemy, 30f), "OnCollisionEnter", shield.transform.Find("protectaynala").gameObject);
+		Assert.Equal(70f, enemy.can);
+		Assert.Equal(200f, tank.tango.GetComponent<canjs>().can);
+
+		float held = tankjs.shield;
+		Scenes.Release(button);
+		Engine.Frames(10);
+		Assert.Null(GameObject.Find("0protectGO(Clone)player0"));
+		Assert.Equal(held + 0.1f, tankjs.shield, 3);
+		Scenes.Press(button);
+		Engine.Seconds(8f);
+		Assert.Null(GameObject.Find("0protectGO(Clone)player0"));
+		Assert.False(tank.protectsw);
+		Assert.Equal(2f, PlayerPrefs.GetFloat("savunmabtbecerisayi"));
+		Assert.False(Thrown());
 	}
 }
