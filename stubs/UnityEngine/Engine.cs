@@ -308,10 +308,10 @@ namespace UnityEngine
 			copy.name = src.name + "(Clone)";
 			copy.prefab = false;
 			copy.keep = false;
-			if (position.HasValue) copy.transform.position = position.Value;
-			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
 			foreach (var pair in map)
 				if (pair.Key is Component) CopyFields((Component)pair.Key, (Component)pair.Value, map);
+			if (position.HasValue) copy.transform.position = position.Value;
+			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
 			if (!building && copy.inScene && copy.activeInHierarchy)
 				foreach (GameObject g in Tree(copy).Where(g => g.activeInHierarchy).ToList())
 					foreach (MonoBehaviour m in g.components.OfType<MonoBehaviour>().ToList()) Wake(m);
