@@ -74,6 +74,12 @@ public class PhotonView : Photon.MonoBehaviour
 	{
 		if (target == PhotonTargets.Others || target == PhotonTargets.OthersBuffered) return;
 		if (target == PhotonTargets.MasterClient && !PhotonNetwork.isMasterClient) return;
+		ReceiveRPC(methodName, parameters);
+	}
+
+	/// <summary>Runs the view's [RPC] method of that name; for the host, an RPC the other player sent.</summary>
+	public void ReceiveRPC(string methodName, params object[] parameters)
+	{
 		foreach (UnityEngine.MonoBehaviour m in gameObject.GetComponents())
 			if (m.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.GetCustomAttribute<RPC>() != null)
 				Engine.Send(m, methodName, parameters ?? new object[0]);
@@ -94,6 +100,8 @@ public static class PhotonNetwork
 	static readonly List<PhotonPlayer> online = new List<PhotonPlayer>();
 	static PhotonPlayer local = new PhotonPlayer("") { isLocal = true };
 	static bool connected;
+	// The room list as the server sent it when this client entered the lobby; it is not kept up to date.
+	static RoomInfo[] lobby = new RoomInfo[0];
 	internal static int lastViewID;
 	internal static PhotonPlayer spawning;
 
@@ -105,12 +113,12 @@ public static class PhotonNetwork
 	public static PhotonPlayer[] otherPlayers { get { return playerList.Where(p => !p.isLocal).ToArray(); } }
 	public static int countOfPlayers { get { return online.Count + (connected ? 1 : 0); } }
 	public static int countOfRooms { get { return rooms.Count; } }
-	public static RoomInfo[] GetRoomList() { return rooms.ToArray(); }
+	public static RoomInfo[] GetRoomList() { return lobby; }
 
 	/// <summary>Forgets every room and remote player, and hooks the stand-in into the frame loop.</summary>
 	public static void Reset()
 	{
-		rooms.Clear(); online.Clear(); connected = false; lastViewID = 0;
+		rooms.Clear(); online.Clear(); connected = false; lastViewID = 0; lobby = new RoomInfo[0];
 		local = new PhotonPlayer("") { isLocal = true };
 		Engine.AfterFrame -= SendViews;
 		Engine.AfterFrame += SendViews;
@@ -119,7 +127,12 @@ public static class PhotonNetwork
 	public static bool ConnectUsingSettings(string gameVersion)
 	{
 		connected = true;
-		Later(() => { if (connected && room == null) Engine.Broadcast("OnJoinedLobby"); });
+		Later(() =>
+		{
+			if (!connected || room != null) return;
+			lobby = rooms.Select(r => { RoomInfo i = new RoomInfo { name = r.name }; i.players.AddRange(r.players); return i; }).ToArray();
+			Engine.Broadcast("OnJoinedLobby");
+		});
 		return true;
 	}
 
