@@ -50,7 +50,7 @@ public class bombbuttonCS : MonoBehaviour {
 			Debug.Log("bessennenenene");
 		bessaniyebas = true;
 		birbucukkatsimge.SetActive (true);
-		// Sets bessaniyekat to 1.5 on the object tagged "mpplayerad".
-		GameObject.FindGameObjectWithTag ("mpplayerad").gameObject.GetComponent<tankCS>().bessaniyekat = 1.5f;
+		// Sets bessaniyekat to 1.5 on the tank named after the object tagged "mpplayerad".
+		GameObject.Find (GameObject.FindGameObjectWithTag ("mpplayerad").name + "tnk").GetComponent<tankCS>().bessaniyekat = 1.5f;
 	}
 }
