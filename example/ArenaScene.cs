@@ -31,7 +31,7 @@ public static partial class Scenes
 		{
 			GameObject m = Networked("MPmayinPRE");
 			Add<BoxCollider>(m);
-			// Its own message object, for the copies; the firing tank gives the own copy its HUD's.
+			// Its own message object, for the copies; the firing tank gives the own copy the tank's.
 			Add<mayinCS>(m, s => { s.tankad = ""; s.dumanGO = Obj("duman", m, active: false); s.mayinyazigo = Obj("yazi", m, active: false); });
 			return m;
 		});
@@ -134,7 +134,10 @@ public static partial class Scenes
 
 	static void ArenaScene()
 	{
+		// The texts in the language saved by the Menu.
 		Add<dilbilgijs>(Obj("dilbilgi"));
+		// The waiting screen's OnDisable, run also when the scene unloads, finds the centre and the
+		// tank: they come after the canvas, so they are still there.
 		GameObject canvas = Obj("MPCanvas", null, "MPCanvas");
 		GameObject music = Obj("muzik", active: false);
 		Add<MPPlayerAdCS>(Label("PlayerAd", canvas, "mpplayerad").gameObject, p => p.aktifkal = true);
