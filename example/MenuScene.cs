@@ -7,6 +7,7 @@ public static partial class Scenes
 	static void Menu()
 	{
 		GameObject canvas = Obj("Canvas");
+		Add<MenuPhotonKapatCS>(Obj("photonkapat", canvas));
 		LevelSelect(canvas);
 		GameObject tankSelect = Obj("tanksecekran", canvas, active: false);
 		GameObject upgrade = Obj("gelistirmenu", canvas, active: false);

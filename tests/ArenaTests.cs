@@ -135,6 +135,16 @@ public class ArenaTests
 	}
 
 	[Fact]
+	public void OpeningTheMenuClosesAConnectionLeftOpen()
+	{
+		EnterArena();
+		Engine.Seconds(1.5f);
+		Application.LoadLevel("Menu");
+		Assert.False(PhotonNetwork.connectedToServer);
+		Assert.Null(PhotonNetwork.room);
+	}
+
+	[Fact]
 	public void OwnTankDrivesByKeysAndButtonsAndItsRocketHurtsTheOtherTank()
 	{
 		GameObject tank = Match();
