@@ -345,6 +345,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (script && (!f.IsPublic || f.IsNotSerialized || !Serialized(f.FieldType))) continue;
+					if (from is Transform && (f.Name == "parentT" || f.Name == "children")) continue;
 					f.SetValue(to, Map(f.GetValue(from), map));
 				}
 			}
