@@ -10,6 +10,7 @@ public static partial class Scenes
 
 	static void LevelPrefabs()
 	{
+		EnemyPrefabs();
 		Engine.RegisterPrefab("roket", () =>
 		{
 			GameObject r = Obj("roket");
@@ -33,6 +34,7 @@ public static partial class Scenes
 		GameObject player = PlayerTank(canvas);
 		Centre(canvas, n, player);
 		Hud(canvas, player);
+		Enemies(canvas, n, player);
 	}
 
 	static GameObject PlayerTank(GameObject canvas)
