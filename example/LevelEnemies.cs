@@ -137,7 +137,7 @@ public static partial class Scenes
 		Add<AudioSource>(root);
 		Add<targetjs>(root);
 		Add<NavMeshAgent>(root);
-		GameObject body = EnemyBody(root, "govde", true);
+		GameObject body = EnemyBody(root, "dusmangovde", true);
 		Add<dusmantankjs>(root, d =>
 		{
 			d.puanver = 100f;

@@ -24,13 +24,14 @@ public class LevelTests
 	static canjs TankHealth { get { return Go("tango").GetComponent<canjs>(); } }
 
 	/// <summary>Fires a rocket from the fire button and hits the target with it.</summary>
-	static void Shoot(GameObject target)
+	static void Shoot(GameObject target, float after = 2.6f)
 	{
 		Scenes.Press(Go("bombbt"));
 		Scenes.Release(Go("bombbt"));
 		Engine.Frames(1);
-		Engine.SendTo(Go("roket(Clone)"), "OnCollisionEnter", new Collision(target.GetComponent<Collider>()));
-		Engine.Seconds(2.6f);
+		GameObject rocket = GameObject.FindGameObjectsWithTag("Untagged").Last(g => g.GetComponent<rocketjs>() != null);
+		Engine.SendTo(rocket, "OnCollisionEnter", new Collision(target.GetComponent<Collider>()));
+		Engine.Seconds(after);
 	}
 
 	static void Destroy(string body)
@@ -76,7 +77,7 @@ public class LevelTests
 			Engine.Seconds(0.3f);
 			Scenes.Release(Go("yukaribt"));
 		}
-		else Shoot(Go("govde"));
+		else Shoot(Go("dusmangovde"));
 		Engine.Seconds(0.5f);
 		Assert.True(Vector3.Distance(enemy.GetComponent<NavMeshAgent>().destination, Go("player").transform.position) < 0.5f);
 		Assert.True(enemy.transform.position.x > -11f);
@@ -139,7 +140,154 @@ public class LevelTests
 
 		Engine.SendTo(Go("altsinir"), "OnCollisionEnter", new Collision(Tank));
 		Engine.Seconds(2.1f);
-		Assert.True(Go("basarisiz").activeSelf);
+		Assert.NotNull(Go("basarisiz"));
+		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void PacksTouchedByTheTankDoWhatTheirCodeSaysAndGo()
+	{
+		Open(1);
+		GameObject group = Go("paketler");
+		Assert.Single(group.transform.Cast<Transform>(), t => t.gameObject.activeSelf);
+		for (int i = 0; i < 32; i++) Engine.SendTo(Go("alev"), "OnTriggerStay", Tank);
+		GameObject health = Go("saglikpaketi"), bombs = Go("bombapaketi"), defencePack = Go("defanspaketi");
+		Quaternion turned = health.transform.rotation;
+		Engine.Frames(1);
+		Assert.NotEqual(turned, health.transform.rotation);
+		Engine.SendTo(health, "OnTriggerEnter", Tank);
+		Assert.Equal(190f, TankHealth.can);
+		Assert.True(Go("yesilisik").activeSelf);
+		Engine.SendTo(bombs, "OnTriggerEnter", Tank);
+		Assert.Equal(60f, PlayerPrefs.GetFloat("roketbtbecerisayi"));
+		float shield = tankjs.shield;
+		Engine.SendTo(Go("kalkanpaketi"), "OnTriggerEnter", Tank);
+		Assert.Equal(shield + 50f, tankjs.shield);
+		Engine.SendTo(Go("ikikatpaketi"), "OnTriggerEnter", Tank);
+		Assert.True(Go("ikikatsimge").GetComponent<UnityEngine.UI.Image>().enabled);
+		Engine.SendTo(defencePack, "OnTriggerEnter", Tank);
+		Engine.Seconds(1.1f);
+		Assert.True(health == null && bombs == null && defencePack == null);
+
+		GameObject defence = Go("protectaynala");
+		Assert.Equal(Go("tango").transform.position.y + 0.985f, defence.transform.position.y);
+		Engine.SendTo(Go("kule"), "OnTriggerStay", Tank);
+		Engine.Frames(2);
+		Engine.SendTo(Go("kuleates(Clone)"), "OnCollisionEnter", new Collision(defence.GetComponent<Collider>()));
+		Assert.Equal(40f, Go("kulegovde").GetComponent<canjs>().can);
+		Engine.Seconds(22.2f);
+		Assert.Equal(1f, Go("player").GetComponent<tankjs>().vuruskatlar);
+		Assert.Null(Go("ikikatsimge"));
+		Engine.Seconds(1f);
+		Assert.Null(Go("protectaynala"));
+		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void DestroyedEnemyDropsPointsThatAddToTheScoreAndTheEndScreenHasTimedPoints()
+	{
+		Open(1);
+		Destroy("kulegovde");
+		UnityEngine.UI.Text score = Go("score").GetComponent<UnityEngine.UI.Text>();
+		Assert.Equal("100", score.text);
+		GameObject points = Go("puan(Clone)");
+		Quaternion turned = points.transform.rotation;
+		Engine.Frames(1);
+		Assert.NotEqual(turned, points.transform.rotation);
+		Engine.SendTo(points, "OnTriggerEnter", Tank);
+		Engine.SendTo(points, "OnTriggerEnter", Tank);
+		Engine.Frames(1);
+		Assert.Equal("50", score.text);
+		Assert.True(points.GetComponent<AudioSource>().isPlaying);
+		Engine.Seconds(1f);
+		Engine.SendTo(Go("puan(Clone)"), "OnTriggerEnter", Tank);
+		Engine.Frames(1);
+		Assert.Equal("100", score.text);
+		Assert.Equal(100f * 145f, tankjs.scmc);
+
+		Engine.SendTo(Go("altsinir"), "OnCollisionEnter", new Collision(Tank));
+		Engine.Seconds(2.1f);
+		Assert.Equal("GET", Go("puantoplayazi").GetComponent<UnityEngine.UI.Text>().text);
+		Go("puantoplabt").SendMessage("puantoplafn");
+		Assert.Equal(2000f - 100f + 600f, PlayerPrefs.GetFloat("playerpuan"));
+		Assert.True(Go("reklam").activeSelf);
+		Engine.Seconds(1f);
+		Assert.Equal("04:59", Go("puantoplayazi").GetComponent<UnityEngine.UI.Text>().text);
+		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void EveryEnemyDownOpensTheWinScreenLaterAndNextLevelGoesOn()
+	{
+		Open(1);
+		Destroy("kulegovde");
+		Shoot(Go("dusmangovde"));
+		Shoot(Go("dusmangovde"), 8.4f);
+		Assert.Null(Go("bitis"));
+		string clock = Go("zaman").GetComponent<UnityEngine.UI.Text>().text;
+		Engine.Seconds(0.2f);
+		Assert.NotNull(Go("basarili"));
+		Assert.Same(Go("player").GetComponent<tankjs>(), Go("bitis").GetComponent<bitisekranJS>().tankjs);
+		Assert.Equal("bitirildi", PlayerPrefs.GetString("seviye1"));
+		Assert.Equal(clock, PlayerPrefs.GetString("seviye1zaman"));
+		Assert.Equal("1", Go("yokedilenkule").GetComponent<UnityEngine.UI.Text>().text);
+		Assert.Equal("1", Go("yokedilentank").GetComponent<UnityEngine.UI.Text>().text);
+		Assert.Equal(2020f, PlayerPrefs.GetFloat("playerpuan"));
+		Assert.Equal("0:07", clock);
+
+		Go("sonrakibt").SendMessage("sonrakifn");
+		Assert.True(Play.Until("yukle"));
+		Engine.Seconds(1.5f);
+		Go("yukleme").SendMessage("baslafn");
+		Assert.True(Play.Until("seviye2"));
+		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void ClockCountsAndPauseStopsItTillContinue()
+	{
+		Open(1);
+		Engine.Seconds(10.5f);
+		UnityEngine.UI.Text clock = Go("zaman").GetComponent<UnityEngine.UI.Text>();
+		Assert.Equal("0:10", clock.text);
+		Go("durdurbt").SendMessage("durudurfn");
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Equal(0f, AudioListener.volume);
+		Assert.Null(Go("kontrolkamera"));
+		Engine.Seconds(5f);
+		Assert.Equal("0:10", clock.text);
+		Scenes.Release(Go("devambt"));
+		Assert.Equal(0.85f, Time.timeScale);
+		Assert.Null(Go("durdurmenu"));
+		Assert.NotNull(Go("kontrolkamera"));
+		Assert.NotNull(Go("minimapkamera"));
+		Assert.NotNull(Go("ekran"));
+		Engine.Seconds(1f);
+		Assert.Equal("0:11", clock.text);
+		Assert.True(Go("player").GetComponent<tankjs>().enabled);
+		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void TankDestroyedOpensTheLossScreenTakesPointsNeverBelowZeroAndReplayRestarts()
+	{
+		Open(1);
+		PlayerPrefs.SetFloat("playerpuan", 60f);
+		for (int i = 0; i < 40; i++, Engine.Frame()) Engine.SendTo(Go("alev"), "OnTriggerStay", Tank);
+		Assert.True(Go("tango").transform.Find("duman").gameObject.activeSelf);
+		Assert.False(Go("player").GetComponent<GirisPlayerkontrolJS>().enabled);
+		Engine.Seconds(2.1f);
+		Assert.NotNull(Go("basarisiz"));
+		Assert.Null(Go("basarili"));
+		Assert.Equal(0f, PlayerPrefs.GetFloat("playerpuan"));
+		Assert.Equal("-100", Go("toplamodulbasarisiz").GetComponent<UnityEngine.UI.Text>().text);
+		Assert.Equal("", PlayerPrefs.GetString("seviye1"));
+
+		Go("yenidenbt").SendMessage("yenidenfn");
+		Engine.Frames(2);
+		Assert.Equal("seviye1", Application.loadedLevelName);
+		Assert.Equal(200f, TankHealth.can);
+		Assert.Null(Go("bitis"));
 		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
 	}
 }
