@@ -250,12 +250,13 @@ public static partial class Scenes
 		});
 	}
 
-	/// <summary>The end screen's buttons (next level, replay) and the timed points to collect.</summary>
+	/// <summary>The end screen's buttons (next level, replay, back to the Menu) and the timed points to collect.</summary>
 	static void EndScreens(merkezbilgi centre, tankjs tank, int n)
 	{
 		Add<bitisekranJS>(centre.bitisGO, b => b.tankjs = tank);
 		Add<sonrakiSeviyeBtJS>(Obj("sonrakibt", centre.basariligo), s => s.sonrakiseviye = n < 16 ? "seviye" + (n + 1) : "Menu");
 		Add<yenidenbtJS>(Obj("yenidenbt", centre.bitisGO));
+		Add<sonrakiSeviyeBtJS>(Obj("menubt", centre.bitisGO), s => s.sonrakiseviye = "Menu");
 		GameObject collect = Obj("puantoplabt", centre.bitisGO);
 		Add<puantoplaJS>(collect, p =>
 		{

@@ -34,9 +34,21 @@ public class LevelTests
 		Engine.Seconds(after);
 	}
 
-	static void Destroy(string body)
+	static void Destroy(GameObject body)
 	{
-		while (Go(body) != null && Go(body).GetComponent<canjs>().can >= 1f) Shoot(Go(body));
+		while (body != null && body.GetComponent<canjs>().can >= 1f) Shoot(body);
+	}
+
+	static void NoExceptions() { Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception")); }
+
+	/// <summary>Through the loading screen, as its start button is pressed.</summary>
+	static void Load(string button, string level)
+	{
+		Go(button).SendMessage("sonrakifn");
+		Assert.True(Play.Until("yukle"));
+		Engine.Seconds(1.5f);
+		Go("yukleme").SendMessage("baslafn");
+		Assert.True(Play.Until(level));
 	}
 
 	[Fact]
@@ -62,7 +74,7 @@ public class LevelTests
 		Assert.Equal(1f, PlayerPrefs.GetFloat("istyikilankule"));
 		Engine.Seconds(1.1f);
 		Assert.Null(Go("kule"));
-		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 
 	[Theory, InlineData(true), InlineData(false)]
@@ -141,7 +153,7 @@ public class LevelTests
 		Engine.SendTo(Go("altsinir"), "OnCollisionEnter", new Collision(Tank));
 		Engine.Seconds(2.1f);
 		Assert.NotNull(Go("basarisiz"));
-		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -180,14 +192,14 @@ public class LevelTests
 		Assert.Null(Go("ikikatsimge"));
 		Engine.Seconds(1f);
 		Assert.Null(Go("protectaynala"));
-		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 
 	[Fact]
 	public void DestroyedEnemyDropsPointsThatAddToTheScoreAndTheEndScreenHasTimedPoints()
 	{
 		Open(1);
-		Destroy("kulegovde");
+		Destroy(Go("kulegovde"));
 		UnityEngine.UI.Text score = Go("score").GetComponent<UnityEngine.UI.Text>();
 		Assert.Equal("100", score.text);
 		GameObject points = Go("puan(Clone)");
@@ -213,14 +225,14 @@ public class LevelTests
 		Assert.True(Go("reklam").activeSelf);
 		Engine.Seconds(1f);
 		Assert.Equal("04:59", Go("puantoplayazi").GetComponent<UnityEngine.UI.Text>().text);
-		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 
 	[Fact]
 	public void EveryEnemyDownOpensTheWinScreenLaterAndNextLevelGoesOn()
 	{
 		Open(1);
-		Destroy("kulegovde");
+		Destroy(Go("kulegovde"));
 		Shoot(Go("dusmangovde"));
 		Shoot(Go("dusmangovde"), 8.4f);
 		Assert.Null(Go("bitis"));
@@ -235,12 +247,8 @@ public class LevelTests
 		Assert.Equal(2020f, PlayerPrefs.GetFloat("playerpuan"));
 		Assert.Equal("0:07", clock);
 
-		Go("sonrakibt").SendMessage("sonrakifn");
-		Assert.True(Play.Until("yukle"));
-		Engine.Seconds(1.5f);
-		Go("yukleme").SendMessage("baslafn");
-		Assert.True(Play.Until("seviye2"));
-		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+		Load("sonrakibt", "seviye2");
+		NoExceptions();
 	}
 
 	[Fact]
@@ -265,7 +273,7 @@ public class LevelTests
 		Engine.Seconds(1f);
 		Assert.Equal("0:11", clock.text);
 		Assert.True(Go("player").GetComponent<tankjs>().enabled);
-		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+		NoExceptions();
 	}
 
 	[Fact]
@@ -288,6 +296,142 @@ public class LevelTests
 		Assert.Equal("seviye1", Application.loadedLevelName);
 		Assert.Equal(200f, TankHealth.can);
 		Assert.Null(Go("bitis"));
-		Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception"));
+		NoExceptions();
+	}
+
+	[Fact]
+	public void RewardFoundThenWinMarksItDoneForReplayAndLevelSelect()
+	{
+		Open(1);
+		GameObject reward = Go("gizliodul");
+		Engine.SendTo(reward, "OnTriggerEnter", Tank);
+		Engine.Seconds(1f);
+		Engine.SendTo(reward, "OnTriggerExit", Tank);
+		Assert.False(merkezbilgi.oduldurum);
+		Engine.SendTo(reward, "OnTriggerEnter", Tank);
+		Engine.Seconds(5.1f);
+		Engine.SendTo(reward, "OnTriggerExit", Tank);
+		Assert.True(reward.transform.Find("odul").gameObject.activeSelf);
+		Assert.Equal("alindi", PlayerPrefs.GetString("seviye1gizliodul"));
+		Destroy(Go("kulegovde"));
+		Destroy(Go("dusmangovde"));
+		Engine.Seconds(8.5f);
+		Assert.True(Go("bitis").transform.Find("odul").gameObject.activeSelf);
+		Assert.Equal("bitti", PlayerPrefs.GetString("seviye1gizliodul"));
+
+		Go("yenidenbt").SendMessage("yenidenfn");
+		Engine.Frames(2);
+		Assert.Null(Go("gizliodul"));
+		Engine.SendTo(Go("altsinir"), "OnCollisionEnter", new Collision(Tank));
+		Engine.Seconds(2.1f);
+		Load("menubt", "Menu");
+		Engine.Seconds(0.2f);
+		Assert.True(Go("seviye1").transform.Find("gizliodulvar").gameObject.activeSelf);
+		NoExceptions();
+	}
+
+	[Theory, InlineData(2, "OnTriggerEnter"), InlineData(3, "OnTriggerStay"), InlineData(7, "OnTriggerEnter")]
+	public void RewardTouchedByTheTankIsMarked(int level, string contact)
+	{
+		Open(level);
+		Engine.SendTo(Go("gizliodul"), contact, Tank);
+		Assert.True(Go("gizliodul").transform.Find("odul").gameObject.activeSelf);
+		Assert.Equal("alindi", PlayerPrefs.GetString("seviye" + level + "gizliodul"));
+		Assert.True(merkezbilgi.oduldurum);
+	}
+
+	[Fact]
+	public void LevelFiveRewardTurretCountsAndGivesTheRewardWhenDestroyedUnlessDone()
+	{
+		Open(5);
+		Assert.Equal("2", Go("kulesayi").GetComponent<UnityEngine.UI.Text>().text);
+		Destroy(Go("odulkule").transform.Find("kulegovde").gameObject);
+		Engine.Seconds(1.1f);
+		Assert.Null(Go("odulkule"));
+		Assert.True(Go("gizliodul").transform.Find("odul").gameObject.activeSelf);
+		Assert.Equal("alindi", PlayerPrefs.GetString("seviye5gizliodul"));
+		Assert.True(merkezbilgi.oduldurum);
+
+		PlayerPrefs.SetString("seviye5gizliodul", "bitti");
+		Application.LoadLevel("seviye5");
+		Engine.Frames(2);
+		Assert.Null(Go("odulkule"));
+		Assert.Equal("1", Go("kulesayi").GetComponent<UnityEngine.UI.Text>().text);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void LevelSevenLiftCarriesTheTankWithItsBarrierSoundMinimapAndHealer()
+	{
+		Open(7);
+		Transform lift = Go("asansor").transform, player = Go("player").transform, barrier = Go("engel").transform;
+		player.position = new Vector3(40f, 7f, 0f);
+		Engine.SendTo(Go("ictetik"), "OnTriggerEnter", Tank);
+		Engine.Seconds(8f);
+		Assert.True(barrier.eulerAngles.z <= 2.5f);
+		Assert.InRange(lift.position.y, 18.8f, 18.95f);
+		Assert.Equal(lift.position.y + 1f, player.position.y, 3);
+		for (int i = 0; i < 250; i++, Engine.Frame()) Engine.SendTo(Go("distetik"), "OnTriggerStay", Tank);
+		Assert.True(barrier.eulerAngles.z >= 85f);
+
+		Engine.SendTo(Go("asansorses"), "OnTriggerStay", lift.GetComponent<Collider>());
+		Assert.True(Go("asansorses").GetComponent<AudioSource>().isPlaying);
+		Engine.SendTo(Go("asansorses"), "OnTriggerExit", lift.GetComponent<Collider>());
+		Assert.False(Go("asansorses").GetComponent<AudioSource>().isPlaying);
+		Engine.SendTo(Go("minimaptetik"), "OnTriggerEnter", Tank);
+		Assert.Equal(new Vector3(40f, 50f, 0f), Go("minimapkamera").transform.position);
+		Engine.SendTo(Go("alev"), "OnTriggerStay", Tank);
+		Engine.SendTo(Go("iyilestirici"), "OnTriggerStay", Tank);
+		Assert.Equal(196f, TankHealth.can);
+		Assert.True(Go("iyilestirici").transform.Find("yesilisik").gameObject.activeSelf);
+
+		Engine.SendTo(lift.gameObject, "OnTriggerExit", Tank);
+		Engine.SendTo(Go("ictetik"), "OnTriggerEnter", Tank);
+		Engine.Seconds(8f);
+		Assert.InRange(lift.position.y, 5.9f, 6.05f);
+		Assert.Equal(lift.position.y + 1f, player.position.y, 3);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void LevelEightPlatformTurnsAndLiftsTheTankWhenEnemiesAreDown()
+	{
+		Open(8);
+		Transform platform = Go("Donenbolum").transform, player = Go("player").transform;
+		Engine.SendTo(platform.gameObject, "OnTriggerStay", Tank);
+		Quaternion turned = platform.rotation;
+		Engine.Seconds(1f);
+		Assert.NotEqual(turned, platform.rotation);
+		Destroy(Go("kulegovde"));
+		Engine.Seconds(1.1f);
+		Assert.Equal(1f, platform.GetComponent<s8dondurmeCS>().yokedilen);
+		turned = platform.rotation;
+		Engine.Seconds(1f);
+		Assert.Equal(turned, platform.rotation);
+		Engine.Seconds(6f);
+		Assert.True(platform.position.y > 10f);
+		Assert.Equal(platform.position.y + 0.5f, player.position.y, 3);
+		Assert.Equal(platform.position.y + 0.5f - 30f, Go("altsinir").transform.position.y, 3);
+		Assert.Equal(new Vector3(4f, 35f, 3f), Go("minimapkamera").transform.position);
+		turned = platform.rotation;
+		Engine.Seconds(1f);
+		Assert.NotEqual(turned, platform.rotation);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void LevelTenBoxesBrokenStayGoneOnReplay()
+	{
+		Open(10);
+		Shoot(Go("kutu1"));
+		Assert.Null(Go("kutu1"));
+		Assert.Equal("alindi0", PlayerPrefs.GetString("s10kutu1"));
+		Assert.Equal("", PlayerPrefs.GetString("s10kutu2"));
+		Application.LoadLevel("seviye10");
+		Engine.Frames(2);
+		Assert.Null(Go("kutu1"));
+		Assert.Null(Go("kutu2"));
+		Assert.NotNull(Go("gizliodul"));
+		NoExceptions();
 	}
 }

@@ -40,6 +40,7 @@ namespace UnityEngine
 		internal void Step(float dt)
 		{
 			if (isKinematic || constraints == RigidbodyConstraints.FreezeAll) return;
+			if (angularVelocity.magnitude > maxAngularVelocity) angularVelocity = angularVelocity.normalized * maxAngularVelocity;
 			Vector3 v = velocity;
 			if ((constraints & RigidbodyConstraints.FreezePositionY) != 0) v.y = 0f;
 			transform.position += v * dt;
