@@ -50,6 +50,8 @@ public static partial class Scenes
 	{
 		merkezbilgi centre = GameObject.FindGameObjectWithTag("merkezgo").GetComponent<merkezbilgi>();
 		tankjs tank = player.GetComponent<tankjs>();
+		// Turrets, enemy tanks and the launcher aim at the tank's "0Minimap"; the timed defence finds
+		// the tank by its tag. The tank's smoke ends the game; its double-damage sign shows the icon.
 		Obj("0Minimap", player, "playerkonum", PlayerLayer);
 		Add<playerdumanaktifjs>(tank.tango.GetComponent<canjs>().duman);
 		Add<katlivursimgejs>(tank.katlivurmaGO);
@@ -66,6 +68,7 @@ public static partial class Scenes
 		EndScreens(centre, tank, n);
 		Add<playerdenetle1JS>(Obj("denetle"));
 
+		// The hidden reward: level 5's is a turret, level 7's its own; the others take one of three kinds.
 		GameObject reward = At(Obj("gizliodul", null, null, PlayerLayer), -5f, 0f, -25f);
 		Add<BoxCollider>(reward, c => c.isTrigger = true);
 		GameObject found = Obj("odul", reward, active: false);
