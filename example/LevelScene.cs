@@ -11,6 +11,7 @@ public static partial class Scenes
 	static void LevelPrefabs()
 	{
 		SkillPrefabs();
+		EnemyPrefabs();
 		Engine.RegisterPrefab("roket", () =>
 		{
 			GameObject r = Obj("roket");
@@ -34,6 +35,7 @@ public static partial class Scenes
 		GameObject player = PlayerTank(canvas);
 		Centre(canvas, n, player);
 		Hud(canvas, player);
+		Enemies(canvas, n, player);
 	}
 
 	static GameObject PlayerTank(GameObject canvas)

@@ -83,8 +83,6 @@ public static partial class Scenes
 	static void TankParts(tankjs t)
 	{
 		GameObject player = t.gameObject;
-		// The double-hit pack raises the multiplier to 2 and its end sets it back to 1.
-		t.vuruskatlar = 1f;
 		t.MayinPrefab = Engine.Prefab("mayin").transform;
 		t.HortumPrefab = Engine.Prefab("hortum").transform;
 		Add<TankPaletBelirleJS>(t.tankpaletsol, p => { p.paletsoldurumtrue = true; p.mat1 = new Material(); });

@@ -170,7 +170,7 @@ public class LevelPlayerTests
 	public void FireButtonSpendsARocketThatHurtsAnEnemyAndAHeldShotHitsHarder()
 	{
 		tankjs tank = Level(1f);
-		canjs enemy = Enemy(-20f, 300f);
+		canjs enemy = Enemy(-20f, 900f);
 		GameObject fire = GameObject.Find("bombbt");
 		Scenes.Release(fire);
 		Scenes.Release(fire);
@@ -181,8 +181,8 @@ public class LevelPlayerTests
 		Assert.Equal(Scenes.PlayerLayer, rocket.layer);
 		Assert.Equal(tank.barrelEnd.forward * 8f, rocket.rigidbody.velocity);
 		Touch(rocket, "OnCollisionEnter", enemy.gameObject);
-		// Rocket level 2: 65 * (2 + 2 / 8 + 0.6).
-		Assert.Equal(300f - 185.25f, enemy.can, 2);
+		// Rocket level 2: 65 * (2 + 2 / 8 + 0.6), times the tank's multiplier 2.
+		Assert.Equal(900f - 370.5f, enemy.can, 2);
 		Assert.True(enemy.kirmiziGO.activeSelf && rocket.transform.Find("duman").gameObject.activeSelf);
 
 		Engine.Seconds(0.4f);
@@ -193,7 +193,7 @@ public class LevelPlayerTests
 		Engine.Frame();
 		rocket = GameObject.Find("roket(Clone)");
 		Touch(rocket, "OnCollisionEnter", enemy.gameObject);
-		Assert.Equal(300f - 185.25f * 2.5f, enemy.can, 2);
+		Assert.Equal(900f - 370.5f * 2.5f, enemy.can, 2);
 		Engine.Frame();
 		Assert.True(enemy.duman.activeSelf);
 		Engine.Seconds(1.6f);
@@ -259,8 +259,8 @@ public class LevelPlayerTests
 		Touch(tank.testere, "OnTriggerEnter", tank.tango);
 		Touch(tank.testere, "OnTriggerEnter", enemy.gameObject);
 		Touch(tank.testere, "OnTriggerEnter", enemy.gameObject);
-		// Saw level 2 on tank 0: 40 * 1 * (2 + 2 / 2 + 1).
-		Assert.Equal(500f - 160f, enemy.can);
+		// Saw level 2 on tank 0: 40 * 1 * (2 + 2 / 2 + 1), times the tank's multiplier 2.
+		Assert.Equal(500f - 320f, enemy.can);
 		Assert.Equal(200f, own.can);
 		Assert.Same(tank.gameObject, enemy.transform.root.GetComponent<targetjs>().targetGO);
 		Engine.Seconds(2.6f);
@@ -279,8 +279,8 @@ public class LevelPlayerTests
 		Touch(mine, "OnCollisionStay", tank.tango);
 		Touch(mine, "OnCollisionStay", enemy.gameObject);
 		Touch(mine, "OnCollisionStay", enemy.gameObject);
-		// Mine level 2: 20 * (2 + 2 / 8 + 0.8).
-		Assert.Equal(340f - 61f, enemy.can);
+		// Mine level 2: 20 * (2 + 2 / 8 + 0.8), times the tank's multiplier 2.
+		Assert.Equal(180f - 122f, enemy.can);
 		Assert.True(tank.mayinyazi.activeSelf);
 		Engine.Seconds(2.1f);
 		Assert.Null(GameObject.Find("mayin(Clone)"));
@@ -320,8 +320,8 @@ public class LevelPlayerTests
 		Touch(tank.hizlivurusGO, "OnTriggerEnter", tank.tango);
 		Touch(tank.hizlivurusGO, "OnTriggerEnter", enemy.gameObject);
 		Touch(tank.hizlivurusGO, "OnTriggerEnter", enemy.gameObject);
-		// Dash level 2: 20 * (2 + 2 / 4 + 0.9).
-		Assert.Equal(500f - 68f, enemy.can);
+		// Dash level 2: 20 * (2 + 2 / 4 + 0.9), times the tank's multiplier 2.
+		Assert.Equal(500f - 136f, enemy.can);
 		Assert.Equal(200f, tank.tango.GetComponent<canjs>().can);
 		GameObject flash = tank.hizlivurusGO.transform.Find("carpisik").gameObject;
 		Assert.True(flash.activeSelf && flash.transform.Find("mavi").gameObject.activeSelf);
