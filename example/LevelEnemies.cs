@@ -238,12 +238,30 @@ public static partial class Scenes
 		return camera;
 	}
 
-	/// <summary>The pause button and the pause menu with its continue button.</summary>
+	/// <summary>The pause button and the pause menu with its continue button, its texts in the chosen
+	/// language, and its settings page with the language button.</summary>
 	static void Pause(GameObject canvas, GameObject minimap)
 	{
 		Add<Camera>(Obj("kontrolkamera", null, "kontrolcam"));
 		GameObject display = Obj("ekran", canvas);
 		GameObject menu = Obj("durdurmenu", canvas, active: false);
+		Add<Menu0yazilarCS>(menu, m =>
+		{
+			m.devamtxt = Label("devamyazi", menu);
+			m.ayarlartxt = Label("ayarlaryazi", menu);
+			m.cikistxt = Label("cikisyazi", menu);
+			m.menutxt = Label("menuyazi", menu);
+		});
+		GameObject settings = Obj("durdurayarlar", canvas, "ayarlarmenu", active: false);
+		Add<menu1yazilarCS>(settings, m =>
+		{
+			m.goruntukaliteyazi = Label("kaliteyazi", settings);
+			m.muzikduzeyyazi = Label("muzikyazi", settings);
+			m.sfxduzeyyazi = Label("sfxyazi", settings);
+		});
+		GameObject language = Obj("durdurdilbt", settings);
+		Add<dilbtjs>(language, d => d.dilyazi = Label("yazi", language));
+		Add<menuayarlarbtjs>(Obj("durdurayarlarbt", menu), m => m.ayarlarmenu = settings);
 		Add<durdurbtjs>(Obj("durdurbt", canvas), d => { d.kontrolekran = Obj("kontrolekran", canvas); d.menu = menu; d.display = display; });
 		Add<menudevambtjs>(Obj("devambt", menu), m =>
 		{

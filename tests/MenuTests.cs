@@ -62,6 +62,24 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void LevelPauseMenuShowsTheChosenLanguageAndItsSettingsTextsReloadOnASwitch()
+	{
+		OpenMenu();
+		Scenes.Release(GameObject.Find("ayarlarbt"));
+		Scenes.Release(GameObject.Find("dilbt"));
+		Application.LoadLevel("seviye1");
+		Engine.Frames(2);
+		GameObject.Find("durdurbt").SendMessage("durudurfn");
+		Assert.Equal(new[] { "DEVAM", "AYARLAR", "ÇIKIŞ", "MENÜ" },
+			new[] { "devamyazi", "ayarlaryazi", "cikisyazi", "menuyazi" }.Select(n => Shown("durdurmenu/" + n)));
+		Scenes.Release(GameObject.Find("durdurayarlarbt"));
+		Assert.Equal("GÖRÜNTÜ KALİTESİ", Shown("durdurayarlar/kaliteyazi"));
+		Scenes.Release(GameObject.Find("durdurdilbt"));
+		Assert.Equal(new[] { "GRAPH QUALITY", "MUSIC VOLUME", "SFX VOLUME" },
+			new[] { "kaliteyazi", "muzikyazi", "sfxyazi" }.Select(n => Shown("durdurayarlar/" + n)));
+	}
+
+	[Fact]
 	public void EachSettingIsStoredDrivesItsTargetAndIsReadBackAfterTheMenuReloads()
 	{
 		OpenMenu();
