@@ -18,7 +18,7 @@ namespace Photon
 [AttributeUsage(AttributeTargets.Method)]
 public class RPC : Attribute { }
 
-public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffered }
+public enum PhotonTargets { All, Others, AllBuffered }
 
 public class PhotonPlayer
 {
@@ -39,10 +39,7 @@ public class RoomInfo
 
 public class Room : RoomInfo { }
 
-public class PhotonMessageInfo
-{
-	public PhotonPlayer sender { get; internal set; }
-}
+public class PhotonMessageInfo { }
 
 /// <summary>The values one view's scripts write, or the values the host hands them to read.</summary>
 public class PhotonStream
@@ -64,7 +61,6 @@ public class PhotonStream
 public class PhotonView : Photon.MonoBehaviour
 {
 	public PhotonPlayer owner = PhotonNetwork.spawning;
-	public int viewID = PhotonNetwork.spawning == null ? 0 : ++PhotonNetwork.lastViewID;
 	// A scene object's view belongs to the room's master client.
 	public bool isMine { get { return owner == null ? PhotonNetwork.isMasterClient : owner.isLocal; } }
 	/// <summary>What the view's scripts wrote in the last frame.</summary>
@@ -72,8 +68,7 @@ public class PhotonView : Photon.MonoBehaviour
 
 	public void RPC(string methodName, PhotonTargets target, params object[] parameters)
 	{
-		if (target == PhotonTargets.Others || target == PhotonTargets.OthersBuffered) return;
-		if (target == PhotonTargets.MasterClient && !PhotonNetwork.isMasterClient) return;
+		if (target == PhotonTargets.Others) return;
 		ReceiveRPC(methodName, parameters);
 	}
 
@@ -90,7 +85,7 @@ public class PhotonView : Photon.MonoBehaviour
 	{
 		PhotonStream stream = new PhotonStream(false, values);
 		foreach (UnityEngine.MonoBehaviour m in gameObject.GetComponents())
-			Engine.Send(m, "OnPhotonSerializeView", stream, new PhotonMessageInfo { sender = owner });
+			Engine.Send(m, "OnPhotonSerializeView", stream, new PhotonMessageInfo());
 	}
 }
 
@@ -102,7 +97,6 @@ public static class PhotonNetwork
 	static bool connected;
 	// The room list as the server sent it when this client entered the lobby; it is not kept up to date.
 	static RoomInfo[] lobby = new RoomInfo[0];
-	internal static int lastViewID;
 	internal static PhotonPlayer spawning;
 
 	public static string playerName { get { return local.name; } set { local.name = value; } }
@@ -118,7 +112,7 @@ public static class PhotonNetwork
 	/// <summary>Forgets every room and remote player, and hooks the stand-in into the frame loop.</summary>
 	public static void Reset()
 	{
-		rooms.Clear(); online.Clear(); connected = false; lastViewID = 0; lobby = new RoomInfo[0];
+		rooms.Clear(); online.Clear(); connected = false; lobby = new RoomInfo[0];
 		local = new PhotonPlayer("") { isLocal = true };
 		Engine.AfterFrame -= SendViews;
 		Engine.AfterFrame += SendViews;
@@ -254,7 +248,7 @@ public static class PhotonNetwork
 		{
 			PhotonStream s = new PhotonStream(true);
 			foreach (UnityEngine.MonoBehaviour m in v.gameObject.GetComponents())
-				Engine.Send(m, "OnPhotonSerializeView", s, new PhotonMessageInfo { sender = local });
+				Engine.Send(m, "OnPhotonSerializeView", s, new PhotonMessageInfo());
 			v.lastSent = s;
 		}
 	}

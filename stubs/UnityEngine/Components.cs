@@ -4,19 +4,18 @@ namespace UnityEngine
 {
 	public class AudioClip : Object { }
 
-	public enum AudioRolloffMode { Logarithmic, Linear }
+	public enum AudioRolloffMode { Logarithmic }
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f, pitch = 1f;
-		public bool mute, loop;
+		public bool mute;
 		public int timeSamples;
 		public float time;
 		public AudioRolloffMode rolloffMode;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
-		public void Play(ulong delay) { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
 	}
 

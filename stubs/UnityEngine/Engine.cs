@@ -33,7 +33,6 @@ namespace UnityEngine
 		public static readonly List<string> log = new List<string>();
 		/// <summary>Runs after each frame's updates: the network stand-in hooks in here.</summary>
 		public static event Action AfterFrame;
-		public static int frameCount { get; private set; }
 		public static string loadedLevelName { get; internal set; }
 		public static int loadedLevel { get; internal set; }
 
@@ -66,7 +65,7 @@ namespace UnityEngine
 		{
 			objects.Clear(); invokes.Clear(); coroutines.Clear(); doomed.Clear(); builders.Clear(); sceneNames.Clear();
 			prefabs.Clear(); prefabMakers.Clear(); log.Clear(); AfterFrame = null;
-			building = inFrame = false; pendingLevel = null; loading = null; frameCount = 0;
+			building = inFrame = false; pendingLevel = null; loading = null;
 			loadedLevelName = null; loadedLevel = 0;
 			Time.time = 0f; Time.timeScale = 1f; Time.deltaTime = 0.02f;
 			PlayerPrefs.DeleteAll();
@@ -80,7 +79,7 @@ namespace UnityEngine
 		{
 			if (!builders.ContainsKey(name)) { Debug.LogError("Level '" + name + "' couldn't be loaded"); return; }
 			foreach (GameObject g in objects.ToList())
-				if (g.inScene && !g.transform.root.gameObject.keep && g.transform.parent == null) Kill(g);
+				if (g.inScene && g.transform.parent == null) Kill(g);
 			invokes.RemoveAll(c => c.owner.destroyed);
 			coroutines.RemoveAll(c => c.owner.destroyed);
 			loadedLevelName = name;
@@ -218,7 +217,6 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			inFrame = true;
-			frameCount++;
 			Time.deltaTime = 0.02f * Time.timeScale;
 			Time.time += Time.deltaTime;
 			foreach (MonoBehaviour m in Scripts())
@@ -307,7 +305,6 @@ namespace UnityEngine
 			finally { building = was; }
 			copy.name = src.name + "(Clone)";
 			copy.prefab = false;
-			copy.keep = false;
 			foreach (var pair in map)
 				if (pair.Key is Component) CopyFields((Component)pair.Key, (Component)pair.Value, map);
 			if (position.HasValue) copy.transform.position = position.Value;

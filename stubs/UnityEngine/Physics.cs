@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Force, VelocityChange }
 
 	[Flags]
 	public enum RigidbodyConstraints { None = 0, FreezePositionY = 4, FreezeRotationY = 32, FreezeAll = 126 }
@@ -16,7 +16,7 @@ namespace UnityEngine
 	{
 		public Vector3 velocity, angularVelocity;
 		public float mass = 1f, drag, angularDrag = 0.05f, maxAngularVelocity = 7f;
-		public bool useGravity = true, isKinematic;
+		public bool useGravity = true;
 		public RigidbodyConstraints constraints;
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
@@ -25,21 +25,15 @@ namespace UnityEngine
 			switch (mode)
 			{
 				case ForceMode.Force: velocity += force / mass * Time.deltaTime; break;
-				case ForceMode.Acceleration: velocity += force * Time.deltaTime; break;
-				case ForceMode.Impulse: velocity += force / mass; break;
 				default: velocity += force; break;
 			}
 		}
-		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
 		public void AddRelativeForce(Vector3 force) { AddForce(transform.TransformDirection(force)); }
-		public void AddRelativeForce(Vector3 force, ForceMode mode) { AddForce(transform.TransformDirection(force), mode); }
-		public void AddRelativeForce(float x, float y, float z) { AddRelativeForce(new Vector3(x, y, z)); }
 		public void AddRelativeTorque(Vector3 torque) { angularVelocity += transform.TransformDirection(torque) / mass * Time.deltaTime; }
-		public void AddRelativeTorque(float x, float y, float z) { AddRelativeTorque(new Vector3(x, y, z)); }
 
 		internal void Step(float dt)
 		{
-			if (isKinematic || constraints == RigidbodyConstraints.FreezeAll) return;
+			if (constraints == RigidbodyConstraints.FreezeAll) return;
 			if (angularVelocity.magnitude > maxAngularVelocity) angularVelocity = angularVelocity.normalized * maxAngularVelocity;
 			Vector3 v = velocity;
 			if ((constraints & RigidbodyConstraints.FreezePositionY) != 0) v.y = 0f;
@@ -126,7 +120,7 @@ namespace UnityEngine
 					if (!Enter(ray, c.bounds, out d) || d > best) continue;
 					best = d;
 					found = true;
-					hit = new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d) };
+					hit = new RaycastHit { collider = c, point = ray.GetPoint(d) };
 				}
 			return found;
 		}

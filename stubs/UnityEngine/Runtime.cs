@@ -37,7 +37,6 @@ namespace UnityEngine
 		public static void SetString(string key, string value) { store[key] = value; }
 		public static bool HasKey(string key) { return store.ContainsKey(key); }
 		public static void DeleteAll() { store.Clear(); }
-		public static void Save() { }
 	}
 
 	/// <summary>Answers what the host set: axes by name and the mouse button released this frame.</summary>
@@ -45,7 +44,6 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		static readonly HashSet<int> released = new HashSet<int>();
-		public static Vector3 mousePosition { get; set; }
 		public static float GetAxis(string axisName) { float v; return axes.TryGetValue(axisName, out v) ? v : 0f; }
 		public static bool GetMouseButtonUp(int button) { return released.Contains(button); }
 		public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
@@ -64,8 +62,6 @@ namespace UnityEngine
 		}
 		public static void LoadLevel(int index) { LoadLevel(Engine.SceneName(index)); }
 		public static AsyncOperation LoadLevelAsync(string name) { return Engine.loading = new AsyncOperation(name); }
-		public static AsyncOperation LoadLevelAsync(int index) { return LoadLevelAsync(Engine.SceneName(index)); }
-		public static void Quit() { }
 	}
 
 	/// <summary>A scene loading over frames: progress rises to 0.9 and waits there for activation.</summary>
@@ -73,7 +69,6 @@ namespace UnityEngine
 	{
 		readonly string level;
 		public float progress { get; private set; }
-		public bool isDone { get; private set; }
 		public bool allowSceneActivation { get; set; } = true;
 		internal AsyncOperation(string level) { this.level = level; }
 		internal void Advance()
@@ -82,7 +77,6 @@ namespace UnityEngine
 			if (progress < 0.9f || !allowSceneActivation) return;
 			Engine.loading = null;
 			progress = 1f;
-			isDone = true;
 			Engine.Load(level);
 		}
 	}
@@ -92,7 +86,6 @@ namespace UnityEngine
 		public static int vSyncCount { get; set; }
 		public static int level { get; private set; } = 3;
 		public static void SetQualityLevel(int index) { level = index; }
-		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = index; }
 	}
 
 	public static class Screen

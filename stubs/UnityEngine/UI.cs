@@ -17,10 +17,7 @@ namespace UnityEngine.UI
 		public float fillAmount = 1f;
 	}
 
-	public class Selectable : Behaviour
-	{
-		public bool interactable = true;
-	}
+	public class Selectable : Behaviour { }
 
 	public class Button : Selectable { }
 
