@@ -259,6 +259,9 @@ public static partial class Scenes
 			m.muzikduzeyyazi = Label("muzikyazi", settings);
 			m.sfxduzeyyazi = Label("sfxyazi", settings);
 		});
+		Text title = Label("baslik", settings), control = Label("kontrolyazi", settings);
+		Add<ayarlaryazijs>(title.gameObject, a => a.label = title);
+		Add<kontrolyazics>(control.gameObject, k => k.label = control);
 		GameObject language = Obj("durdurdilbt", settings);
 		Add<dilbtjs>(language, d => d.dilyazi = Label("yazi", language));
 		Add<menuayarlarbtjs>(Obj("durdurayarlarbt", menu), m => m.ayarlarmenu = settings);

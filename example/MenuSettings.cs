@@ -77,7 +77,6 @@ public static partial class Scenes
 	static void SettingsPage1(GameObject page, GameObject page2, GameObject main)
 	{
 		Text title = Label("baslik", page);
-		Add<ayarlaryazijs>(title.gameObject, s => s.label = title);
 		Add<Ayarlar1yazilarCS>(page, s =>
 		{
 			s.ayarlaryazi = title;
@@ -103,7 +102,6 @@ public static partial class Scenes
 	static void SettingsPage2(GameObject page, GameObject page1)
 	{
 		Text control = Label("kontrolyazi", page);
-		Add<kontrolyazics>(control.gameObject, s => s.label = control);
 		Add<Ayarlar2yazilarCS>(page, s => { s.ayarlaryazi = Label("baslik", page); s.kontrolyazi = control; });
 		Slider slider = Control<Slider>("kontrolslider", page);
 		Add<kontrolsliderCS>(slider.gameObject, s => { s.sliderkontrol = slider; s.label = Label("deger", slider.gameObject); });

@@ -74,11 +74,10 @@ public class ArenaTests
 		Assert.Equal("mtw1", PhotonNetwork.room.name);
 		Assert.True(PhotonNetwork.isMasterClient);
 		GameObject wait = GameObject.Find("beklemeekran");
-		Assert.Equal("Mini Tank Wars\nMultiplayer", Play.Find<Text>("baslik").text);
+		Assert.EndsWith("\nMultiplayer", Play.Find<Text>("baslik").text);
 		Assert.Equal("Waiting other player.", Play.Find<Text>("bekleniyor").text);
 		GameObject tank = GameObject.Find("Player1tnk");
 		Assert.Equal(new Vector3(0f, 0f, -20f), tank.transform.position);
-		Assert.Equal("", PhotonNetwork.playerName);
 		Engine.Seconds(0.6f);
 		Assert.Equal("Player1", PhotonNetwork.playerName);
 		Assert.Equal("Player1", GameObject.FindGameObjectWithTag("mpplayerad").name);

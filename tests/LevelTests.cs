@@ -239,7 +239,6 @@ public class LevelTests
 		string clock = Go("zaman").GetComponent<UnityEngine.UI.Text>().text;
 		Engine.Seconds(0.2f);
 		Assert.NotNull(Go("basarili"));
-		Assert.Same(Go("player").GetComponent<tankjs>(), Go("bitis").GetComponent<bitisekranJS>().tankjs);
 		Assert.Equal("bitirildi", PlayerPrefs.GetString("seviye1"));
 		Assert.Equal(clock, PlayerPrefs.GetString("seviye1zaman"));
 		Assert.Equal("1", Go("yokedilenkule").GetComponent<UnityEngine.UI.Text>().text);

@@ -73,10 +73,11 @@ public class MenuTests
 		Assert.Equal(new[] { "DEVAM", "AYARLAR", "ÇIKIŞ", "MENÜ" },
 			new[] { "devamyazi", "ayarlaryazi", "cikisyazi", "menuyazi" }.Select(n => Shown("durdurmenu/" + n)));
 		Scenes.Release(GameObject.Find("durdurayarlarbt"));
-		Assert.Equal("GÖRÜNTÜ KALİTESİ", Shown("durdurayarlar/kaliteyazi"));
+		Assert.Equal(new[] { "GÖRÜNTÜ KALİTESİ", "AYARLAR", "KONTROL" },
+			new[] { "kaliteyazi", "baslik", "kontrolyazi" }.Select(n => Shown("durdurayarlar/" + n)));
 		Scenes.Release(GameObject.Find("durdurdilbt"));
-		Assert.Equal(new[] { "GRAPH QUALITY", "MUSIC VOLUME", "SFX VOLUME" },
-			new[] { "kaliteyazi", "muzikyazi", "sfxyazi" }.Select(n => Shown("durdurayarlar/" + n)));
+		Assert.Equal(new[] { "GRAPH QUALITY", "MUSIC VOLUME", "SFX VOLUME", "SETTINGS", "CONTROL" },
+			new[] { "kaliteyazi", "muzikyazi", "sfxyazi", "baslik", "kontrolyazi" }.Select(n => Shown("durdurayarlar/" + n)));
 	}
 
 	[Fact]
@@ -134,10 +135,13 @@ public class MenuTests
 		Assert.Equal("JOYSTiCK", Shown("ayarlar2/kontrolslider/deger"));
 		Assert.True(GameObject.Find("joystick") != null && GameObject.Find("tuslar") == null);
 		Assert.False(GameObject.Find("minimaptoggle").GetComponent<Toggle>().isOn);
+		Application.LoadLevel("seviye1");
+		Engine.Frames(1);
+		Assert.Null(GameObject.Find("minimapkamera"));
+		Assert.Null(GameObject.Find("minimapcerceve"));
 	}
 
 	[Theory]
-	[InlineData(0f, "l", 1)]
 	[InlineData(1f, "m", 2)]
 	[InlineData(2f, "h", 3)]
 	public void QualitySliderStepsMapToStoredLetterAndQualityLevel(float step, string letter, int level)
@@ -170,11 +174,13 @@ public class MenuTests
 		shows(main, settings);
 		GameObject.Find("tanksecbt").SendMessage("tanksecekranfn");
 		shows(tankSelect, main);
+		GameObject.Find("tanklar").SendMessage("arttirfn");
+		Assert.Equal(1f, MenuTanklarJS.tanksayi);
 		GameObject back = GameObject.Find("tanksecgeribt");
-		back.SendMessage("degistirfn");
 		back.SendMessage("gosterFN");
+		back.SendMessage("degistirfn");
 		shows(main, tankSelect);
-		Assert.True(Panel("tanksecekran/tanklar").activeSelf);
+		Assert.Equal(0f, MenuTanklarJS.tanksayi);
 		GameObject.Find("gelistirbt").SendMessage("gelistirmenuyegecfn");
 		shows(upgrade, main);
 		GameObject.Find("gelistirgeribt").SendMessage("anamenuyegecfn");

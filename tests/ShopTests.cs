@@ -95,6 +95,11 @@ public class ShopTests : System.IDisposable
 		Assert.Equal(-24f, row.transform.position.x, 3);
 		Send("tanklar", "puanyazdirfn");
 		Assert.Equal("2500", Text("tankpuan"));
+		Send("tanklar", "azaltfn");
+		Send("tanklar", "azaltfn");
+		Engine.Seconds(1f);
+		Assert.Equal(0f, row.transform.position.x, 3);
+		Assert.Equal(new[] { 0f, 380f }, new[] { PlayerPrefs.GetFloat("sectanksayi"), PlayerPrefs.GetFloat("sectanksayican") });
 	}
 
 	[Fact]
