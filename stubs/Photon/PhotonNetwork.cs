@@ -81,11 +81,14 @@ public class PhotonView : Photon.MonoBehaviour
 	}
 
 	/// <summary>For the host: hands a received stream to this copy's scripts.</summary>
-	public void Receive(params object[] values)
+	public void Receive(params object[] values) { Serialize(new PhotonStream(false, values)); }
+
+	/// <summary>Hands a stream to the view's scripts, to write or to read.</summary>
+	internal PhotonStream Serialize(PhotonStream stream)
 	{
-		PhotonStream stream = new PhotonStream(false, values);
 		foreach (UnityEngine.MonoBehaviour m in gameObject.GetComponents())
 			Engine.Send(m, "OnPhotonSerializeView", stream, new PhotonMessageInfo());
+		return stream;
 	}
 }
 
@@ -244,12 +247,7 @@ public static class PhotonNetwork
 	static void SendViews()
 	{
 		if (room == null) return;
-		foreach (PhotonView v in UnityEngine.Object.FindObjectsOfType<PhotonView>().Where(v => v.isMine).ToList())
-		{
-			PhotonStream s = new PhotonStream(true);
-			foreach (UnityEngine.MonoBehaviour m in v.gameObject.GetComponents())
-				Engine.Send(m, "OnPhotonSerializeView", s, new PhotonMessageInfo());
-			v.lastSent = s;
-		}
+		foreach (PhotonView v in UnityEngine.Object.FindObjectsOfType<PhotonView>().Where(v => v.isMine))
+			v.lastSent = v.Serialize(new PhotonStream(true));
 	}
 }

@@ -93,14 +93,20 @@ namespace UnityEngine
 		/// <summary>Runs a builder: its objects wake together when it ends, as a scene's do.</summary>
 		public static void Build(Action builder)
 		{
+			int first = objects.Count;
 			bool was = building;
 			building = true;
 			try { builder(); }
 			finally { building = was; }
-			if (building) return;
-			foreach (GameObject g in objects.ToList())
+			if (!building) Wake(objects.Skip(first));
+		}
+
+		/// <summary>Wakes the scripts of those objects that are active in the scene.</summary>
+		internal static void Wake(IEnumerable<GameObject> gameObjects)
+		{
+			foreach (GameObject g in gameObjects.ToList())
 				if (g.inScene && g.activeInHierarchy)
-					foreach (MonoBehaviour m in g.components.OfType<MonoBehaviour>().ToList()) Wake(m);
+					foreach (MonoBehaviour m in g.GetComponents()) Wake(m);
 		}
 
 		internal static IEnumerable<GameObject> Tree(GameObject g)
@@ -110,10 +116,7 @@ namespace UnityEngine
 				foreach (GameObject d in Tree(c.gameObject)) yield return d;
 		}
 
-		internal static IEnumerable<MonoBehaviour> Scripts()
-		{
-			return objects.Where(g => g.inScene && g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
-		}
+		internal static List<MonoBehaviour> Scripts() { return Object.FindObjectsOfType<MonoBehaviour>(); }
 
 		/// <summary>Awake and Main once, then OnEnable when enabled: the object has become active.</summary>
 		internal static void Wake(MonoBehaviour m)
@@ -171,7 +174,7 @@ namespace UnityEngine
 		/// <summary>Sends a message to the enabled scripts of one object, as its physics would.</summary>
 		public static void SendTo(GameObject g, string name, params object[] args)
 		{
-			foreach (MonoBehaviour m in g.components.OfType<MonoBehaviour>().ToList())
+			foreach (MonoBehaviour m in g.GetComponents())
 				if (!m.destroyed && m.isActiveAndEnabled) Send(m, name, args);
 		}
 
@@ -223,10 +226,8 @@ namespace UnityEngine
 				if (!m.destroyed && m.isActiveAndEnabled && !m.started) { m.started = true; Send(m, "Start"); }
 			foreach (MonoBehaviour m in Scripts())
 				if (!m.destroyed && m.isActiveAndEnabled && m.started) Send(m, "FixedUpdate");
-			foreach (Rigidbody b in objects.Where(g => g.inScene && g.activeInHierarchy).Select(g => g.GetComponent<Rigidbody>()).Where(b => b != null).ToList())
-				b.Step(Time.deltaTime);
-			foreach (NavMeshAgent a in objects.Where(g => g.inScene && g.activeInHierarchy).Select(g => g.GetComponent<NavMeshAgent>()).Where(a => a != null).ToList())
-				a.Step(Time.deltaTime);
+			foreach (Rigidbody b in Object.FindObjectsOfType<Rigidbody>()) b.Step(Time.deltaTime);
+			foreach (NavMeshAgent a in Object.FindObjectsOfType<NavMeshAgent>()) a.Step(Time.deltaTime);
 			foreach (Call c in invokes.Where(c => c.due <= Time.time).ToList())
 			{
 				if (c.repeat > 0f) c.due += c.repeat; else invokes.Remove(c);
@@ -279,10 +280,10 @@ namespace UnityEngine
 			List<GameObject> tree = Tree(g).ToList();
 			foreach (GameObject d in tree)
 				if (d.inScene && d.activeInHierarchy)
-					foreach (MonoBehaviour m in d.components.OfType<MonoBehaviour>().ToList()) Sleep(m);
+					foreach (MonoBehaviour m in d.GetComponents()) Sleep(m);
 			foreach (GameObject d in tree)
 				if (d.inScene)
-					foreach (MonoBehaviour m in d.components.OfType<MonoBehaviour>().ToList())
+					foreach (MonoBehaviour m in d.GetComponents())
 						if (m.awake) Send(m, "OnDestroy");
 			if (g.transform.parent != null) g.transform.parent.children.Remove(g.transform);
 			foreach (GameObject d in tree)
@@ -309,9 +310,7 @@ namespace UnityEngine
 				if (pair.Key is Component) CopyFields((Component)pair.Key, (Component)pair.Value, map);
 			if (position.HasValue) copy.transform.position = position.Value;
 			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
-			if (!building && copy.inScene && copy.activeInHierarchy)
-				foreach (GameObject g in Tree(copy).Where(g => g.activeInHierarchy).ToList())
-					foreach (MonoBehaviour m in g.components.OfType<MonoBehaviour>().ToList()) Wake(m);
+			if (!building) Wake(Tree(copy));
 			return original is GameObject ? copy : map[original];
 		}
 

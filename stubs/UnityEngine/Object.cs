@@ -33,7 +33,7 @@ namespace UnityEngine
 		public static void Destroy(Object obj, float t) { Engine.Destroy(obj, t); }
 		internal static List<T> FindObjectsOfType<T>() where T : Component
 		{
-			return Engine.objects.Where(g => g.inScene && g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToList();
+			return GameObject.Live.SelectMany(g => g.components.OfType<T>()).ToList();
 		}
 	}
 
@@ -77,7 +77,7 @@ namespace UnityEngine
 			{
 				bool now = g.activeInHierarchy;
 				if (now == was.Contains(g)) continue;
-				foreach (MonoBehaviour m in g.components.OfType<MonoBehaviour>().ToList())
+				foreach (MonoBehaviour m in g.GetComponents())
 					if (now) Engine.Wake(m); else Engine.Sleep(m);
 			}
 		}
@@ -110,11 +110,12 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value = null)
 		{
-			foreach (MonoBehaviour m in components.OfType<MonoBehaviour>().ToList())
+			foreach (MonoBehaviour m in GetComponents())
 				Engine.Send(m, methodName, value == null ? new object[0] : new[] { value });
 		}
 
-		static IEnumerable<GameObject> Live { get { return Engine.objects.Where(g => g.inScene && g.activeInHierarchy).ToList(); } }
+		/// <summary>The objects active in the scene.</summary>
+		internal static List<GameObject> Live { get { return Engine.objects.Where(g => g.inScene && g.activeInHierarchy).ToList(); } }
 		public static GameObject Find(string name) { return Live.FirstOrDefault(g => g.name == name); }
 		public static GameObject FindGameObjectWithTag(string tag) { return Live.FirstOrDefault(g => g.tag == tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Live.Where(g => g.tag == tag).ToArray(); }

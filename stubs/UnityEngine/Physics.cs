@@ -112,7 +112,7 @@ namespace UnityEngine
 			hit = default(RaycastHit);
 			float best = maxDistance;
 			bool found = false;
-			foreach (GameObject g in Engine.objects.Where(g => g.inScene && g.activeInHierarchy).ToList())
+			foreach (GameObject g in GameObject.Live)
 				foreach (Collider c in g.components.OfType<Collider>())
 				{
 					if (!c.isEnabled || c.isTrigger || (layerMask & (1 << g.layer)) == 0) continue;
