@@ -62,7 +62,6 @@ public class ArenaTests
 		return d > 180f ? d - 360f : d < -180f ? d + 360f : d;
 	}
 
-	static void NoExceptions() { Assert.Empty(Engine.log.Where(l => l.StartsWith("Exception")).Distinct()); }
 
 	[Fact]
 	public void EnteringTheArenaCreatesTheRoomWaitsForTheOtherPlayerThenStartsTheClock()
@@ -91,7 +90,7 @@ public class ArenaTests
 		Assert.NotNull(GameObject.Find("muzik"));
 		Engine.Seconds(1.2f);
 		Assert.Equal("0:02", Play.Find<Text>("zaman").text);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Theory]
@@ -130,7 +129,7 @@ public class ArenaTests
 		Assert.Null(PhotonNetwork.room);
 		Assert.True(Play.Until("yukle", 1f));
 		Assert.True(Play.Until("Menu", 3f));
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -187,7 +186,7 @@ public class ArenaTests
 		Assert.Equal("Rakip", Play.Find<Text>("dusmanisim").text);
 		Assert.Equal(1f, Play.Find<Image>("saglikbar").fillAmount);
 		Assert.False(tank.GetComponentInChildren<MPplayerHealtCS>().image.enabled);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Theory]
@@ -208,7 +207,7 @@ public class ArenaTests
 		Assert.Equal(health, Health(copy).can);
 		Assert.Equal(turn, Turned(heading, copy.transform.eulerAngles.y), 3);
 		Engine.Seconds(1f);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -243,7 +242,7 @@ public class ArenaTests
 		Assert.Equal(350f, Health(copy).can);
 		Engine.Seconds(1.5f);
 		Assert.Null(GameObject.Find("aynalayeri"));
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -283,7 +282,7 @@ public class ArenaTests
 		Assert.Equal(330f, health.can);
 		Engine.Seconds(3.5f);
 		Assert.Null(GameObject.Find("varil"));
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -310,7 +309,7 @@ public class ArenaTests
 		Engine.Frames(1);
 		Assert.Equal(0.3f, Play.Find<Image>("gostergesag").fillAmount, 4);
 		Engine.Seconds(1f);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Theory]
@@ -339,7 +338,7 @@ public class ArenaTests
 		Assert.Equal("HEALT:", Play.Find<Text>("canyazi").text);
 		Assert.Equal("COLLECTED POıNTS:", Play.Find<Text>("puanyazi").text);
 		Assert.Equal("STATISTIC", Play.Find<Text>("istatistikbaslik").text);
-		NoExceptions();
+		Play.NoExceptions();
 		GameObject.Find("bitismenubt").SendMessage("Click");
 		Assert.True(Play.Until("Menu", 3f));
 	}
@@ -361,6 +360,6 @@ public class ArenaTests
 		Assert.False(PhotonNetwork.connectedToServer);
 		Assert.Equal("-500", Play.Find<Text>("sonuckayip").text);
 		Assert.Equal("When it loses game 500 points is reduced.", Play.Find<Text>("bilgiyazi").text);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 }

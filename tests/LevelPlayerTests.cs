@@ -78,7 +78,6 @@ public class LevelPlayerTests
 		Engine.SendTo(g, message, message.StartsWith("OnCollision") ? new Collision(c) : (object)c);
 	}
 
-	static bool Thrown() { return Engine.log.Any(l => l.StartsWith("Exception:")); }
 
 	[Fact]
 	public void JoystickPressAndDragDriveAndTurnTheTankAndClickSlowsIt()
@@ -114,7 +113,7 @@ public class LevelPlayerTests
 		Assert.Equal("sw00", tank.sw.name);
 		Assert.Equal(0.95f, tank.rigidbody.velocity.magnitude, 3);
 		Assert.True(tank.audio.pitch < 0.5f);
-		Assert.False(Thrown());
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -163,7 +162,7 @@ public class LevelPlayerTests
 		Input.SetAxis("Horizontal", 0f);
 		Engine.Frame();
 		Assert.Equal(0.8f, tank.rigidbody.velocity.magnitude, 3);
-		Assert.False(Thrown());
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -204,7 +203,7 @@ public class LevelPlayerTests
 		Engine.Frame();
 		Assert.Equal(0f, PlayerPrefs.GetFloat("roketbtbecerisayi"));
 		Assert.Null(GameObject.Find("roket(Clone)"));
-		Assert.False(Thrown());
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -235,7 +234,7 @@ public class LevelPlayerTests
 		Assert.Equal("acyesilisikanim", pack.yesilisik.GetComponent<Animation>().playing);
 		Engine.Seconds(1.6f);
 		Assert.False(pack.yesilisik.activeSelf);
-		Assert.False(Thrown());
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -287,7 +286,7 @@ public class LevelPlayerTests
 		Engine.Seconds(1f);
 		Assert.False(tank.mayinyazi.activeSelf);
 		Assert.Equal(1f, PlayerPrefs.GetFloat("mayinbtbecerisayi"));
-		Assert.False(Thrown());
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -331,7 +330,7 @@ public class LevelPlayerTests
 		Assert.Equal(0.95f, tank.rigidbody.velocity.magnitude, 3);
 		Engine.Seconds(0.3f);
 		Assert.False(tank.sariok.activeSelf);
-		Assert.False(Thrown());
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -363,6 +362,6 @@ public class LevelPlayerTests
 		Assert.Null(GameObject.Find("0protectGO(Clone)player0"));
 		Assert.False(tank.protectsw);
 		Assert.Equal(2f, PlayerPrefs.GetFloat("savunmabtbecerisayi"));
-		Assert.False(Thrown());
+		Play.NoExceptions();
 	}
 }

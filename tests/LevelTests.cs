@@ -39,7 +39,6 @@ public class LevelTests
 		while (body != null && body.GetComponent<canjs>().can >= 1f) Shoot(body);
 	}
 
-	static void NoExceptions() { Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception")); }
 
 	/// <summary>Through the loading screen, as its start button is pressed.</summary>
 	static void Load(string button, string level)
@@ -74,7 +73,7 @@ public class LevelTests
 		Assert.Equal(1f, PlayerPrefs.GetFloat("istyikilankule"));
 		Engine.Seconds(1.1f);
 		Assert.Null(Go("kule"));
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Theory, InlineData(true), InlineData(false)]
@@ -153,7 +152,7 @@ public class LevelTests
 		Engine.SendTo(Go("altsinir"), "OnCollisionEnter", new Collision(Tank));
 		Engine.Seconds(2.1f);
 		Assert.NotNull(Go("basarisiz"));
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -192,7 +191,7 @@ public class LevelTests
 		Assert.Null(Go("ikikatsimge"));
 		Engine.Seconds(1f);
 		Assert.Null(Go("protectaynala"));
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -225,7 +224,7 @@ public class LevelTests
 		Assert.True(Go("reklam").activeSelf);
 		Engine.Seconds(1f);
 		Assert.Equal("04:59", Go("puantoplayazi").GetComponent<UnityEngine.UI.Text>().text);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -247,7 +246,7 @@ public class LevelTests
 		Assert.Equal("0:07", clock);
 
 		Load("sonrakibt", "seviye2");
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -272,7 +271,7 @@ public class LevelTests
 		Engine.Seconds(1f);
 		Assert.Equal("0:11", clock.text);
 		Assert.True(Go("player").GetComponent<tankjs>().enabled);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -295,7 +294,7 @@ public class LevelTests
 		Assert.Equal("seviye1", Application.loadedLevelName);
 		Assert.Equal(200f, TankHealth.can);
 		Assert.Null(Go("bitis"));
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -326,7 +325,7 @@ public class LevelTests
 		Load("menubt", "Menu");
 		Engine.Seconds(0.2f);
 		Assert.True(Go("seviye1").transform.Find("gizliodulvar").gameObject.activeSelf);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Theory, InlineData(2, "OnTriggerEnter"), InlineData(3, "OnTriggerStay"), InlineData(7, "OnTriggerEnter")]
@@ -356,7 +355,7 @@ public class LevelTests
 		Engine.Frames(2);
 		Assert.Null(Go("odulkule"));
 		Assert.Equal("1", Go("kulesayi").GetComponent<UnityEngine.UI.Text>().text);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -389,7 +388,7 @@ public class LevelTests
 		Engine.Seconds(8f);
 		Assert.InRange(lift.position.y, 5.9f, 6.05f);
 		Assert.Equal(lift.position.y + 1f, player.position.y, 3);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -415,7 +414,7 @@ public class LevelTests
 		turned = platform.rotation;
 		Engine.Seconds(1f);
 		Assert.NotEqual(turned, platform.rotation);
-		NoExceptions();
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -431,6 +430,6 @@ public class LevelTests
 		Assert.Null(Go("kutu1"));
 		Assert.Null(Go("kutu2"));
 		Assert.NotNull(Go("gizliodul"));
-		NoExceptions();
+		Play.NoExceptions();
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Xunit;
 
 /// <summary>Runs the game as the example's host does, for the tests.</summary>
 static class Play
@@ -16,6 +17,9 @@ static class Play
 		for (int i = 0; i < seconds / 0.02f && Application.loadedLevelName != level; i++) Engine.Frame();
 		return Application.loadedLevelName == level;
 	}
+
+	/// <summary>No message threw: the engine logs each exception on a line of its own.</summary>
+	public static void NoExceptions() { Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception")); }
 
 	public static T Find<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 }

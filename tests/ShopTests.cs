@@ -6,7 +6,7 @@ using Xunit;
 public class ShopTests : System.IDisposable
 {
 	/// <summary>After each test: no script threw on the way.</summary>
-	public void Dispose() { Assert.DoesNotContain(Engine.log, l => l.StartsWith("Exception")); }
+	public void Dispose() { Play.NoExceptions(); }
 
 	/// <summary>A first launch up to the Menu, with the scripts' shared values as a new run has them.</summary>
 	static void Menu()
