@@ -50,9 +50,9 @@ public static partial class Scenes
 	{
 		merkezbilgi centre = GameObject.FindGameObjectWithTag("merkezgo").GetComponent<merkezbilgi>();
 		tankjs tank = player.GetComponent<tankjs>();
-		// Turrets, enemy tanks and the launcher aim at the tank's "0Minimap"; the timed defence finds
-		// the tank by its tag. The tank's smoke ends the game; its double-damage sign shows the icon.
-		Obj("0Minimap", player, "playerkonum", PlayerLayer);
+		// Turrets, enemy tanks and the launcher aim at the tank's "0Minimap" (built with the tank);
+		// the timed defence finds the tank by its tag. The tank's smoke ends the game; its
+		// double-damage sign shows the icon.
 		Add<playerdumanaktifjs>(tank.tango.GetComponent<canjs>().duman);
 		Add<katlivursimgejs>(tank.katlivurmaGO);
 		Picture("ikikatsimge", canvas, "MPikikatsimge").enabled = false;
@@ -239,7 +239,7 @@ public static partial class Scenes
 	}
 
 	/// <summary>The pause button and the pause menu with its continue button, its texts in the chosen
-	/// language, and its settings page with the language button.</summary>
+	/// language, and its settings page with the language button and a way back.</summary>
 	static void Pause(GameObject canvas, GameObject minimap)
 	{
 		Add<Camera>(Obj("kontrolkamera", null, "kontrolcam"));
@@ -265,6 +265,7 @@ public static partial class Scenes
 		GameObject language = Obj("durdurdilbt", settings);
 		Add<dilbtjs>(language, d => d.dilyazi = Label("yazi", language));
 		Add<menuayarlarbtjs>(Obj("durdurayarlarbt", menu), m => m.ayarlarmenu = settings);
+		Add<ayarlargeribtCS>(Obj("durdurayarlargeribt", settings), a => a.anamenu = menu);
 		Add<durdurbtjs>(Obj("durdurbt", canvas), d => { d.kontrolekran = Obj("kontrolekran", canvas); d.menu = menu; d.display = display; });
 		Add<menudevambtjs>(Obj("devambt", menu), m =>
 		{

@@ -12,6 +12,8 @@ public static partial class Scenes
 	{
 		SkillPrefabs();
 		EnemyPrefabs();
+		// Tank 3's model, which the level's tank instantiates when it is the chosen one: art, left blank.
+		Engine.RegisterPrefab("tank3", () => Obj("tank3"));
 		Engine.RegisterPrefab("roket", () =>
 		{
 			GameObject r = Obj("roket");
@@ -48,9 +50,13 @@ public static partial class Scenes
 		Add<BoxCollider>(tango);
 		Add<MeshCollider>(tango);
 		Add<canjs>(tango, c => { c.duman = Obj("duman", tango, active: false); c.kirmiziGO = Obj("kirmizi", tango, active: false); c.yoketdurum = false; });
+		// The follow camera stays behind "0Minimap", which faces the tank's front (-x); tankjs steers
+		// the joystick's heading from the camera's yaw (cmgo), as the arena's tankCS does.
+		GameObject mark = Obj("0Minimap", player, "playerkonum", PlayerLayer);
+		mark.transform.localRotation = Quaternion.Euler(0f, -90f, 0f);
 		GameObject camera = Obj("takipkamera", null, "MainCamera");
 		Add<Camera>(camera);
-		Add<SmoothFollow>(camera, f => { f.target = player.transform; f.distance = 10f; f.height = 5f; });
+		Add<SmoothFollow>(camera, f => { f.target = mark.transform; f.distance = 10f; f.height = 5f; });
 		Add<tankjs>(player, t =>
 		{
 			t.tango = tango;
@@ -68,8 +74,9 @@ public static partial class Scenes
 			Add<MeshCollider>(t.tankGO2);
 			t.tank2zirhGO = Obj("tank2zirh", player, active: false);
 			t.tank3bilgi = Obj("tank3bilgi", player).transform;
+			t.tank3Prefab = Engine.Prefab("tank3").transform;
 			t.sariok = Obj("sariok", player, active: false);
-			t.cmgo = Obj("cm", canvas);
+			t.cmgo = camera;
 			t.donenbolum = Obj("donenbolum", canvas);
 			t.barrelEnd = At(Obj("barrelEnd", player), -2f, 0.5f, 0f).transform;
 			t.barrelEnd.localRotation = Quaternion.Euler(0f, -90f, 0f);

@@ -120,8 +120,9 @@ public static partial class Scenes
 		Add<AudioSource>(t.sariok);
 		Add<hizokJS>(t.sariok);
 
-		// Shells that hit this part of the shield are turned back on their source.
-		Add<BoxCollider>(Obj("protectaynala", t.protectGO, layer: PlayerLayer));
+		// Shells that hit this part of the shield are turned back on their source. It is on neither
+		// the tanks' layers nor the shells', so a shell deals it no damage of its own.
+		Add<BoxCollider>(Obj("protectaynala", t.protectGO));
 		Add<mayinyaziotokapatjs>(t.mayinyazi);
 	}
 }

@@ -8,16 +8,16 @@ public static partial class Scenes
 	{
 		GameObject canvas = Obj("Canvas");
 		Add<MenuPhotonKapatCS>(Obj("photonkapat", canvas));
-		LevelSelect(canvas);
+		GameObject levels = LevelSelect(canvas);
 		GameObject tankSelect = Obj("tanksecekran", canvas, active: false);
 		GameObject upgrade = Obj("gelistirmenu", canvas, active: false);
-		MainMenu(canvas, tankSelect, upgrade, Shop(tankSelect, upgrade));
+		MainMenu(canvas, levels, tankSelect, upgrade, Shop(tankSelect, upgrade));
 	}
 
-	/// <summary>The level select: a page of eight level buttons under their SeviyesayiCS.</summary>
-	static void LevelSelect(GameObject canvas)
+	/// <summary>The level select, hidden till PLAY opens it: a page of eight level buttons under their SeviyesayiCS.</summary>
+	static GameObject LevelSelect(GameObject canvas)
 	{
-		GameObject page = Obj("seviyeler", canvas);
+		GameObject page = Obj("seviyeler", canvas, active: false);
 		GameObject pageObject = Obj("seviyesayfa", page, active: false);
 		SeviyesayiCS pages = Add<SeviyesayiCS>(pageObject, s =>
 		{
@@ -42,5 +42,6 @@ public static partial class Scenes
 		}
 		pageObject.SetActive(true);
 		Add<SeviyeYukleBTCS>(Obj("multiplayerbt", canvas), s => s.yukleseviye = Arena);
+		return page;
 	}
 }

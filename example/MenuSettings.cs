@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
 	/// <summary>The main menu, its settings pages and the screens its buttons switch between.</summary>
-	static void MainMenu(GameObject canvas, GameObject tankSelect, GameObject upgrade, GameObject tanks)
+	static void MainMenu(GameObject canvas, GameObject levels, GameObject tankSelect, GameObject upgrade, GameObject tanks)
 	{
 		Add<dilbilgijs>(Obj("dilbilgi", canvas));
 		MenuSounds();
@@ -16,8 +16,11 @@ public static partial class Scenes
 		Add<menucamhareketJS>(camera, s => { s.agent = Add<NavMeshAgent>(camera); s.targetGO = At(Obj("kamerahedef"), 0f, 5f, -15f); });
 
 		GameObject main = Obj("anamenu", canvas);
-		GameObject settings = Obj("ayarlar1", canvas, "ayarlarmenu", active: false);
-		GameObject settings2 = Obj("ayarlar2", canvas, active: false);
+		// dilbilgijs turns the object tagged "ayarlarmenu" off and on to reload the open page's
+		// texts, so the tag is on the two pages' holder, which stays active.
+		GameObject holder = Obj("ayarlar", canvas, "ayarlarmenu");
+		GameObject settings = Obj("ayarlar1", holder, active: false);
+		GameObject settings2 = Obj("ayarlar2", holder, active: false);
 
 		GameObject settingsButton = Obj("ayarlarbt", main);
 		Add<menuayarlarbtjs>(settingsButton, s => s.ayarlarmenu = settings);
@@ -26,9 +29,12 @@ public static partial class Scenes
 		GameObject upgradeButton = Obj("gelistirbt", main);
 		foreach (GameObject b in new[] { upgradeButton, Obj("gelistirgeribt", upgrade) })
 			Add<menulerarasigecisJS>(b, s => { s.gelistirmenuGO = upgrade; s.anamenuGO = main; });
+		GameObject playButton = Obj("oynabt", main);
+		Add<MenuEkranDegistirCS>(playButton, s => { s.kaynak = main; s.hedef = levels; });
+		Add<MenuEkranDegistirCS>(Obj("seviyelergeribt", levels), s => { s.kaynak = levels; s.hedef = main; });
 		Add<anamenudilayarlaCS>(main, s =>
 		{
-			s.oynalabel = Label("yazi", Obj("oynabt", main));
+			s.oynalabel = Label("yazi", playButton);
 			s.ayarlarlabel = Label("yazi", settingsButton);
 			s.cikislabel = Label("yazi", Obj("cikisbt", main));
 			s.tankseclabel = Label("yazi", tankButton);
@@ -73,7 +79,7 @@ public static partial class Scenes
 		return Add<T>(Obj(name, parent));
 	}
 
-	/// <summary>Settings page 1, tagged for dilbilgijs: quality, music, effects, sound, language.</summary>
+	/// <summary>Settings page 1: quality, music, effects, sound, language.</summary>
 	static void SettingsPage1(GameObject page, GameObject page2, GameObject main)
 	{
 		Text title = Label("baslik", page);

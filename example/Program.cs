@@ -13,6 +13,7 @@ public static class Program
 		while (Application.loadedLevelName != "Menu") Engine.Frame();
 		Engine.Seconds(0.5f);
 
+		GameObject.Find("oynabt").SendMessage("degistirfn");
 		GameObject.Find("seviye1").SendMessage("girisfn");
 		Engine.Seconds(1.5f);
 		GameObject.Find("yukleme").SendMessage("baslafn");

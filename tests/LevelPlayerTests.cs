@@ -79,6 +79,21 @@ public class LevelPlayerTests
 	}
 
 
+	/// <summary>The knob held fully to one side for 8 s: the tank's turn in that time, in degrees,
+	/// added up frame by frame.</summary>
+	static float Turned(tankjs tank, GameObject knob, float side)
+	{
+		knob.transform.position = knob.GetComponent<denemejoyJS>().centerPt + new Vector3(side, 0f, 0f);
+		float turned = 0f, yaw = tank.transform.eulerAngles.y;
+		for (int i = 0; i < 400; i++)
+		{
+			Engine.Frame();
+			turned += (tank.transform.eulerAngles.y - yaw + 540f) % 360f - 180f;
+			yaw = tank.transform.eulerAngles.y;
+		}
+		return turned;
+	}
+
 	[Fact]
 	public void JoystickPressAndDragDriveAndTurnTheTankAndClickSlowsIt()
 	{
@@ -102,11 +117,14 @@ public class LevelPlayerTests
 		Vector3 moved = tank.transform.position - start;
 		Assert.True(Vector3.Dot(moved.normalized, -tank.transform.right) > 0.9f);
 		Engine.Seconds(1f);
-		Assert.InRange(tank.transform.eulerAngles.y, 60f, 104f);
 		Assert.True(tank.audio.isPlaying && tank.audio.pitch > 0.9f);
 		Assert.NotEqual(0f, leftTrack.mainTextureOffset.x);
 		Vector3 behind = tank.transform.position - tank.takipkameraGO.transform.position;
 		Assert.Equal(10f, new Vector3(behind.x, 0f, behind.z).magnitude, 1);
+		Assert.True(Vector3.Dot(behind.normalized, -tank.transform.right) > 0.9f);
+		// Held fully to either side, the tank keeps turning that way, past half a turn.
+		Assert.True(Turned(tank, knob, 1f) > 180f);
+		Assert.True(Turned(tank, knob, -1f) < -180f);
 
 		knob.SendMessage("click");
 		Engine.Frames(3);
@@ -348,9 +366,18 @@ public class LevelPlayerTests
 		Assert.Equal(61f - 1.5f, tankjs.shield, 3);
 
 		canjs enemy = Enemy(-20f, 100f);
-		Touch(Shell(enemy, 30f), "OnCollisionEnter", shield.transform.Find("protectaynala").gameObject);
+		GameObject mirror = shield.transform.Find("protectaynala").gameObject;
+		Touch(Shell(enemy, 30f), "OnCollisionEnter", mirror);
 		Assert.Equal(70f, enemy.can);
 		Assert.Equal(200f, tank.tango.GetComponent<canjs>().can);
+		Engine.SendTo(GameObject.Find("kule"), "OnTriggerStay", tank.tango.GetComponent<Collider>());
+		Engine.Frames(2);
+		GameObject turretShell = GameObject.Find("kuleates(Clone)");
+		Touch(turretShell, "OnCollisionEnter", mirror);
+		Engine.Seconds(2.1f);
+		Assert.Equal(40f, GameObject.Find("kulegovde").GetComponent<canjs>().can);
+		Assert.Equal(200f, tank.tango.GetComponent<canjs>().can);
+		Assert.True(turretShell == null);
 
 		float held = tankjs.shield;
 		Scenes.Release(button);

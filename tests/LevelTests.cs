@@ -323,6 +323,7 @@ public class LevelTests
 		Engine.SendTo(Go("altsinir"), "OnCollisionEnter", new Collision(Tank));
 		Engine.Seconds(2.1f);
 		Load("menubt", "Menu");
+		Go("oynabt").SendMessage("degistirfn");
 		Engine.Seconds(0.2f);
 		Assert.True(Go("seviye1").transform.Find("gizliodulvar").gameObject.activeSelf);
 		Play.NoExceptions();

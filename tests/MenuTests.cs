@@ -32,17 +32,17 @@ public class MenuTests
 		Engine.Seconds(0.2f);
 		Assert.Equal("PLAY", Shown("anamenu/oynabt/yazi"));
 		Scenes.Release(GameObject.Find("ayarlarbt"));
-		Assert.Equal("EN", Shown("ayarlar1/dilbt/yazi"));
-		Assert.Equal("GRAPH QUALITY", Shown("ayarlar1/kaliteyazi"));
+		Assert.Equal("EN", Shown("ayarlar/ayarlar1/dilbt/yazi"));
+		Assert.Equal("GRAPH QUALITY", Shown("ayarlar/ayarlar1/kaliteyazi"));
 
 		Scenes.Release(GameObject.Find("dilbt"));
 		Assert.Equal("tr", PlayerPrefs.GetString("dilbilgist"));
-		Assert.Equal("TR", Shown("ayarlar1/dilbt/yazi"));
+		Assert.Equal("TR", Shown("ayarlar/ayarlar1/dilbt/yazi"));
 		Assert.Equal(new[] { "AYARLAR", "GÖRÜNTÜ KALİTESİ", "MÜZİK DÜZEYİ", "SFX DÜZEYİ" },
-			new[] { "baslik", "kaliteyazi", "muzikyazi", "sfxyazi" }.Select(n => Shown("ayarlar1/" + n)));
+			new[] { "baslik", "kaliteyazi", "muzikyazi", "sfxyazi" }.Select(n => Shown("ayarlar/ayarlar1/" + n)));
 		Scenes.Release(GameObject.Find("ayarlarsagbt"));
 		Assert.Equal(new[] { "AYARLAR", "KONTROL", "TUŞLAR" },
-			new[] { "baslik", "kontrolyazi", "kontrolslider/deger" }.Select(n => Shown("ayarlar2/" + n)));
+			new[] { "baslik", "kontrolyazi", "kontrolslider/deger" }.Select(n => Shown("ayarlar/ayarlar2/" + n)));
 		GameObject.Find("ayarlar2geribt").SendMessage("ayarlargeri");
 		GameObject.Find("ayarlargeribt").SendMessage("ayarlargeri");
 		Engine.Seconds(0.2f);
@@ -54,11 +54,11 @@ public class MenuTests
 
 		Application.LoadLevel("Menu");
 		Scenes.Release(GameObject.Find("ayarlarbt"));
-		Assert.Equal("AYARLAR", Shown("ayarlar1/baslik"));
+		Assert.Equal("AYARLAR", Shown("ayarlar/ayarlar1/baslik"));
 		Scenes.Release(GameObject.Find("dilbt"));
 		Assert.Equal("en", PlayerPrefs.GetString("dilbilgist"));
-		Assert.Equal("EN", Shown("ayarlar1/dilbt/yazi"));
-		Assert.Equal("SETTINGS", Shown("ayarlar1/baslik"));
+		Assert.Equal("EN", Shown("ayarlar/ayarlar1/dilbt/yazi"));
+		Assert.Equal("SETTINGS", Shown("ayarlar/ayarlar1/baslik"));
 	}
 
 	[Fact]
@@ -78,6 +78,12 @@ public class MenuTests
 		Scenes.Release(GameObject.Find("durdurdilbt"));
 		Assert.Equal(new[] { "GRAPH QUALITY", "MUSIC VOLUME", "SFX VOLUME", "SETTINGS", "CONTROL" },
 			new[] { "kaliteyazi", "muzikyazi", "sfxyazi", "baslik", "kontrolyazi" }.Select(n => Shown("durdurayarlar/" + n)));
+		GameObject.Find("durdurayarlargeribt").SendMessage("ayarlargeri");
+		Assert.True(Panel("durdurmenu").activeSelf);
+		Assert.False(Panel("durdurayarlar").activeSelf);
+		Application.LoadLevel("Menu");
+		Engine.Frames(1);
+		Play.NoExceptions();
 	}
 
 	[Fact]
@@ -101,17 +107,17 @@ public class MenuTests
 		Assert.Equal(0.64f, music.volume, 3);
 		Assert.Equal(new[] { 80f, 60f }, new[] { "sesduzey", "sfxduzey" }.Select(k => PlayerPrefs.GetFloat(k)));
 		Assert.Equal("False", PlayerPrefs.GetString("sesbilgi"));
-		Assert.Equal("L", Shown("ayarlar1/kaliteslider/deger"));
+		Assert.Equal("L", Shown("ayarlar/ayarlar1/kaliteslider/deger"));
 		Assert.Equal("l", PlayerPrefs.GetString("kalite"));
 		Assert.Equal(1, QualitySettings.level);
 		Engine.Seconds(2.5f);
 		Assert.Equal(0.6f, click.volume, 3);
 
 		Scenes.Release(GameObject.Find("ayarlarsagbt"));
-		Assert.Equal("KEYS", Shown("ayarlar2/kontrolslider/deger"));
+		Assert.Equal("KEYS", Shown("ayarlar/ayarlar2/kontrolslider/deger"));
 		Assert.True(GameObject.Find("tuslar") != null && GameObject.Find("joystick") == null);
 		Slide("kontrolslider", 0f, "kontrolfn");
-		Assert.Equal("JOYSTiCK", Shown("ayarlar2/kontrolslider/deger"));
+		Assert.Equal("JOYSTiCK", Shown("ayarlar/ayarlar2/kontrolslider/deger"));
 		Assert.Equal(0f, PlayerPrefs.GetFloat("kontrolkayit"));
 		GameObject minimap = GameObject.Find("minimaptoggle");
 		Assert.True(minimap.GetComponent<Toggle>().isOn);
@@ -132,7 +138,7 @@ public class MenuTests
 		Assert.False(GameObject.Find("sestoggle").GetComponent<Toggle>().isOn);
 		Scenes.Release(GameObject.Find("ayarlarsagbt"));
 		Assert.Equal(0f, GameObject.Find("kontrolslider").GetComponent<Slider>().value);
-		Assert.Equal("JOYSTiCK", Shown("ayarlar2/kontrolslider/deger"));
+		Assert.Equal("JOYSTiCK", Shown("ayarlar/ayarlar2/kontrolslider/deger"));
 		Assert.True(GameObject.Find("joystick") != null && GameObject.Find("tuslar") == null);
 		Assert.False(GameObject.Find("minimaptoggle").GetComponent<Toggle>().isOn);
 		Application.LoadLevel("seviye1");
@@ -161,7 +167,7 @@ public class MenuTests
 		OpenMenu();
 		Transform camera = GameObject.Find("Main Camera").transform;
 		Assert.Equal(-10f, camera.position.z);
-		GameObject main = Panel("anamenu"), settings = Panel("ayarlar1"), settings2 = Panel("ayarlar2");
+		GameObject main = Panel("anamenu"), settings = Panel("ayarlar/ayarlar1"), settings2 = Panel("ayarlar/ayarlar2");
 		GameObject tankSelect = Panel("tanksecekran"), upgrade = Panel("gelistirmenu");
 		System.Action<GameObject, GameObject> shows = (shown, left) => { Assert.True(shown.activeSelf); Assert.False(left.activeSelf); };
 		Scenes.Release(GameObject.Find("ayarlarbt"));
@@ -172,6 +178,13 @@ public class MenuTests
 		shows(settings, settings2);
 		GameObject.Find("ayarlargeribt").SendMessage("ayarlargeri");
 		shows(main, settings);
+		GameObject levels = Panel("seviyeler");
+		Assert.False(levels.activeSelf);
+		GameObject.Find("oynabt").SendMessage("degistirfn");
+		shows(levels, main);
+		Assert.NotNull(GameObject.Find("seviye1"));
+		GameObject.Find("seviyelergeribt").SendMessage("degistirfn");
+		shows(main, levels);
 		GameObject.Find("tanksecbt").SendMessage("tanksecekranfn");
 		shows(tankSelect, main);
 		GameObject.Find("tanklar").SendMessage("arttirfn");

@@ -29,6 +29,9 @@ public class ShopTests : System.IDisposable
 		return g;
 	}
 
+	/// <summary>PLAY on the main menu opens the level select.</summary>
+	static void Levels() { Send("oynabt", "degistirfn"); }
+
 	static bool Shown(string name) { return GameObject.Find(name) != null; }
 
 	static string Text(string name) { return Play.Find<Text>(name).text; }
@@ -100,6 +103,16 @@ public class ShopTests : System.IDisposable
 		Engine.Seconds(1f);
 		Assert.Equal(0f, row.transform.position.x, 3);
 		Assert.Equal(new[] { 0f, 380f }, new[] { PlayerPrefs.GetFloat("sectanksayi"), PlayerPrefs.GetFloat("sectanksayican") });
+
+		PlayerPrefs.SetFloat("playerpuan", 50000f);
+		Send("tanklar", "arttirfn", 2);
+		Engine.Seconds(1f);
+		Click("satinalyesil", "tanklar", "tanksatinal");
+		Application.LoadLevel("seviye1");
+		Engine.Frames(2);
+		tankjs tank = Play.Find<tankjs>("player");
+		Assert.Equal(new[] { 2f, 1200f }, new[] { PlayerPrefs.GetFloat("sectanksayi"), tank.tango.GetComponent<canjs>().can });
+		Assert.Equal(1, tank.tank3bilgi.childCount);
 	}
 
 	[Fact]
@@ -199,6 +212,7 @@ public class ShopTests : System.IDisposable
 		Assert.False(icons.Find("hortumbtsimge").gameObject.activeSelf);
 
 		// The level's skill buttons read these two slots; the level builder has none yet.
+		Levels();
 		Send("seviye1", "girisfn");
 		Assert.True(Play.Until("yukle"));
 		Engine.Seconds(1.5f);
@@ -217,6 +231,7 @@ public class ShopTests : System.IDisposable
 		PlayerPrefs.SetString("seviye1gizliodul", "bitti");
 		PlayerPrefs.SetString("seviye1zaman", "00:42");
 		Application.LoadLevel("Menu");
+		Levels();
 		Engine.Seconds(0.2f);
 		SeviyeSecBtCS first = Play.Find<SeviyeSecBtCS>("seviye1");
 		Assert.True(first.gizliodulvar.activeSelf);
@@ -257,6 +272,7 @@ public class ShopTests : System.IDisposable
 		PlayerPrefs.SetString("seviye1", "bitirildi");
 		PlayerPrefs.SetFloat("playerpuan", points);
 		Application.LoadLevel("Menu");
+		Levels();
 		Send(level, "girisfn");
 		Assert.Equal(left, Points);
 		Assert.Equal(level, PlayerPrefs.GetString("yuklenecekseviye"));
@@ -266,6 +282,7 @@ public class ShopTests : System.IDisposable
 	public void LoadingScreenWaitsThenLoadsFollowsTheBarAndStartsTheLevel()
 	{
 		Menu();
+		Levels();
 		GameObject.Find("seviye1").SendMessage("girisfn");
 		float opened = Time.time;
 		Assert.Equal("Loading", Text("bilgi"));

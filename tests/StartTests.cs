@@ -43,6 +43,7 @@ public class ExampleTests
 		Assert.True(Play.Until("Menu"));
 		Assert.Equal(1f, PlayerPrefs.GetFloat("kontrolkayit"));
 		Engine.Seconds(0.2f);
+		GameObject.Find("oynabt").SendMessage("degistirfn");
 		GameObject.Find("seviye1").SendMessage("girisfn");
 		Assert.True(Play.Until("yukle"));
 		Engine.Seconds(1.5f);
