@@ -18,6 +18,11 @@ public class ArenaTests
 		Application.LoadLevel(0);
 		Assert.True(Play.Until("Menu"));
 		PlayerPrefs.SetString("ozelleikbir", loadout);
+		FromMenu();
+	}
+
+	static void FromMenu()
+	{
 		GameObject.Find("multiplayerbt").SendMessage("yuklefn");
 		Assert.True(Play.Until("yukle"));
 		Engine.Seconds(1.5f);
@@ -30,6 +35,11 @@ public class ArenaTests
 	static GameObject Match(string loadout = "")
 	{
 		EnterArena(loadout);
+		return Arrives();
+	}
+
+	static GameObject Arrives()
+	{
 		Engine.Seconds(1.5f);
 		other = PhotonNetwork.AddRemotePlayer("Player2");
 		copy = PhotonNetwork.InstantiateRemote("MPPlayerPRE", new Vector3(0f, 0f, 20f), Quaternion.identity, other);
@@ -113,6 +123,9 @@ public class ArenaTests
 		GameObject spawned = GameObject.FindGameObjectWithTag("Player");
 		Assert.Equal(tank, spawned?.name);
 		if (spawned != null) Assert.Equal(z, spawned.transform.position.z);
+		// The joiner's waiting screen closed at once, and its music is on.
+		Assert.Equal(tank == "Player2tnk", GameObject.Find("muzik") != null);
+		Play.NoExceptions();
 	}
 
 	[Theory]
@@ -341,6 +354,19 @@ public class ArenaTests
 		Play.NoExceptions();
 		GameObject.Find("bitismenubt").SendMessage("Click");
 		Assert.True(Play.Until("Menu", 3f));
+
+		// A second match in the same session drives, and its win adds own health and their maximum.
+		PhotonNetwork.RemoveRemotePlayer(other);
+		FromMenu();
+		tank = Arrives();
+		Vector3 start = tank.transform.position;
+		Scenes.Press(GameObject.Find("asagibt"));
+		Engine.Seconds(0.5f);
+		Assert.True(Vector3.Distance(start, tank.transform.position) > 1f);
+		PhotonNetwork.RemoveRemotePlayer(other);
+		Assert.NotNull(GameObject.Find("basarili"));
+		Assert.Equal(2750f + 400f + 400f, PlayerPrefs.GetFloat("playerpuan"));
+		Play.NoExceptions();
 	}
 
 	[Theory]

@@ -19,6 +19,8 @@ public class NetworkManagerCS : Photon.MonoBehaviour {
 	}
 
 	void baglan(){
+		// A name left from an earlier match would let MPPlayerAdCS name the HUD before the tank exists.
+		PhotonNetwork.playerName=string.Empty;
 		PhotonNetwork.ConnectUsingSettings("1.1");			
 	}
 	void OnFailedToConnectToPhoton(){
@@ -51,10 +53,11 @@ public class NetworkManagerCS : Photon.MonoBehaviour {
 			return;
 		}
 		beklemeekranGO.SetActive(true);	
+		// The tank comes first: closing the waiting screen looks it up by the player's name.
+		Spawn();	
 		if(PhotonNetwork.playerList.Length>1){
 			beklemeekranGO.SetActive(false);
 		}
-		Spawn();	
 	}
 	void OnPhotonPlayerDisconnected(){
 		if(!GameObject.FindGameObjectWithTag("merkezgo").GetComponent<merkezbilgiCS>().bitmedurum){
@@ -79,12 +82,12 @@ public class NetworkManagerCS : Photon.MonoBehaviour {
 			spawnid=1;
 		}
 		GameObject player=PhotonNetwork.Instantiate("MPPlayerPRE",SpawnPoints[spawnid].position,SpawnPoints[spawnid].rotation,0);
-		player.name="Player"+(PhotonNetwork.otherPlayers.Length+1)+"tnk";
+		PhotonNetwork.playerName="Player"+(PhotonNetwork.otherPlayers.Length+1);
+		player.name=PhotonNetwork.playerName+"tnk";
 
 		Invoke("adverfn",0.5f*Time.timeScale);
 	}
 	void adverfn(){
-		PhotonNetwork.playerName="Player"+(PhotonNetwork.otherPlayers.Length+1);
 		Debug.Log("PLAYERNAME: "+PhotonNetwork.playerName);
 		foreach(PhotonPlayer a in PhotonNetwork.playerList){
 			if(a.isMasterClient){
