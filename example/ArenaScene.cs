@@ -150,6 +150,12 @@ public static partial class Scenes
 		Picture("gostergesag", display, "MPCanvasGostergeSag");
 		Picture("gostergesol", display, "MPCanvasGostergeSol");
 		GameObject controls = ArenaControls(canvas);
+		// The pause turns off only the own tank's control, so its menu's one button leaves for the Menu.
+		GameObject pause = Obj("durdurmenu", canvas, active: false);
+		GameObject back = Obj("menubt", pause);
+		Add<MPMenuyeDonCS>(back);
+		Add<SeviyeYukleBTCS>(back, s => { s.yukleseviye = "Menu"; s.baslagorunmez = true; });
+		Add<durdurbtjs>(Obj("durdurbt", canvas), d => { d.MPSW = true; d.kontrolekran = controls; d.display = display; d.menu = pause; });
 
 		GameObject wait = Obj("beklemeekran", canvas, active: false);
 		Add<MPBeklemeEkranCS>(wait, w => w.muzikGO = music);
@@ -175,8 +181,8 @@ public static partial class Scenes
 		ArenaPickups();
 	}
 
-	/// <summary>The touch controls: joystick values, drive and turn buttons, fire, the five skills and
-	/// the way back to the Menu. A skill button shows itself only when the loadout holds its tag.</summary>
+	/// <summary>The touch controls: joystick values, drive and turn buttons, fire and the five skills. A
+	/// skill button shows itself only when the loadout holds its tag.</summary>
 	static GameObject ArenaControls(GameObject canvas)
 	{
 		GameObject controls = Obj("kontrol", canvas);
@@ -194,9 +200,6 @@ public static partial class Scenes
 		Skill<mayinbtCS>(controls, "mayinbt", (s, image, count) => { s.imageui = image; s.sayilabel = count; });
 		Skill<hizlivurbtCS>(controls, "hizlivurbt", (s, image, count) => { s.imageui = image; s.sayilabel = count; });
 		Add<protectbtCS>(Obj("savunmabt", controls, "savunmabt"));
-		GameObject back = Obj("menubt", controls);
-		Add<MPMenuyeDonCS>(back);
-		Add<SeviyeYukleBTCS>(back, s => { s.yukleseviye = "Menu"; s.baslagorunmez = true; });
 		return controls;
 	}
 

@@ -238,8 +238,8 @@ public static partial class Scenes
 		return camera;
 	}
 
-	/// <summary>The pause button and the pause menu with its continue button, its texts in the chosen
-	/// language, and its settings page with the language button and a way back.</summary>
+	/// <summary>The pause button and the pause menu with its continue and Menu buttons, its texts in the
+	/// chosen language, and its settings page with the language button and a way back.</summary>
 	static void Pause(GameObject canvas, GameObject minimap)
 	{
 		Add<Camera>(Obj("kontrolkamera", null, "kontrolcam"));
@@ -265,6 +265,7 @@ public static partial class Scenes
 		GameObject language = Obj("durdurdilbt", settings);
 		Add<dilbtjs>(language, d => d.dilyazi = Label("yazi", language));
 		Add<menuayarlarbtjs>(Obj("durdurayarlarbt", menu), m => m.ayarlarmenu = settings);
+		Add<SeviyeYukleBTCS>(Obj("durdurmenubt", menu), s => { s.yukleseviye = "Menu"; s.baslagorunmez = true; });
 		Add<ayarlargeribtCS>(Obj("durdurayarlargeribt", settings), a => a.anamenu = menu);
 		Add<durdurbtjs>(Obj("durdurbt", canvas), d => { d.kontrolekran = Obj("kontrolekran", canvas); d.menu = menu; d.display = display; });
 		Add<menudevambtjs>(Obj("devambt", menu), m =>

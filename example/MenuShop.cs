@@ -16,12 +16,13 @@ public static partial class Scenes
 		return TankShop(tankSelect);
 	}
 
-	/// <summary>The tank row (MenuTanklarJS) with its bars and its buy and upgrade buttons.</summary>
+	/// <summary>The tank row (MenuTanklarJS), in the Menu's world and active with it, with its bars and
+	/// its buy and upgrade buttons on the tank-select screen.</summary>
 	static GameObject TankShop(GameObject screen)
 	{
 		GameObject buy = Obj("satinalbt", screen);
 		GameObject upgrade = Obj("tankgelistirbt", screen);
-		GameObject row = Obj("tanklar", screen);
+		GameObject row = Obj("tanklar");
 		Add<MenuTanklarJS>(row, t =>
 		{
 			t.puangosterlabel = Label("tankpuan", screen);

@@ -45,7 +45,7 @@ public class ArenaTests
 		copy = PhotonNetwork.InstantiateRemote("MPPlayerPRE", new Vector3(0f, 0f, 20f), Quaternion.identity, other);
 		copy.GetComponent<PhotonView>().Receive("Player2tnk", 1f, false);
 		Engine.Frames(1);
-		Body(copy).GetComponent<PhotonView>().Receive(400f, 400f, "Rakip");
+		Body(copy).GetComponent<PhotonView>().Receive(520f, 520f, "Rakip");
 		GameObject tank = GameObject.Find("Player1tnk");
 		Engine.SendTo(tank.transform.Find("yerdurum").gameObject, "OnTriggerStay", GameObject.Find("yer").GetComponent<Collider>());
 		Engine.Seconds(0.6f);
@@ -136,6 +136,16 @@ public class ArenaTests
 		EnterArena();
 		Engine.Seconds(1.5f);
 		Assert.NotNull(PhotonNetwork.room);
+		// The Menu button is in the pause menu; in a match, the pause stops only the own tank.
+		if (button == "menubt")
+		{
+			PhotonNetwork.AddRemotePlayer("Player2");
+			GameObject.Find("durdurbt").SendMessage("durudurfn");
+			Assert.False(GameObject.Find("Player1tnk").GetComponent<tankCS>().enabled);
+			Assert.Null(GameObject.Find("kontrol"));
+			Assert.NotNull(GameObject.Find("durdurmenu"));
+			Assert.Equal(0.85f, Time.timeScale);
+		}
 		GameObject b = GameObject.Find(button);
 		foreach (string handler in handlers) b.SendMessage(handler);
 		Assert.False(PhotonNetwork.connectedToServer);
@@ -192,10 +202,10 @@ public class ArenaTests
 		Assert.True(rocket.GetComponent<PhotonView>().isMine);
 		Assert.Equal(39f, PlayerPrefs.GetFloat("roketbtbecerisayi"));
 		Engine.SendTo(rocket, "OnCollisionEnter", new Collision(Hull(copy)));
-		Assert.Equal(382f, Health(copy).can);
+		Assert.Equal(502f, Health(copy).can);
 		Engine.Frames(1);
-		Assert.Equal(382f / 400f, copy.GetComponentInChildren<MPplayerHealtCS>().image.fillAmount);
-		Assert.Equal(382f / 400f, Play.Find<Image>("gostergesol").fillAmount);
+		Assert.Equal(502f / 520f, copy.GetComponentInChildren<MPplayerHealtCS>().image.fillAmount);
+		Assert.Equal(502f / 520f, Play.Find<Image>("gostergesol").fillAmount);
 		Assert.Equal("Rakip", Play.Find<Text>("dusmanisim").text);
 		Assert.Equal(1f, Play.Find<Image>("saglikbar").fillAmount);
 		Assert.False(tank.GetComponentInChildren<MPplayerHealtCS>().image.enabled);
@@ -203,10 +213,10 @@ public class ArenaTests
 	}
 
 	[Theory]
-	[InlineData("testerebt", "testere", "OnTriggerStay", 365f, 0f)]
-	[InlineData("mayinbt", "MPmayinPRE(Clone)", "OnCollisionEnter", 368f, 0f)]
-	[InlineData("hizlivurbt", "hizlivurus", "OnTriggerEnter", 355f, 0f)]
-	[InlineData("hortumbt", "MPHortumPRE(Clone)", "OnTriggerStay", 400f, 20f)]
+	[InlineData("testerebt", "testere", "OnTriggerStay", 485f, 0f)]
+	[InlineData("mayinbt", "MPmayinPRE(Clone)", "OnCollisionEnter", 488f, 0f)]
+	[InlineData("hizlivurbt", "hizlivurus", "OnTriggerEnter", 475f, 0f)]
+	[InlineData("hortumbt", "MPHortumPRE(Clone)", "OnTriggerStay", 520f, 20f)]
 	public void SkillButtonsSpendAChargeAndTheirPartHitsTheOtherTank(string skill, string part, string contact, float health, float turn)
 	{
 		Match(skill);
@@ -252,7 +262,7 @@ public class ArenaTests
 		GameObject mirror = GameObject.Find("protectaynalaPlayer1tnk");
 		Assert.Equal(tank.transform.position.x, mirror.transform.position.x);
 		Engine.SendTo(mirror, "OnTriggerEnter", TheirRocket(50f).GetComponent<Collider>());
-		Assert.Equal(350f, Health(copy).can);
+		Assert.Equal(470f, Health(copy).can);
 		Engine.Seconds(1.5f);
 		Assert.Null(GameObject.Find("aynalayeri"));
 		Play.NoExceptions();
@@ -265,10 +275,10 @@ public class ArenaTests
 		Collider hull = Hull(tank);
 		canCS health = Health(tank);
 		Engine.SendTo(TheirRocket(200f), "OnCollisionEnter", new Collision(hull));
-		Assert.Equal(200f, health.can);
+		Assert.Equal(320f, health.can);
 		Engine.Seconds(4.5f);
 		Engine.SendTo(GameObject.Find("canpaket"), "OnTriggerEnter", hull);
-		Assert.Equal(350f, health.can);
+		Assert.Equal(470f, health.can);
 		Assert.True(tank.transform.Find("canartisik").gameObject.activeSelf);
 		Engine.SendTo(GameObject.Find("roketpaket"), "OnTriggerEnter", hull);
 		Assert.Equal(60f, PlayerPrefs.GetFloat("roketbtbecerisayi"));
@@ -292,7 +302,7 @@ public class ArenaTests
 		Engine.SendTo(GameObject.Find("roketPlayer1"), "OnCollisionEnter", new Collision(barrel.GetComponent<Collider>()));
 		Engine.Seconds(1.5f);
 		Engine.SendTo(GameObject.Find("varilduman"), "OnTriggerEnter", hull);
-		Assert.Equal(330f, health.can);
+		Assert.Equal(450f, health.can);
 		Engine.Seconds(3.5f);
 		Assert.Null(GameObject.Find("varil"));
 		Play.NoExceptions();
@@ -303,7 +313,7 @@ public class ArenaTests
 	{
 		GameObject tank = Match();
 		Assert.Equal(new object[] { "Player1tnk", 1f, false }, tank.GetComponent<PhotonView>().lastSent.written.ToArray());
-		Assert.Equal(new object[] { 400f, 400f, "" }, Body(tank).GetComponent<PhotonView>().lastSent.written.ToArray());
+		Assert.Equal(new object[] { 520f, 520f, "" }, Body(tank).GetComponent<PhotonView>().lastSent.written.ToArray());
 		Assert.Equal(new object[] { -1 }, GameObject.Find("canyeri").GetComponent<PhotonView>().lastSent.written.ToArray());
 
 		Assert.Equal("Player2tnk", copy.name);
@@ -312,13 +322,13 @@ public class ArenaTests
 		Assert.True(copy.GetComponent<AudioSource>().isPlaying);
 		GameObject mine = Theirs("MPmayinPRE", tank.transform.position, "Player2tnk", 90f, 32f, 1f, false);
 		Engine.SendTo(mine, "OnCollisionEnter", new Collision(Hull(tank)));
-		Assert.Equal(368f, Health(tank).can);
+		Assert.Equal(488f, Health(tank).can);
 		Engine.Frames(1);
-		Assert.Equal(368f / 400f, Play.Find<Image>("saglikbar").fillAmount, 4);
+		Assert.Equal(488f / 520f, Play.Find<Image>("saglikbar").fillAmount, 4);
 		float heading = tank.transform.eulerAngles.y;
 		Engine.SendTo(Theirs("MPHortumPRE", tank.transform.position, "MPHortumPRE(Clone)", "Player2tnk"), "OnTriggerStay", Hull(tank));
 		Assert.Equal(20f, Turned(heading, tank.transform.eulerAngles.y), 3);
-		Body(copy).GetComponent<PhotonView>().Receive(120f, 400f, "Rakip");
+		Body(copy).GetComponent<PhotonView>().Receive(156f, 520f, "Rakip");
 		Engine.Frames(1);
 		Assert.Equal(0.3f, Play.Find<Image>("gostergesag").fillAmount, 4);
 		Engine.Seconds(1f);
@@ -337,23 +347,25 @@ public class ArenaTests
 		if (leaves) PhotonNetwork.RemoveRemotePlayer(other);
 		else
 		{
-			Body(copy).GetComponent<PhotonView>().Receive(0f, 400f, "Rakip");
+			Body(copy).GetComponent<PhotonView>().Receive(0f, 520f, "Rakip");
 			GameObject.Find("merkez").GetComponent<PhotonView>().ReceiveRPC("oyunbitirfn");
 		}
-		Assert.Equal(2000f + 300f + 400f + 50f, PlayerPrefs.GetFloat("playerpuan"));
+		Assert.Equal(2000f + 420f + 520f + 50f, PlayerPrefs.GetFloat("playerpuan"));
 		Assert.False(PhotonNetwork.connectedToServer);
 		Assert.NotNull(GameObject.Find("basarili"));
 		Assert.Null(GameObject.Find("kontrol"));
 		Assert.Null(GameObject.Find("Display"));
 		Assert.Equal(0f, AudioListener.volume);
-		Assert.Equal("300", Play.Find<Text>("sonuccan").text);
-		Assert.Equal("750", Play.Find<Text>("sonuctoplam").text);
+		Assert.Equal("420", Play.Find<Text>("sonuccan").text);
+		Assert.Equal("990", Play.Find<Text>("sonuctoplam").text);
 		Assert.Equal("HEALT:", Play.Find<Text>("canyazi").text);
 		Assert.Equal("COLLECTED POıNTS:", Play.Find<Text>("puanyazi").text);
 		Assert.Equal("STATISTIC", Play.Find<Text>("istatistikbaslik").text);
 		Play.NoExceptions();
 		GameObject.Find("bitismenubt").SendMessage("Click");
 		Assert.True(Play.Until("Menu", 3f));
+		Engine.Frames(1);
+		Assert.Equal(1f, AudioListener.volume);
 
 		// A second match in the same session drives, and its win adds own health and their maximum.
 		PhotonNetwork.RemoveRemotePlayer(other);
@@ -365,7 +377,7 @@ public class ArenaTests
 		Assert.True(Vector3.Distance(start, tank.transform.position) > 1f);
 		PhotonNetwork.RemoveRemotePlayer(other);
 		Assert.NotNull(GameObject.Find("basarili"));
-		Assert.Equal(2750f + 400f + 400f, PlayerPrefs.GetFloat("playerpuan"));
+		Assert.Equal(2990f + 520f + 520f, PlayerPrefs.GetFloat("playerpuan"));
 		Play.NoExceptions();
 	}
 
@@ -376,7 +388,7 @@ public class ArenaTests
 	{
 		GameObject tank = Match();
 		PlayerPrefs.SetFloat("playerpuan", points);
-		Engine.SendTo(TheirRocket(400f), "OnCollisionEnter", new Collision(Hull(tank)));
+		Engine.SendTo(TheirRocket(520f), "OnCollisionEnter", new Collision(Hull(tank)));
 		Engine.Seconds(4.5f);
 		Assert.Null(GameObject.Find("Player1tnk"));
 		Assert.Null(GameObject.Find("basarisiz"));

@@ -250,7 +250,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void ClockCountsAndPauseStopsItTillContinue()
+	public void ClockCountsAndPauseStopsItTillContinueOrTheMenu()
 	{
 		Open(1);
 		Engine.Seconds(10.5f);
@@ -271,6 +271,14 @@ public class LevelTests
 		Engine.Seconds(1f);
 		Assert.Equal("0:11", clock.text);
 		Assert.True(Go("player").GetComponent<tankjs>().enabled);
+
+		Go("durdurbt").SendMessage("durudurfn");
+		Go("durdurmenubt").SendMessage("yuklefn");
+		Assert.True(Play.Until("yukle"));
+		Assert.True(Play.Until("Menu", 2f));
+		Engine.Frames(1);
+		Assert.Equal(0.85f, Time.timeScale);
+		Assert.Equal(1f, AudioListener.volume);
 		Play.NoExceptions();
 	}
 

@@ -199,7 +199,7 @@ public class MenuTests
 		GameObject.Find("gelistirgeribt").SendMessage("anamenuyegecfn");
 		shows(main, upgrade);
 
-		GameObject stand = GameObject.Find("stand"), tank = Panel("tanksecekran/tanklar/tank3");
+		GameObject stand = GameObject.Find("stand"), tank = GameObject.Find("tank3");
 		stand.SendMessage("aktifet");
 		Input.SetAxis("Mouse X", 1f);
 		Engine.Seconds(0.2f);

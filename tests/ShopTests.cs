@@ -56,7 +56,7 @@ public class ShopTests : System.IDisposable
 	{
 		Menu();
 		PlayerPrefs.SetFloat("playerpuan", 20000f);
-		GameObject screen = Open("tanksecekran");
+		Open("tanksecekran");
 		GameObject row = GameObject.Find("tanklar");
 		Assert.False(Shown("satinalbt"));
 		Assert.Equal("800", Text("tankgelistirfiyat"));
@@ -92,10 +92,11 @@ public class ShopTests : System.IDisposable
 
 		Send("tanklar", "TankSecEkranKapat");
 		Assert.Equal(1f, MenuTanklarJS.tanksayi);
-		screen.SetActive(false);
+		Send("tanksecgeribt", "gosterFN");
+		Send("tanksecgeribt", "degistirfn");
+		Assert.Equal(-24f, row.transform.position.x, 3);
 		PlayerPrefs.SetFloat("playerpuan", 2500f);
 		Open("tanksecekran");
-		Assert.Equal(-24f, row.transform.position.x, 3);
 		Send("tanklar", "puanyazdirfn");
 		Assert.Equal("2500", Text("tankpuan"));
 		Send("tanklar", "azaltfn");

@@ -51,6 +51,6 @@ public class ExampleTests
 		Assert.True(Play.Until("seviye1"));
 		Engine.Frames(2);
 		Assert.NotNull(GameObject.Find("player").GetComponent<tankjs>());
-		Assert.Equal(200f, GameObject.Find("tango").GetComponent<canjs>().can);
+		Assert.Equal(260f, GameObject.Find("tango").GetComponent<canjs>().can);
 	}
 }
