@@ -81,6 +81,7 @@ public class LevelTests
 	{
 		Open(1);
 		GameObject enemy = Go("dusmantank");
+		enemy.GetComponent<dusmantankjs>().target = null;
 		if (drive)
 		{
 			Engine.SendTo(Go("yerdurum"), "OnTriggerStay", GameObject.FindGameObjectWithTag("yer").GetComponent<Collider>());
@@ -97,6 +98,9 @@ public class LevelTests
 		Assert.Same(enemy, rocket.GetComponent<rocketjs>().kaynakGO);
 		Engine.SendTo(rocket, "OnCollisionEnter", new Collision(Tank));
 		Assert.Equal(200f - 50f * rocketjs.guckatsayi, TankHealth.can);
+		while (Go("dusmangovde").GetComponent<canjs>().can >= 1f) Shoot(Go("dusmangovde"), 0.4f);
+		Assert.False(enemy.GetComponent<NavMeshAgent>().enabled);
+		Play.NoExceptions();
 	}
 
 	[Fact]

@@ -116,6 +116,8 @@ public class dusmantankjs : MonoBehaviour {
 						    	GameObject.FindGameObjectWithTag("merkezgo").GetComponent<merkezbilgi>().oyunbitirtetiklefn();
 					    }
 					    }
+					    // A wreck stays put: the rest of the step drives a live tank.
+					    return;
 					}
 
 
@@ -157,7 +159,7 @@ public class dusmantankjs : MonoBehaviour {
 				}
 			}
 			
-	if(target.gameObject != null){
+	if(target != null){
 		if(followersw==true){
 			gameObject.GetComponent<follower>().enabled=false;
 		}
