@@ -232,6 +232,18 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void EachEnemyDropsItsOwnPointCount()
+	{
+		Open(1);
+		((GameObject)Object.Instantiate(Go("kule"))).GetComponent<kulejs>().puanver = 250f;
+		((GameObject)Object.Instantiate(Go("dusmantank"))).GetComponent<dusmantankjs>().puanver = 250f;
+		Engine.Frames(1);
+		Destroy(Go("kulegovde"));
+		Destroy(Go("dusmangovde"));
+		Assert.Equal(2 + 2, GameObject.FindGameObjectsWithTag("Untagged").Count(g => g.name == "puan(Clone)"));
+	}
+
+	[Fact]
 	public void EveryEnemyDownOpensTheWinScreenLaterAndNextLevelGoesOn()
 	{
 		Open(1);

@@ -12,7 +12,7 @@ public class dusmantankjs : MonoBehaviour {
 	public float vurmasayi=50;
 	public GameObject tango;
 	public bool hareketsw;
-	public static float toplampuango;
+	public float toplampuango;
 
 	public void dusmansayiarttir(){
 		merkezbilgi.toplamdusman+=1;

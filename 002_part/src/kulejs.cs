@@ -16,7 +16,7 @@ public class kulejs : MonoBehaviour{
 	private  int renkd  ;
 	public  Atesdurumkule state = Atesdurumkule.Kirmizi;
 	public  Transform puangopre  ;
-	public static float toplampuango  ;
+	public float toplampuango  ;
 	public  int olusanpuango  ;
 	public virtual  void dusmansayiarttir() {
 		merkezbilgi.toplamdusman ++ ;
@@ -28,8 +28,7 @@ public class kulejs : MonoBehaviour{
 			atessayi *= 1.5f ;
 			((canjs)kulemain.GetComponent(typeof(canjs))).can = ((canjs)kulemain.GetComponent(typeof(canjs))).can * 2 ;
 		}
-		// Static, so every tower overwrites it; the last tower to start sets the score-object
-		// count for all of them. Example: puanver 250 gives 5.
+		// The number of score objects this tower drops. Example: puanver 250 gives 5.
 		toplampuango = puanver / 50 ;
 		Debug.Log(toplampuango) ;
 		merkezbilgi.kulesayi ++ ;
