@@ -193,6 +193,8 @@ public class LevelTests
 		Engine.Seconds(22.2f);
 		Assert.Equal(1f, Go("player").GetComponent<tankjs>().vuruskatlar);
 		Assert.Null(Go("ikikatsimge"));
+		Go("player").GetComponent<tankjs>().kattetikle();
+		Assert.True(Go("ikikatsimge").GetComponent<UnityEngine.UI.Image>().enabled);
 		Engine.Seconds(1f);
 		Assert.Null(Go("protectaynala"));
 		Play.NoExceptions();

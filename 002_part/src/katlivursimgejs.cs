@@ -11,8 +11,12 @@ public class katlivursimgejs : MonoBehaviour
 
 	public virtual void OnEnable()
 	{
-		((katlivursimgejs)this).ekransimgeGO = (Image)(object)GameObject.FindGameObjectWithTag("MPikikatsimge").GetComponent(typeof(Image));
-		((katlivursimgejs)this).simgeobje = GameObject.FindGameObjectWithTag("MPikikatsimge").gameObject;
+		// Looked up once: OnDisable hides the icon, and a tag search finds no inactive object.
+		if (simgeobje == null)
+		{
+			((katlivursimgejs)this).ekransimgeGO = (Image)(object)GameObject.FindGameObjectWithTag("MPikikatsimge").GetComponent(typeof(Image));
+			((katlivursimgejs)this).simgeobje = GameObject.FindGameObjectWithTag("MPikikatsimge").gameObject;
+		}
 		// Toggling off then on makes the icon's own OnEnable handlers run again even if it was
 		// already active.
 		simgeobje.SetActive(false);
