@@ -177,6 +177,7 @@ public class LevelTests
 		Assert.Equal(60f, PlayerPrefs.GetFloat("roketbtbecerisayi"));
 		float shield = tankjs.shield;
 		Engine.SendTo(Go("kalkanpaketi"), "OnTriggerEnter", Tank);
+		Engine.SendTo(Go("kalkanpaketi"), "OnTriggerEnter", Tank);
 		Assert.Equal(shield + 50f, tankjs.shield);
 		Engine.SendTo(Go("ikikatpaketi"), "OnTriggerEnter", Tank);
 		Assert.True(Go("ikikatsimge").GetComponent<UnityEngine.UI.Image>().enabled);

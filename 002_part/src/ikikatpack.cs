@@ -36,7 +36,7 @@ public class ikikatpack : MonoBehaviour
 	{
 		// Any "tank" collider takes the pack, not only the player. Its root tank gets multiplier 2
 		// and kattetikle is called.
-		if (((Component)playertemas).gameObject.tag == "tank")
+		if (((Component)playertemas).gameObject.tag == "tank" && !((ikikatpack)this).alindi)
 		{
 			((tankjs)(object)((Component)((Component)playertemas).gameObject.transform.root).gameObject.GetComponent(typeof(tankjs))).vuruskatlar = 2;
 			((tankjs)(object)((Component)((Component)playertemas).gameObject.transform.root).gameObject.GetComponent(typeof(tankjs))).kattetikle();

@@ -38,9 +38,8 @@ public class protectpackjs : MonoBehaviour
 	
 	public  virtual void OnTriggerEnter(Collider playertemas)
 	{
-		// There is no collected guard, so each tank contact adds another 50 shield and starts
-		// another coroutine.
-		if (playertemas.gameObject.tag == "tank")
+		// alindi makes the pack count once, for the first tank contact.
+		if (playertemas.gameObject.tag == "tank" && !this.alindi)
 		{
 			tankjs.shield += 50;
 			this.alindi = true;
