@@ -41,7 +41,7 @@ public class asagibtjs : MonoBehaviour
 		}
 	}
 
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 		bool value = true;
 		// Releasing the mouse anywhere stops the drive, even when it was not pressed on this
@@ -57,7 +57,7 @@ public class asagibtjs : MonoBehaviour
 		{
 			return;
 		}
-		// Both tracks are flagged as moving every physics step while driving is toggled on.
+		// Both tracks are flagged as moving every frame while driving is toggled on.
 		tankjs.paletsagbilgi = 1;
 		tankjs.paletsolbilgi = 1;
 		// Force is pushed only when movement is not blocked and the tank is on the ground; it
