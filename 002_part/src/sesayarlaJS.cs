@@ -27,8 +27,8 @@ public class sesayarlaJS : MonoBehaviour
 		}
 		this.@transform.root.gameObject.audio.pitch = this.@transform.root.gameObject.audio.pitch + 0.0015f;
 		// The clamp lifts pitch straight to at least 0.8, so the 0.0015 ramp acts only between 0.8
-		// and 1.
-		this.@transform.root.gameObject.audio.pitch = Mathf.Clamp(this.@transform.root.gameObject.audio.pitch, 0.8f, 1f);
+		// and 1; a pitch under 0.4, which durfn sets to stop the sound, is left for its next check.
+		this.@transform.root.gameObject.audio.pitch = Mathf.Clamp(this.@transform.root.gameObject.audio.pitch, this.@transform.root.gameObject.audio.pitch < 0.4f ? 0f : 0.8f, 1f);
 		if (this.name != "devam")
 		{
 			// Queued every physics step, so durfn calls pile up while active.
