@@ -48,9 +48,8 @@ public class bombpack : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider playertemas)
 	{
-		// alindi is never checked here, so a second tank touch within the second would grant the
-		// bonus again.
-		if (playertemas.gameObject.tag == "tank")
+		// alindi makes the pack count once, for the first tank touch.
+		if (playertemas.gameObject.tag == "tank" && !this.alindi)
 		{
 			PlayerPrefs.SetFloat("roketbtbecerisayi", PlayerPrefs.GetFloat("roketbtbecerisayi") + 20f);
 			this.alindi = true;

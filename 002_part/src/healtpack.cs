@@ -44,7 +44,7 @@ public class healtpack : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider playertemas)
 	{
-		if (playertemas.gameObject.tag == "tank")
+		if (playertemas.gameObject.tag == "tank" && !this.alindi)
 		{
 			// No upper cap is applied to health here.
 			playertemas.gameObject.GetComponent<canjs>().@can = playertemas.gameObject.GetComponent<canjs>().@can + 150;

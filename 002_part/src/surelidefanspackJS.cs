@@ -39,10 +39,9 @@ public class surelidefanspackJS : MonoBehaviour
 	{
 		bool x = true;
 		GameObject a = null;
-		if ((playertemas.gameObject.tag == "tank"))
+		if ((playertemas.gameObject.tag == "tank") && !alindi)
 		{
-			// Each tank touch spawns a shield, so repeated touches during that second spawn more
-			// than one.
+			// The first tank touch spawns the shield; alindi keeps later touches from spawning more.
 			a = (GameObject) Instantiate(defanskure, transform.position, transform.rotation);
 			if ((ozelAddurum == x))
 			{
