@@ -32,8 +32,8 @@ public class GirisPlayerkontrolJS : MonoBehaviour
 		{
 			vertsw = true;
 		}
-		// Left and right pushed against each other can sum to zero and not count as input.
-		if (!(Mathf.Abs(Input.GetAxis("Horizontal") + Input.GetAxis("Vertical")) <= 0f))
+		// Either axis off zero counts as input.
+		if (!(Mathf.Abs(Input.GetAxis("Horizontal")) + Mathf.Abs(Input.GetAxis("Vertical")) <= 0f))
 		{
 			tankjs.hareketsw = true;
 			durumaxis = true;

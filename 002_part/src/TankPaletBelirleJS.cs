@@ -61,8 +61,8 @@ public class TankPaletBelirleJS : MonoBehaviour
 		}
 		else
 		{
-			// When turning, only the left track component scrolls, following the left flag.
-			if (this.paletsoldurumtrue == flag && tankjs.paletsolbilgi < 0)
+			// When turning, each track component scrolls by its own track's flag.
+			if ((this.paletsoldurumtrue == flag ? tankjs.paletsolbilgi : tankjs.paletsagbilgi) < 0)
 			{
 				float num5 = this.mat1.mainTextureOffset.x - this.@hizsayi;
 				Vector2 vector3 = this.mat1.mainTextureOffset;
@@ -70,7 +70,7 @@ public class TankPaletBelirleJS : MonoBehaviour
 				vector3.x = num6 = num5;
 				this.mat1.mainTextureOffset = vector3;
 			}
-			if (this.paletsoldurumtrue == flag && tankjs.paletsolbilgi > 0)
+			if ((this.paletsoldurumtrue == flag ? tankjs.paletsolbilgi : tankjs.paletsagbilgi) > 0)
 			{
 				float num7 = this.mat1.mainTextureOffset.x + this.@hizsayi;
 				Vector2 vector4 = this.mat1.mainTextureOffset;
