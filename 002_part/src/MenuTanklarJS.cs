@@ -172,7 +172,7 @@ public class MenuTanklarJS : MonoBehaviour
 			MenuTanklarJS.tanksayi = PlayerPrefs.GetFloat("sectanksayi");
 			Debug.Log(RuntimeServices.op_Addition("SEC TANK SAYi111:", PlayerPrefs.GetFloat("sectanksayi")));
 			objetransfom = 0f;
-			this.gameObject.transform.Translate(RuntimeServices.UnboxSingle(pozisyonlar[(int)MenuTanklarJS.tanksayi]), 0f, 0f);
+			this.gameObject.transform.position = new Vector3(RuntimeServices.UnboxSingle(pozisyonlar[(int)MenuTanklarJS.tanksayi]), this.transform.position.y, this.transform.position.z);
 			durum = true;
 		}
 	}
