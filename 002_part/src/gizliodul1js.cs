@@ -24,7 +24,8 @@ public class gizliodul1js : MonoBehaviour {
 		if(gizliodul01.gameObject.transform.root.gameObject.tag=="Player"){
 			durum=false;
 			// A player must wait 5 s, scaled by timeScale, and leaving after that grants the
-			// reward; leaving earlier leaves durum false.
+			// reward; leaving earlier leaves durum false. Each entry starts the wait again.
+			CancelInvoke("sayacfn");
 			Invoke("sayacfn", 5*Time.timeScale );
 		}
 	}

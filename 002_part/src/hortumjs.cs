@@ -52,8 +52,9 @@ public class hortumjs : MonoBehaviour
 
 	public virtual void OnTriggerExit(Collider temas13)
 	{
-		// Any tank leaving clears durum, even while another tank is still inside.
-		if (((Component)temas13).gameObject.tag == "tank")
+		// A tank on another layer leaving clears durum, even while another such tank is still
+		// inside; the caster's own tank leaving does not.
+		if (((Component)temas13).gameObject.tag == "tank" && ((Component)temas13).gameObject.layer != ((Component)this).gameObject.layer)
 		{
 			((hortumjs)this).durum = false;
 			Debug.Log((object)"durum false");
