@@ -382,12 +382,14 @@ public class ArenaTests
 	}
 
 	[Theory]
-	[InlineData(2000f, 1500f)]
-	[InlineData(300f, 0f)]
-	public void OwnTankDestroyedLosesFiveHundredPointsNeverBelowZero(float points, float left)
+	[InlineData(2000f, 1500f, false)]
+	[InlineData(300f, 0f, true)]
+	public void OwnTankDestroyedLosesFiveHundredPointsNeverBelowZero(float points, float left, bool destroyed)
 	{
 		GameObject tank = Match();
 		PlayerPrefs.SetFloat("playerpuan", points);
+		// The health script's own default: a destroyed part is removed.
+		Health(tank).yoketdurum = destroyed;
 		Engine.SendTo(TheirRocket(520f), "OnCollisionEnter", new Collision(Hull(tank)));
 		Engine.Seconds(4.5f);
 		Assert.Null(GameObject.Find("Player1tnk"));

@@ -79,7 +79,9 @@ public class canCS : Photon.MonoBehaviour {
 	
 		duman.SetActive(true);
 		
-		if(yoketdurum)
+		// The own tank is left for bitirme, which the invoke below runs and which removes it over the
+		// network; destroying it here would cancel that invoke.
+		if(yoketdurum && (!photonView.isMine || patlayiciSW))
 		{
 			if(anaobjeyoket)
 			{
