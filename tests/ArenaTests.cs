@@ -237,6 +237,8 @@ public class ArenaTests
 	public void ShieldsStopTheOtherPlayersRocketsAndTheMirrorSendsOneBack()
 	{
 		GameObject tank = Match("savunmabt");
+		// With the shield off, no step asks the network to remove a shield that isn't there.
+		Assert.DoesNotContain(Engine.log, l => l.Contains("nothing to destroy"));
 		Collider hull = Hull(tank);
 		GameObject button = GameObject.Find("savunmabt");
 		Scenes.Press(button);

@@ -420,12 +420,13 @@ public class tankCS : Photon.MonoBehaviour {
 			
 				}
 		// The shield object is found by a name made of the prefab clone name plus the player name,
-		// set when it is spawned.
-		if(shield<1){
-			PhotonNetwork.Destroy(GameObject.Find ("MPProtectPRE(Clone)"+PhotonNetwork.playerName));
+		// set when it is spawned; it is removed only while it exists, and once a step.
+		GameObject kalkanGO=GameObject.Find ("MPProtectPRE(Clone)"+PhotonNetwork.playerName);
+		if(shield<1 && kalkanGO!=null){
+			PhotonNetwork.Destroy(kalkanGO);kalkanGO=null;
 		}
-		if(!protectsw){
-			PhotonNetwork.Destroy(GameObject.Find ("MPProtectPRE(Clone)"+PhotonNetwork.playerName));
+		if(!protectsw && kalkanGO!=null){
+			PhotonNetwork.Destroy(kalkanGO);kalkanGO=null;
 					
 		}
 		
@@ -448,7 +449,7 @@ public class tankCS : Photon.MonoBehaviour {
 					clonekalkan1.GetComponent<surelidefansCS>().tankad=gameObject.name;
 				}
 			}else {
-				PhotonNetwork.Destroy(GameObject.Find ("MPProtectPRE(Clone)"+PhotonNetwork.playerName));
+				if(kalkanGO!=null){PhotonNetwork.Destroy(kalkanGO);}
 				protectsw=false;
 			}
 		}
