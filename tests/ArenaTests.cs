@@ -44,8 +44,9 @@ public class ArenaTests
 		other = PhotonNetwork.AddRemotePlayer("Player2");
 		copy = PhotonNetwork.InstantiateRemote("MPPlayerPRE", new Vector3(0f, 0f, 20f), Quaternion.identity, other);
 		copy.GetComponent<PhotonView>().Receive("Player2tnk", 1f, false);
-		Engine.Frames(1);
+		// Its first stream can come before the copy's Start.
 		Body(copy).GetComponent<PhotonView>().Receive(520f, 520f, "Rakip");
+		Engine.Frames(1);
 		GameObject tank = GameObject.Find("Player1tnk");
 		Engine.SendTo(tank.transform.Find("yerdurum").gameObject, "OnTriggerStay", GameObject.Find("yer").GetComponent<Collider>());
 		Engine.Seconds(0.6f);

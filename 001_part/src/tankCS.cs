@@ -216,9 +216,12 @@ public class tankCS : Photon.MonoBehaviour {
 		// Rocket power is 30*(1.125n+0.6); level 0 gives 18.
 		vurmasayi = 30 * (PlayerPrefs.GetFloat (tanktag1 + "roketbtsayi") + PlayerPrefs.GetFloat (tanktag1 + "roketbtsayi") / 8 + 0.6f);
 		Debug.Log ("th:" + tessterehasar + "rh:" + vurmasayi + Mathf.Abs (0));
-		tango.GetComponent<canCS>().can = maxhealt;
-		tango.GetComponent<canCS>().maxcan = maxhealt;
-		tango.GetComponent<canCS>().MPplayerAd = PlayerPrefs.GetString ("MPisim");
+		// A copy of another player's tank takes its health and name from its owner's stream.
+		if (photonView.isMine) {
+			tango.GetComponent<canCS>().can = maxhealt;
+			tango.GetComponent<canCS>().maxcan = maxhealt;
+			tango.GetComponent<canCS>().MPplayerAd = PlayerPrefs.GetString ("MPisim");
+		}
 		shield = maxshield;
 		paletsolbilgi = 0;
 		paletsagbilgi = 0;
@@ -250,7 +253,7 @@ public class tankCS : Photon.MonoBehaviour {
 		mayinyazi.gameObject.SetActive(false);
 		
 		scoretextm = GameObject.FindGameObjectWithTag ("mpscoretext").GetComponent<Text> ();
-		tango.GetComponent<canCS>().can = maxhealt;
+		if (photonView.isMine) tango.GetComponent<canCS>().can = maxhealt;
 		Debug.Log ("maxhealt::::::::::" + maxhealt);
 		
 		// The retry delay is a tiny fraction of a frame, so in practice it reruns on a following
