@@ -283,7 +283,8 @@ public class ArenaTests
 		Engine.SendTo(GameObject.Find("canpaket"), "OnTriggerEnter", hull);
 		Assert.Equal(470f, health.can);
 		Assert.True(tank.transform.Find("canartisik").gameObject.activeSelf);
-		Engine.SendTo(GameObject.Find("roketpaket"), "OnTriggerEnter", hull);
+		// The other player's tank gets nothing here, and the own tank takes it once.
+		foreach (Collider c in new[] { Hull(copy), hull, hull }) Engine.SendTo(GameObject.Find("roketpaket"), "OnTriggerEnter", c);
 		Assert.Equal(60f, PlayerPrefs.GetFloat("roketbtbecerisayi"));
 		Engine.SendTo(GameObject.Find("ikikatpaket"), "OnTriggerEnter", hull);
 		Assert.Equal(2f, tank.GetComponent<tankCS>().vuruskatlar);

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Rocket pickup: adds 20 to "roketbtbecerisayi", tells all clients to start it rising, destroys it
-/// after a second.
+/// Rocket pickup: when this client's own tank takes it, once, adds 20 to "roketbtbecerisayi", tells
+/// all clients to start it rising, destroys it after a second.
 /// </summary>
 public class bombPackCS : Photon.MonoBehaviour {
 	public bool alindi;
@@ -38,7 +38,7 @@ public class bombPackCS : Photon.MonoBehaviour {
 		Destroy ((transform.root).gameObject);
 		}
 	void OnTriggerEnter(Collider playertemas){
-		if (playertemas.gameObject.tag == "tank") {
+		if (playertemas.gameObject.tag == "tank" && !alindi && playertemas.transform.root.GetComponent<PhotonView>().isMine) {
 			PlayerPrefs.SetFloat("roketbtbecerisayi",PlayerPrefs.GetFloat("roketbtbecerisayi") + 20f);
 			alindi = true;
 			photonView.RPC("guncellefn",PhotonTargets.All);
