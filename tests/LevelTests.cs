@@ -437,7 +437,10 @@ public class LevelTests
 		Application.LoadLevel("seviye10");
 		Engine.Frames(2);
 		Assert.Null(Go("kutu1"));
-		Assert.Null(Go("kutu2"));
+		// The box left whole is back; broken, it is marked too.
+		Assert.NotNull(Go("kutu2"));
+		Shoot(Go("kutu2"));
+		Assert.Equal("alindi0", PlayerPrefs.GetString("s10kutu2"));
 		Assert.NotNull(Go("gizliodul"));
 		Play.NoExceptions();
 	}

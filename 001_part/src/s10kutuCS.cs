@@ -17,10 +17,10 @@ public class s10kutuCS : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Destroying the object in any way, including scene unload, marks it as taken.
+	/// Destroying the object while the scene plays marks it as taken; a scene unload does not.
 	/// </summary>
 	void OnDestroy(){
-		if(PlayerPrefs.GetString("s10"+gameObject.name) == string.Empty){
+		if(PlayerPrefs.GetString("s10"+gameObject.name) == string.Empty && !Application.isLoadingLevel){
 			
 			PlayerPrefs.SetString("s10"+gameObject.name, "alindi0");
 			Debug.Log(gameObject.name + ":destroyFN");

@@ -25,7 +25,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 		static readonly Dictionary<string, Func<GameObject>> prefabMakers = new Dictionary<string, Func<GameObject>>();
 		static readonly Dictionary<Tuple<Type, string>, MethodInfo> methods = new Dictionary<Tuple<Type, string>, MethodInfo>();
-		internal static bool building, inFrame;
+		internal static bool building, inFrame, unloading;
 		internal static string pendingLevel;
 		internal static AsyncOperation loading;
 
@@ -78,8 +78,10 @@ namespace UnityEngine
 		internal static void Load(string name)
 		{
 			if (!builders.ContainsKey(name)) { Debug.LogError("Level '" + name + "' couldn't be loaded"); return; }
+			unloading = true;
 			foreach (GameObject g in objects.ToList())
 				if (g.inScene && g.transform.parent == null) Kill(g);
+			unloading = false;
 			invokes.RemoveAll(c => c.owner.destroyed);
 			coroutines.RemoveAll(c => c.owner.destroyed);
 			loadedLevelName = name;

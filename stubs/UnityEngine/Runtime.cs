@@ -56,6 +56,8 @@ namespace UnityEngine
 		public static int targetFrameRate { get; set; }
 		public static int loadedLevel { get { return Engine.loadedLevel; } }
 		public static string loadedLevelName { get { return Engine.loadedLevelName; } }
+		/// <summary>True while a level load removes the scene it replaces.</summary>
+		public static bool isLoadingLevel { get { return Engine.unloading; } }
 		public static void LoadLevel(string name)
 		{
 			if (Engine.inFrame) Engine.pendingLevel = name; else Engine.Load(name);
