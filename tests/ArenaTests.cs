@@ -309,6 +309,10 @@ public class ArenaTests
 		Assert.Equal(450f, health.can);
 		Engine.Seconds(3.5f);
 		Assert.Null(GameObject.Find("varil"));
+		// Double damage again, once the first one's icon has drained, shows the icon again.
+		Engine.Seconds(18f);
+		tank.GetComponent<tankCS>().kattetikle();
+		Assert.True(Play.Find<Image>("ikikatsimge").enabled);
 		Play.NoExceptions();
 	}
 

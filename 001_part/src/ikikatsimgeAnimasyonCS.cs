@@ -12,6 +12,7 @@ public class ikikatsimgeAnimasyonCS : MonoBehaviour {
 	// Use this for initialization
 	void OnEnable(){
 		image.fillAmount = 1;
+		image.enabled = true;
 		
 		CancelInvoke("animasyon");
 		// Multiplying by timeScale makes the delay zero while paused at timeScale 0.
