@@ -112,6 +112,10 @@ public class MenuTests
 		Assert.Equal(1, QualitySettings.level);
 		Engine.Seconds(2.5f);
 		Assert.Equal(0.6f, click.volume, 3);
+		// The next reading is 10 s on, so the sound is not played again 2 s later.
+		click.Stop();
+		Engine.Seconds(2.5f);
+		Assert.False(click.isPlaying);
 
 		Scenes.Release(GameObject.Find("ayarlarsagbt"));
 		Assert.Equal("KEYS", Shown("ayarlar/ayarlar2/kontrolslider/deger"));

@@ -20,13 +20,12 @@ public class SFXDuzenle : MonoBehaviour {
 	
 	}
 	public void sfxfn(){
-		// Cancelling first keeps at most one repeating schedule, however often sfxfn is called.
-		CancelInvoke("sfxfn");
-
 		// With sureklidegistir off, only the first call sets the volume and plays the sound.
 		if(!sureklidegistir && ilkcalis){return;}
 		if(!ilkcalis){ilkcalis=true;}
-		if(sureklidegistir){
+		// A repeating schedule already set is kept, so there is at most one, and it runs every 10 s
+		// however often sfxfn is called.
+		if(sureklidegistir && !IsInvoking("sfxfn")){
 			InvokeRepeating("sfxfn",Time.timeScale*2,10f);
 		}
 
