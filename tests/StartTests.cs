@@ -31,6 +31,17 @@ public class StartTests
 		Assert.Equal("tr", PlayerPrefs.GetString("dilbilgist"));
 		Assert.Equal(new[] { 1200f, 3f }, new[] { "playerpuan", "roketbtbecerisayi" }.Select(k => PlayerPrefs.GetFloat(k)));
 	}
+
+	/// <summary>The trial script denemeCS, on a camera, places its UI at the world point it is given.</summary>
+	[Fact]
+	public void TrialDisplayPlacesItsUIAtThePoint()
+	{
+		Play.Open("Menu");
+		denemeCS d = new GameObject("uikamera").AddComponent<Camera>().gameObject.AddComponent<denemeCS>();
+		d.selectUI = new GameObject("secim");
+		d.Display(new Vector3(1f, 2f, 3f));
+		Assert.Equal(new Vector3(1f, 2f, 3f), d.selectUI.transform.position);
+	}
 }
 
 public class ExampleTests

@@ -11,8 +11,8 @@ public class denemeCS : MonoBehaviour {
 	{
 		selectUI.SetActive (true);
 		
-		// Casting to Vector2 drops the screen depth before converting.
-		var uipos = (Vector2)Camera.main.WorldToScreenPoint (pos);
+		// The screen point keeps its depth, which converting back to a world point needs.
+		var uipos = Camera.main.WorldToScreenPoint (pos);
 		selectUI.transform.position = camera.ScreenToWorldPoint (uipos);
 		
 	}
