@@ -41,7 +41,7 @@ public class GirisPlayerkontrolCS : MonoBehaviour {
 					if(Input.GetAxis ("Vertical") != 0 && !vertsw){
 						vertsw = true;
 					}
-					if(Mathf.Abs(Input.GetAxis ("Horizontal") + Input.GetAxis ("Vertical")) > 0f){
+					if(Mathf.Abs(Input.GetAxis ("Horizontal")) + Mathf.Abs(Input.GetAxis ("Vertical")) > 0f){
 					playersc.hareketsw = true;
 					durumaxis = true;
 					}

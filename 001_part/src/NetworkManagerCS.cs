@@ -36,7 +36,7 @@ public class NetworkManagerCS : Photon.MonoBehaviour {
 		// With more than 19 players online, this client disconnects instead of joining a room.
 		if(PhotonNetwork.countOfPlayers>19){
 			durum.text="En yüksek oyuncu sayısına ulaşıldı.";
-			PhotonNetwork.Disconnect();
+			PhotonNetwork.Disconnect();return;
 		}
 		Invoke("girisyapfn",0.6f);
 	}
@@ -100,7 +100,7 @@ public class NetworkManagerCS : Photon.MonoBehaviour {
 	}
 	void girisyapfn () {
 		if(PhotonNetwork.GetRoomList().Length==0){		
-			PhotonNetwork.CreateRoom("mtw"+1);
+			PhotonNetwork.CreateRoom("mtw"+1);return;
 		}
 
 		Debug.Log("durum"+PhotonNetwork.GetRoomList().Length);
