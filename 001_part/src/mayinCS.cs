@@ -41,6 +41,7 @@ public class mayinCS : Photon.MonoBehaviour {
 	void OnCollisionEnter(Collision mayintemas)
 	{
 		Debug.Log("Mayin Collision:"+mayintemas.gameObject.name);
+		if(mayintemas.gameObject.transform.root.gameObject.transform.Find("Tank1")!=null)
 		if(mayintemas.gameObject.transform.root.gameObject.transform.Find("Tank1").gameObject.tag=="tank")
 		if(mayintemas.gameObject.transform.root.gameObject.name!=kaynakGO.gameObject.transform.root.gameObject.name && !durum)
 		{

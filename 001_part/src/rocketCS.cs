@@ -110,7 +110,7 @@ public class rocketCS : Photon.MonoBehaviour {
 						}else if(temas.gameObject.tag=="patlayici"){
 							temas.gameObject.GetComponent<canCS>().can-=roketguc*guckatsayi;
 							durum=false;
-						}else{
+						}else if(temas.gameObject.transform.root.gameObject.transform.Find("Tank1")!=null){
 				
 							targetGO=temas.gameObject.transform.root.gameObject.transform.Find("Tank1").gameObject;
 							// A hit on the shooter's own tank is cancelled and durum restored so
@@ -118,6 +118,7 @@ public class rocketCS : Photon.MonoBehaviour {
 							if(targetGO==kaynakGO){
 								targetGO=null;
 								durum=true;
+								collider.isTrigger=false;
 							}else{
 							durum=false;
 					targetGO.gameObject.GetComponent<canCS>().can-=roketguc*guckatsayi;

@@ -23,7 +23,7 @@ public class sagaBTCS : MonoBehaviour {
 	void Update () {
 		if(Input.GetMouseButtonUp(0)){
 			durum=false;
-			playergo.GetComponent<tankCS>().hareketsw=false;
+			if(playergo!=null)playergo.GetComponent<tankCS>().hareketsw=false;
 		}
 		if(durum==true){
 			playergo.GetComponent<tankCS>().paletsagbilgi=1f;

@@ -62,7 +62,7 @@ public class surelidefansCS : Photon.MonoBehaviour {
 		Physics.IgnoreCollision(GameObject.Find(tankad).gameObject.transform.Find("Tank1").gameObject.collider, gameObject.collider);
 	}
 	void Update () {
-		if(!photonView.isMine)return;
+		if(!photonView.isMine||playertank==null)return;
 		// Only the owner moves it, keeping it 0.985 units above its tank; other clients see that
 		// position through the network.
 		transform.position=new Vector3(playertank.transform.position.x,playertank.transform.position.y+0.985f,playertank.transform.position.z);
