@@ -25,7 +25,9 @@ public class VarilDumanCanAzaltCS : Photon.MonoBehaviour {
 		Invoke ("objeyoketfn", 2.5f * Time.timeScale);
 	}
 	void objeyoketfn(){
-		PhotonNetwork.Destroy ((transform.root).gameObject);
+		// Only the barrel's owner can remove it over the network; that removes every client's copy.
+		if ((transform.root).gameObject.GetComponent<PhotonView>().isMine)
+			PhotonNetwork.Destroy ((transform.root).gameObject);
 	}
 	void OnTriggerEnter(Collider temasvarilpatla){
 
