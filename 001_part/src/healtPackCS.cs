@@ -33,6 +33,8 @@ public class healtPackCS : Photon.MonoBehaviour {
 	[RPC]void guncellefn()
 	{
 		alindi=true;
+		// Every client, told that it is taken, removes its own copy a second later.
+		Invoke("bitir",1f*Time.timeScale);
 	}
 	
 	
@@ -49,7 +51,7 @@ public class healtPackCS : Photon.MonoBehaviour {
 	void OnTriggerEnter( Collider playertemas)
 	{
 
-		if(playertemas.gameObject.tag=="tank")
+		if(playertemas.gameObject.tag=="tank" && !alindi)
 		{
 			playertemas.gameObject.transform.root.gameObject.transform.Find("Tank1").GetComponent<canCS>().can+=150;
 			playertemas.gameObject.transform.root.gameObject.transform.Find("Tank1").GetComponent<canCS>().can=Mathf.Clamp(playertemas.gameObject.transform.root.gameObject.transform.Find("Tank1").GetComponent<canCS>().can,0,playertemas.gameObject.transform.root.gameObject.transform.Find("Tank1").GetComponent<canCS>().maxcan);

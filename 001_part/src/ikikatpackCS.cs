@@ -33,6 +33,8 @@ public class ikikatpackCS : Photon.MonoBehaviour {
 	[RPC]void guncellefn()
 	{
 		alindi=true;
+		// Every client, told that it is taken, removes its own copy a second later.
+		Invoke("bitir",1f*Time.timeScale);
 	}
 	
 	

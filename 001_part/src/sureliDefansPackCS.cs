@@ -32,6 +32,8 @@ public class sureliDefansPackCS : Photon.MonoBehaviour {
 	[RPC]
 	private void guncellefn(){
 		alindi=true;
+		// Every client, told that it is taken, removes its own copy a second later.
+		Invoke("bitir",1f*Time.timeScale);
 	}
 	void bitir(){
 		Destroy(transform.root.gameObject);
