@@ -44,8 +44,9 @@ public class ArenaTests
 		other = PhotonNetwork.AddRemotePlayer("Player2");
 		copy = PhotonNetwork.InstantiateRemote("MPPlayerPRE", new Vector3(0f, 0f, 20f), Quaternion.identity, other);
 		copy.GetComponent<PhotonView>().Receive("Player2tnk", 1f, false);
-		Engine.Frames(1);
+		// Its first stream can come before the copy's Start.
 		Body(copy).GetComponent<PhotonView>().Receive(520f, 520f, "Rakip");
+		Engine.Frames(1);
 		GameObject tank = GameObject.Find("Player1tnk");
 		Engine.SendTo(tank.transform.Find("yerdurum").gameObject, "OnTriggerStay", GameObject.Find("yer").GetComponent<Collider>());
 		Engine.Seconds(0.6f);
@@ -237,6 +238,8 @@ public class ArenaTests
 	public void ShieldsStopTheOtherPlayersRocketsAndTheMirrorSendsOneBack()
 	{
 		GameObject tank = Match("savunmabt");
+		// With the shield off, no step asks the network to remove a shield that isn't there.
+		Assert.DoesNotContain(Engine.log, l => l.Contains("nothing to destroy"));
 		Collider hull = Hull(tank);
 		GameObject button = GameObject.Find("savunmabt");
 		Scenes.Press(button);
@@ -280,7 +283,8 @@ public class ArenaTests
 		Engine.SendTo(GameObject.Find("canpaket"), "OnTriggerEnter", hull);
 		Assert.Equal(470f, health.can);
 		Assert.True(tank.transform.Find("canartisik").gameObject.activeSelf);
-		Engine.SendTo(GameObject.Find("roketpaket"), "OnTriggerEnter", hull);
+		// The other player's tank gets nothing here, and the own tank takes it once.
+		foreach (Collider c in new[] { Hull(copy), hull, hull }) Engine.SendTo(GameObject.Find("roketpaket"), "OnTriggerEnter", c);
 		Assert.Equal(60f, PlayerPrefs.GetFloat("roketbtbecerisayi"));
 		Engine.SendTo(GameObject.Find("ikikatpaket"), "OnTriggerEnter", hull);
 		Assert.Equal(2f, tank.GetComponent<tankCS>().vuruskatlar);
@@ -305,6 +309,10 @@ public class ArenaTests
 		Assert.Equal(450f, health.can);
 		Engine.Seconds(3.5f);
 		Assert.Null(GameObject.Find("varil"));
+		// Double damage again, once the first one's icon has drained, shows the icon again.
+		Engine.Seconds(18f);
+		tank.GetComponent<tankCS>().kattetikle();
+		Assert.True(Play.Find<Image>("ikikatsimge").enabled);
 		Play.NoExceptions();
 	}
 
@@ -382,12 +390,14 @@ public class ArenaTests
 	}
 
 	[Theory]
-	[InlineData(2000f, 1500f)]
-	[InlineData(300f, 0f)]
-	public void OwnTankDestroyedLosesFiveHundredPointsNeverBelowZero(float points, float left)
+	[InlineData(2000f, 1500f, false)]
+	[InlineData(300f, 0f, true)]
+	public void OwnTankDestroyedLosesFiveHundredPointsNeverBelowZero(float points, float left, bool destroyed)
 	{
 		GameObject tank = Match();
 		PlayerPrefs.SetFloat("playerpuan", points);
+		// The health script's own default: a destroyed part is removed.
+		Health(tank).yoketdurum = destroyed;
 		Engine.SendTo(TheirRocket(520f), "OnCollisionEnter", new Collision(Hull(tank)));
 		Engine.Seconds(4.5f);
 		Assert.Null(GameObject.Find("Player1tnk"));

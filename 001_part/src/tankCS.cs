@@ -216,9 +216,12 @@ public class tankCS : Photon.MonoBehaviour {
 		// Rocket power is 30*(1.125n+0.6); level 0 gives 18.
 		vurmasayi = 30 * (PlayerPrefs.GetFloat (tanktag1 + "roketbtsayi") + PlayerPrefs.GetFloat (tanktag1 + "roketbtsayi") / 8 + 0.6f);
 		Debug.Log ("th:" + tessterehasar + "rh:" + vurmasayi + Mathf.Abs (0));
-		tango.GetComponent<canCS>().can = maxhealt;
-		tango.GetComponent<canCS>().maxcan = maxhealt;
-		tango.GetComponent<canCS>().MPplayerAd = PlayerPrefs.GetString ("MPisim");
+		// A copy of another player's tank takes its health and name from its owner's stream.
+		if (photonView.isMine) {
+			tango.GetComponent<canCS>().can = maxhealt;
+			tango.GetComponent<canCS>().maxcan = maxhealt;
+			tango.GetComponent<canCS>().MPplayerAd = PlayerPrefs.GetString ("MPisim");
+		}
 		shield = maxshield;
 		paletsolbilgi = 0;
 		paletsagbilgi = 0;
@@ -250,7 +253,7 @@ public class tankCS : Photon.MonoBehaviour {
 		mayinyazi.gameObject.SetActive(false);
 		
 		scoretextm = GameObject.FindGameObjectWithTag ("mpscoretext").GetComponent<Text> ();
-		tango.GetComponent<canCS>().can = maxhealt;
+		if (photonView.isMine) tango.GetComponent<canCS>().can = maxhealt;
 		Debug.Log ("maxhealt::::::::::" + maxhealt);
 		
 		// The retry delay is a tiny fraction of a frame, so in practice it reruns on a following
@@ -420,12 +423,13 @@ public class tankCS : Photon.MonoBehaviour {
 			
 				}
 		// The shield object is found by a name made of the prefab clone name plus the player name,
-		// set when it is spawned.
-		if(shield<1){
-			PhotonNetwork.Destroy(GameObject.Find ("MPProtectPRE(Clone)"+PhotonNetwork.playerName));
+		// set when it is spawned; it is removed only while it exists, and once a step.
+		GameObject kalkanGO=GameObject.Find ("MPProtectPRE(Clone)"+PhotonNetwork.playerName);
+		if(shield<1 && kalkanGO!=null){
+			PhotonNetwork.Destroy(kalkanGO);kalkanGO=null;
 		}
-		if(!protectsw){
-			PhotonNetwork.Destroy(GameObject.Find ("MPProtectPRE(Clone)"+PhotonNetwork.playerName));
+		if(!protectsw && kalkanGO!=null){
+			PhotonNetwork.Destroy(kalkanGO);kalkanGO=null;
 					
 		}
 		
@@ -448,7 +452,7 @@ public class tankCS : Photon.MonoBehaviour {
 					clonekalkan1.GetComponent<surelidefansCS>().tankad=gameObject.name;
 				}
 			}else {
-				PhotonNetwork.Destroy(GameObject.Find ("MPProtectPRE(Clone)"+PhotonNetwork.playerName));
+				if(kalkanGO!=null){PhotonNetwork.Destroy(kalkanGO);}
 				protectsw=false;
 			}
 		}
