@@ -370,6 +370,10 @@ public class LevelTests
 	public void LevelFiveRewardTurretCountsAndGivesTheRewardWhenDestroyedUnlessDone()
 	{
 		Open(5);
+		// Leaving the level with the turret standing gives no reward.
+		Application.LoadLevel("seviye5");
+		Engine.Frames(2);
+		Assert.Equal("", PlayerPrefs.GetString("seviye5gizliodul"));
 		Assert.Equal("2", Go("kulesayi").GetComponent<UnityEngine.UI.Text>().text);
 		Destroy(Go("odulkule").transform.Find("kulegovde").gameObject);
 		Engine.Seconds(1.1f);

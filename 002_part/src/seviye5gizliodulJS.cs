@@ -37,9 +37,9 @@ public class seviye5gizliodulJS : MonoBehaviour
 	
 	public  virtual void OnDestroy()
 	{
-		// Any destruction while durum is true, including a scene unload, grants the reward. durum
+		// Destruction in play while durum is true grants the reward; a scene unload does not. durum
 		// is static and only resets when the class is reloaded.
-		if (seviye5gizliodulJS.durum)
+		if (seviye5gizliodulJS.durum && !Application.isLoadingLevel)
 		{
 			Debug.Log("destroy kaykay2");
 			PlayerPrefs.SetString(this.alindikayit, "alindi");
