@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 10-12: the player's tank in "seviye1", driven, fired and its skills used as a
+/// <summary>The player's tank in "seviye1", driven, fired and its skills used as a
 /// player does.</summary>
 public class LevelPlayerTests
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 5–9: the Menu's tank shop, skill screen and level select, and the loading screen.</summary>
+/// <summary>The Menu's tank shop, skill screen and level select, and the loading screen.</summary>
 public class ShopTests : System.IDisposable
 {
 	/// <summary>After each test: no script threw on the way.</summary>
