@@ -24,15 +24,13 @@ public class asagiBTCS : MonoBehaviour {
 	/// While durum is set, both treads read 1 every step.
 	/// </summary>
 	void FixedUpdate () {
-		bool blocktrue = true;
-		bool blockfalse = false;
-		if(durum == blockfalse){
+		if(!durum){
 		}
 		else{
 			playergo.GetComponent<tankCS>().paletsagbilgi = 1f;
 			playergo.GetComponent<tankCS>().paletsolbilgi = 1f;
 		// Force only while movement is allowed and the tank is grounded.
-		if(playergo.GetComponent<tankCS>().hareketengelle == false && playergo.GetComponent<tankCS>().yeredeg == true && durum == blocktrue){
+		if(playergo.GetComponent<tankCS>().hareketengelle == false && playergo.GetComponent<tankCS>().yeredeg == true && durum){
 			playergo.GetComponent<tankCS>().hareketsw = true;
 		// Local right force of 55 times the speed pref, e.g. pref 1.5 gives 82.5.
 		playergo.gameObject.rigidbody.AddRelativeForce(Vector3.right * (55* PlayerPrefs.GetFloat("sectanksayihiz")));
@@ -45,13 +43,11 @@ public class asagiBTCS : MonoBehaviour {
 	/// Press toggles: first press starts, second stops and calls hareketdurdur.
 	/// </summary>
 	public void OnPress(){
-		bool blocktrue = true;
-		bool blockfalse = false;
-		if (durum == blockfalse) {
+		if (!durum) {
 						durum = true;
 						Debug.Log ("sagi>>true");
 		}
-		else if (durum == blocktrue) {
+		else if (durum) {
 			Debug.Log ("asagi>>false");
 			playergo.GetComponent<tankCS> ().hareketdurdur ();
 			durum = false;

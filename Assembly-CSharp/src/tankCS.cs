@@ -357,7 +357,6 @@ public class tankCS : Photon.MonoBehaviour {
 	
 	void FixedUpdate(){
 		
-		bool cr = true;
 		// Ends the match once every counted enemy is destroyed; a total of 0 never triggers it.
 		if (GameObject.FindGameObjectWithTag ("merkezgo").GetComponent<merkezbilgiCS> ().toplamdusman > 0) {
 						if (GameObject.FindGameObjectWithTag ("merkezgo").GetComponent<merkezbilgiCS> ().yokedilendusman >= GameObject.FindGameObjectWithTag ("merkezgo").GetComponent<merkezbilgiCS> ().toplamdusman) {
@@ -399,7 +398,7 @@ public class tankCS : Photon.MonoBehaviour {
 			
 			playerses.name="dur";
 			
-		}else if(hareketsw==cr){
+		}else if(hareketsw){
 			playerses.name="devam";
 			playerses.SetActive(true);
 			
