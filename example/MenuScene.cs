@@ -17,12 +17,12 @@ public static partial class Scenes
 	/// <summary>The level select, hidden till PLAY opens it: a page of eight level buttons under their SeviyesayiCS.</summary>
 	static GameObject LevelSelect(GameObject canvas)
 	{
-		GameObject page = Obj("seviyeler", canvas, active: false);
-		GameObject pageObject = Obj("seviyesayfa", page, active: false);
-		SeviyesayiCS pages = Add<SeviyesayiCS>(pageObject, s =>
+		GameObject levels = Obj("seviyeler", canvas, active: false);
+		GameObject pageObject = Obj("seviyesayfa", levels, active: false);
+		Add<SeviyesayiCS>(pageObject, s =>
 		{
-			s.geribt = Picture("geribt", page);
-			s.ileribt = Picture("ileribt", page);
+			s.geribt = Picture("geribt", levels);
+			s.ileribt = Picture("ileribt", levels);
 		});
 		for (int i = 1; i <= 8; i++)
 		{
@@ -42,6 +42,6 @@ public static partial class Scenes
 		}
 		pageObject.SetActive(true);
 		Add<SeviyeYukleBTCS>(Obj("multiplayerbt", canvas), s => s.yukleseviye = Arena);
-		return page;
+		return levels;
 	}
 }
