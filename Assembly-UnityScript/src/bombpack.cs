@@ -27,15 +27,13 @@ public class bombpack : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (this.alindi == flag)
+		if (this.alindi)
 		{
 			// Rises 0.05 per frame once taken, so its height depends on frame rate.
-			float num = this.@transform.position.y + 0.05f;
-			Vector3 vector = this.@transform.position;
-			float num2;
-			vector.y = num2 = num;
-			this.@transform.position = vector;
+			float yuksek = this.transform.position.y + 0.05f;
+			Vector3 position = this.transform.position;
+			position.y = yuksek;
+			this.transform.position = position;
 		}
 	}
 
@@ -43,7 +41,7 @@ public class bombpack : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		// The root is destroyed so the whole pickup prefab goes, not only this child.
-		UnityEngine.Object.Destroy(this.@transform.root.gameObject);
+		UnityEngine.Object.Destroy(this.transform.root.gameObject);
 	}
 
 	public virtual void OnTriggerEnter(Collider playertemas)

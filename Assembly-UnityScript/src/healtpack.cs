@@ -25,21 +25,19 @@ public class healtpack : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (this.alindi == flag)
+		if (this.alindi)
 		{
-			float num = this.@transform.position.y + 0.05f;
-			Vector3 vector = this.@transform.position;
-			float num2;
-			vector.y = num2 = num;
-			this.@transform.position = vector;
+			float yuksek = this.transform.position.y + 0.05f;
+			Vector3 position = this.transform.position;
+			position.y = yuksek;
+			this.transform.position = position;
 		}
 	}
 
 	public virtual IEnumerator bitir()
 	{
 		yield return new WaitForSeconds(1f);
-		UnityEngine.Object.Destroy(this.@transform.root.gameObject);
+		UnityEngine.Object.Destroy(this.transform.root.gameObject);
 	}
 
 	public virtual void OnTriggerEnter(Collider playertemas)
@@ -47,8 +45,8 @@ public class healtpack : MonoBehaviour
 		if (playertemas.gameObject.tag == "tank" && !this.alindi)
 		{
 			// No upper cap is applied to health here.
-			playertemas.gameObject.GetComponent<canjs>().@can = playertemas.gameObject.GetComponent<canjs>().@can + 150;
-			this.@yesilisik.SetActive(true);
+			playertemas.gameObject.GetComponent<canjs>().can = playertemas.gameObject.GetComponent<canjs>().can + 150;
+			this.yesilisik.SetActive(true);
 			this.alindi = true;
 			this.StartCoroutine_Auto(this.bitir());
 		}

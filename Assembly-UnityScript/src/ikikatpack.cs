@@ -14,34 +14,33 @@ public class ikikatpack : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// After pickup the pack rises 0.05 units per frame until bitir removes it.
-		if (((ikikatpack)this).alindi == flag)
+		if (alindi)
 		{
-			float num = ((Component)this).transform.position.y + 0.05f;
-			Vector3 position = ((Component)this).transform.position;
-			position.y = num;
-			((Component)this).transform.position = position;
+			float yuksek = transform.position.y + 0.05f;
+			Vector3 position = transform.position;
+			position.y = yuksek;
+			transform.position = position;
 		}
 	}
 
 	public virtual IEnumerator bitir()
 	{
-		yield return (object)new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1f);
 		// This destroys the whole root object, one second after pickup.
-		Object.Destroy((Object)((Component)((Component)this).transform.root).gameObject);
+		Object.Destroy(transform.root.gameObject);
 	}
 
 	public virtual void OnTriggerEnter(Collider playertemas)
 	{
 		// Any "tank" collider takes the pack, not only the player. Its root tank gets multiplier 2
 		// and kattetikle is called.
-		if (((Component)playertemas).gameObject.tag == "tank" && !((ikikatpack)this).alindi)
+		if (playertemas.gameObject.tag == "tank" && !alindi)
 		{
-			((tankjs)(object)((Component)((Component)playertemas).gameObject.transform.root).gameObject.GetComponent(typeof(tankjs))).vuruskatlar = 2;
-			((tankjs)(object)((Component)((Component)playertemas).gameObject.transform.root).gameObject.GetComponent(typeof(tankjs))).kattetikle();
-			((ikikatpack)this).alindi = true;
-			((ikikatpack)this).StartCoroutine(bitir());
+			((tankjs)playertemas.gameObject.transform.root.gameObject.GetComponent(typeof(tankjs))).vuruskatlar = 2;
+			((tankjs)playertemas.gameObject.transform.root.gameObject.GetComponent(typeof(tankjs))).kattetikle();
+			alindi = true;
+			StartCoroutine(bitir());
 		}
 	}
 }
