@@ -111,7 +111,6 @@ public class deneme11 : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider collision)
 	{
-		bool flag = true;
 		sp.gameObject.SetActive(true);
 		spc.gameObject.SetActive(true);
 		// Deals one hit per activation only, against tanks on another layer; aktif is reset in
@@ -119,7 +118,7 @@ public class deneme11 : MonoBehaviour
 		if (collision.gameObject.layer != gameObject.layer && collision.gameObject.tag == "tank")
 		{
 			Debug.Log("düsman testere");
-			if (aktif == flag)
+			if (aktif)
 			{
 				((canjs)collision.collider.gameObject.GetComponent(typeof(canjs))).can = ((canjs)collision.collider.gameObject.GetComponent(typeof(canjs))).can - hasarsayi * guckatsayi;
 				((canjs)collision.collider.gameObject.GetComponent(typeof(canjs))).kirmiziaktive();

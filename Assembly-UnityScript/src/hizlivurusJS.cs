@@ -24,7 +24,7 @@ public class hizlivurusJS : MonoBehaviour
 	{
 		carpisikGO.SetActive(false);
 		aktif = true;
-		((MonoBehaviour)this).Invoke("bitir", 0.4f);
+		Invoke("bitir", 0.4f);
 	}
 
 	public virtual void Update()
@@ -33,33 +33,32 @@ public class hizlivurusJS : MonoBehaviour
 
 	public virtual void bitir()
 	{
-		((Component)((Component)this).gameObject.transform.root).rigidbody.drag = 0f;
+		gameObject.transform.root.rigidbody.drag = 0f;
 		carpisikGO.SetActive(false);
-		((MonoBehaviour)this).Invoke("bitir2", Time.timeScale / 3f);
+		Invoke("bitir2", Time.timeScale / 3f);
 	}
 
 	public virtual void bitir2()
 	{
-		((tankjs)((Component)((Component)this).transform.root).gameObject.GetComponent(typeof(tankjs))).hareketdurdur();
-		((Component)this).gameObject.SetActive(false);
+		((tankjs)transform.root.gameObject.GetComponent(typeof(tankjs))).hareketdurdur();
+		gameObject.SetActive(false);
 		// hareketengelle is static, so this unblocks movement everywhere it is read.
 		tankjs.hareketengelle = false;
 	}
 
 	public virtual void OnTriggerEnter(Collider collision14)
 	{
-		bool flag = true;
-		if (((Component)collision14).gameObject.layer != ((Component)this).gameObject.layer && ((Component)collision14).gameObject.tag == "tank")
+		if (collision14.gameObject.layer != gameObject.layer && collision14.gameObject.tag == "tank")
 		{
-			Debug.Log((object)"hizli vurus");
+			Debug.Log("hizli vurus");
 			// aktif allows one damage hit per activation. Damage is vurusguc * guckatsayi, e.g. 30
 			// * 2 = 60.
-			if (aktif == flag)
+			if (aktif)
 			{
 				carpisikGO.SetActive(true);
-				((canjs)(object)((Component)((Component)collision14).collider).gameObject.GetComponent(typeof(canjs))).can -= vurusguc * guckatsayi;
-				((canjs)(object)((Component)((Component)collision14).collider).gameObject.GetComponent(typeof(canjs))).kirmiziaktive();
-				((targetjs)(object)((Component)((Component)((Component)collision14).collider).gameObject.transform.root).gameObject.GetComponent(typeof(targetjs))).targetGO = ((Component)((Component)this).transform.root).gameObject;
+				((canjs)collision14.collider.gameObject.GetComponent(typeof(canjs))).can -= vurusguc * guckatsayi;
+				((canjs)collision14.collider.gameObject.GetComponent(typeof(canjs))).kirmiziaktive();
+				((targetjs)collision14.collider.gameObject.transform.root.gameObject.GetComponent(typeof(targetjs))).targetGO = transform.root.gameObject;
 				aktif = false;
 			}
 		}

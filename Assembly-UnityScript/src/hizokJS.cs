@@ -7,32 +7,31 @@ public class hizokJS : MonoBehaviour
 {
 	public virtual void OnEnable()
 	{
-		Debug.Log((object)((Component)this).GetComponent<SpriteRenderer>().color.a);
+		Debug.Log(GetComponent<SpriteRenderer>().color.a);
 		// Each enable restores full opacity. Update then lowers it by 0.05 per frame.
-		int num = 1;
-		Color color = ((Component)this).GetComponent<SpriteRenderer>().color;
-		color.a = num;
-		((Component)this).GetComponent<SpriteRenderer>().color = color;
-		Debug.Log((object)((Component)this).GetComponent<SpriteRenderer>().color.a);
-		((MonoBehaviour)this).Invoke("bitir", (float)1);
+		Color color = GetComponent<SpriteRenderer>().color;
+		color.a = 1;
+		GetComponent<SpriteRenderer>().color = color;
+		Debug.Log(GetComponent<SpriteRenderer>().color.a);
+		Invoke("bitir", 1f);
 	}
 
 	public virtual void Update()
 	{
-		float num = ((Component)this).GetComponent<SpriteRenderer>().color.a - 0.05f;
-		Color color = ((Component)this).GetComponent<SpriteRenderer>().color;
-		color.a = num;
-		((Component)this).GetComponent<SpriteRenderer>().color = color;
+		float alfa = GetComponent<SpriteRenderer>().color.a - 0.05f;
+		Color color = GetComponent<SpriteRenderer>().color;
+		color.a = alfa;
+		GetComponent<SpriteRenderer>().color = color;
 		// Sound stops once alpha falls below 0.5, about 10 to 11 frames after enable. The object
 		// hides after 1 s regardless.
-		if (!(((Component)this).GetComponent<SpriteRenderer>().color.a >= 0.5f))
+		if (!(GetComponent<SpriteRenderer>().color.a >= 0.5f))
 		{
-			((Component)this).audio.Stop();
+			audio.Stop();
 		}
 	}
 
 	public virtual void bitir()
 	{
-		((Component)this).gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 }
