@@ -23,9 +23,9 @@ public class AltsinirJS : MonoBehaviour
 	{
 		// The comparison against an empty string is kept as written; the call below assumes the
 		// root carries a tankjs.
-		if (!RuntimeServices.EqualityOperator((object)temasalt.collider, (object)string.Empty))
+		if (!RuntimeServices.EqualityOperator(temasalt.collider, string.Empty))
 		{
-			((tankjs)((UnityEngine.Component)temasalt.gameObject.transform.root).gameObject.GetComponent(typeof(tankjs))).bitirme();
+			((tankjs)temasalt.gameObject.transform.root.gameObject.GetComponent(typeof(tankjs))).bitirme();
 		}
 	}
 

@@ -21,8 +21,7 @@ public class canazalisikJS : MonoBehaviour
 
 	public virtual void OnEnable()
 	{
-		bool value = true;
-		if (cangostergeaktifet == value)
+		if (cangostergeaktifet)
 		{
 			// Toggling off then on restarts the health display's own OnEnable logic.
 			cangosterge.gameObject.SetActive(false);

@@ -42,9 +42,8 @@ public class canjs : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// aktif is cleared at the start of patla, so the explosion starts only once.
-		if (can < 1f && aktif == flag)
+		if (can < 1f && aktif)
 		{
 			StartCoroutine(patla());
 		}
@@ -52,14 +51,13 @@ public class canjs : MonoBehaviour
 
 	public virtual IEnumerator patla()
 	{
-		bool value = true;
 		aktif = false;
 		duman.SetActive(true);
 		yield return new WaitForSeconds(bekletmesure);
 		// anaobjeyoket chooses between destroying the whole hierarchy root and only this object.
-		if (yoketdurum == value)
+		if (yoketdurum)
 		{
-			if (anaobjeyoket == value)
+			if (anaobjeyoket)
 			{
 				UnityEngine.Object.Destroy(transform.root.gameObject);
 			}

@@ -31,7 +31,7 @@ public class healtbarjs : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		((MonoBehaviour)this).Invoke("startfn", 0.2f);
+		Invoke("startfn", 0.2f);
 	}
 
 	public virtual void startfn()
@@ -42,16 +42,16 @@ public class healtbarjs : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		if (!((Object)(object)tankcanGO == (Object)null))
+		if (!(tankcanGO == null))
 		{
-			sayi = ((canjs)(object)tankcanGO.GetComponent(typeof(canjs))).can;
+			sayi = ((canjs)tankcanGO.GetComponent(typeof(canjs))).can;
 			ssayi = tankjs.shield;
 			// Fill is current / max, e.g. can 150 with maxhealt 200 gives 0.75. A max of zero
 			// gives infinity or NaN.
 			healtyuzde = sayi / maxhealt;
-			((Image)healtuiImage).fillAmount = 1f * healtyuzde;
+			healtuiImage.fillAmount = 1f * healtyuzde;
 			shieldyuze = ssayi / smaxshield;
-			((Image)shielduiImage).fillAmount = 1f * shieldyuze;
+			shielduiImage.fillAmount = 1f * shieldyuze;
 		}
 	}
 }

@@ -33,8 +33,8 @@ public class kuleatesjs : MonoBehaviour
 
 	public virtual IEnumerator bitir()
 	{
-		yield return (object)new WaitForSeconds((float)3);
-		Object.Destroy((Object)((Component)this).gameObject);
+		yield return new WaitForSeconds(3f);
+		Object.Destroy(gameObject);
 	}
 
 	public virtual void OnEnable()
@@ -43,34 +43,33 @@ public class kuleatesjs : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((MonoBehaviour)this).StartCoroutine(bitir());
+		StartCoroutine(bitir());
 		// renkd selects the colour: 0 red, 1 green, 2 blue. Other values keep the default state
 		// and show no holo.
-		int num = renkd;
-		if (num == 0)
+		if (renkd == 0)
 		{
 			state = Atesdurum.Kirmizi;
 			kirmiziholoGO.SetActive(true);
 		}
-		else if (num == 1)
+		else if (renkd == 1)
 		{
 			state = Atesdurum.Yesil;
 			yesilholoGO.SetActive(true);
 		}
-		else if (num == 2)
+		else if (renkd == 2)
 		{
 			state = Atesdurum.Mavi;
 			maviholoGO.SetActive(true);
 		}
-		((Component)this).transform.LookAt(target.transform);
+		transform.LookAt(target.transform);
 		// The shell never collides with nocollision's collider.
-		Physics.IgnoreCollision(((Component)this).gameObject.collider, nocollision.gameObject.collider, true);
+		Physics.IgnoreCollision(gameObject.collider, nocollision.gameObject.collider, true);
 		kaynakcanjs = (canjs)kaynakGO.GetComponentInChildren(typeof(canjs));
 	}
 
 	public virtual void FixedUpdate()
 	{
-		((Component)this).rigidbody.AddForce(((Component)this).transform.forward * 5f);
+		rigidbody.AddForce(transform.forward * 5f);
 	}
 
 	/// <summary>
@@ -79,37 +78,35 @@ public class kuleatesjs : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnCollisionEnter(Collision temas)
 	{
-		bool flag = true;
-		if (temas.gameObject.layer != ((Component)this).gameObject.layer && aktif == flag)
+		if (temas.gameObject.layer != gameObject.layer && aktif)
 		{
-			Debug.Log((object)RuntimeServices.op_Addition("KULE ATEŞ Dokun:", (object)((Component)temas.collider).gameObject));
-			((Component)this).rigidbody.drag = 100f;
+			Debug.Log("KULE ATEŞ Dokun:" + temas.collider.gameObject);
+			rigidbody.drag = 100f;
 			// Hitting "protectaynala" damages the shell's source canjs instead of the target.
 			if (temas.gameObject.name == "protectaynala")
 			{
 				kaynakcanjs.can -= atesguc;
 				kaynakcanjs.kirmiziaktive();
-				Debug.Log((object)"AYNALA............");
+				Debug.Log("AYNALA............");
 			}
 			// Layers 8 and 9 take atesguc damage and set off the explosion; aktif then blocks
 			// further hits.
 			if (temas.gameObject.layer == 8 || temas.gameObject.layer == 9)
 			{
-				((canjs)(object)((Component)temas.collider).gameObject.GetComponent(typeof(canjs))).can -= atesguc;
-				((canjs)(object)((Component)temas.collider).gameObject.GetComponent(typeof(canjs))).kirmiziaktive();
+				((canjs)temas.collider.gameObject.GetComponent(typeof(canjs))).can -= atesguc;
+				((canjs)temas.collider.gameObject.GetComponent(typeof(canjs))).kirmiziaktive();
 				patlamaobje.SetActive(true);
 				aktif = false;
-				yield return (object)new WaitForSeconds((float)1);
-				Object.Destroy((Object)((Component)this).gameObject);
-				Debug.Log((object)((Component)temas.collider).gameObject);
+				yield return new WaitForSeconds(1f);
+				Object.Destroy(gameObject);
+				Debug.Log(temas.collider.gameObject);
 			}
 			// On other layers the shell turns invisible and is destroyed 2 s later.
-			int num = 0;
-			Color color = ((Component)this).gameObject.renderer.material.color;
-			color.a = num;
-			((Component)this).gameObject.renderer.material.color = color;
-			yield return (object)new WaitForSeconds((float)2);
-			Object.Destroy((Object)((Component)this).gameObject);
+			Color color = gameObject.renderer.material.color;
+			color.a = 0;
+			gameObject.renderer.material.color = color;
+			yield return new WaitForSeconds(2f);
+			Object.Destroy(gameObject);
 		}
 	}
 }

@@ -73,7 +73,6 @@ public class kulejs : MonoBehaviour{
 		atesdurum = true ;
 	}
 	public virtual  void FixedUpdate() {
-		var yapanyok = true ;
 		// The spotting component hands over a target once, then its slot is cleared so the same
 		// hand-off is not repeated.
 		if (((targetjs)gameObject.GetComponent(typeof(targetjs))).targetGO != null) {
@@ -86,13 +85,13 @@ public class kulejs : MonoBehaviour{
 			transform.position = new Vector3(transform.position.x, (transform.position.y - 0.05f), transform.position.z) ;
 		}
 		// atesdurum limits fire to one shot per 2 seconds; atessifir opens it again.
-		if ((durum == yapanyok) && (target != null) && (atesdurum == yapanyok)) {
+		if (durum && (target != null) && atesdurum) {
 			atesdurum = false ;
 			Invoke("atessifir", 2) ;
 			ates () ;
 		}
 		// Runs only once, on the step health drops below 1, because durum is turned off at once.
-		if (((((canjs)kulemain.GetComponent(typeof(canjs))).can >= 1) != yapanyok) && (durum == yapanyok)) {
+		if (!(((canjs)kulemain.GetComponent(typeof(canjs))).can >= 1) && durum) {
 			durum = false ;
 			merkezbilgi.yokedilenkule ++ ;
 			merkezbilgi.kulesayi -- ;
@@ -122,14 +121,14 @@ public class kulejs : MonoBehaviour{
 		}
 	}
 	public virtual  void bitirme() {
-		var bitirmejs_obj = default(Object) ;
+		var puango = default(Object) ;
 		// Starts from olusanpuango, so a second call spawns nothing already spawned.
-		for (var bitirmejs_i = olusanpuango; (bitirmejs_i < toplampuango); ++bitirmejs_i) {
-			bitirmejs_obj = Instantiate(puangopre, transform.position, transform.rotation) ;
-			((bitirmejs_obj as Transform)).gameObject.transform.position = transform.position ;
-			((bitirmejs_obj as Transform)).gameObject.SetActive(true) ;
-			((bitirmejs_obj as Transform)).gameObject.transform.position = new Vector3(((bitirmejs_obj as Transform)).gameObject.transform.position.x, (((bitirmejs_obj as Transform)).gameObject.transform.position.y + 0.5f), ((bitirmejs_obj as Transform)).gameObject.transform.position.z) ;
-			Debug.Log(("olustu" + bitirmejs_i)) ;
+		for (var i = olusanpuango; (i < toplampuango); ++i) {
+			puango = Instantiate(puangopre, transform.position, transform.rotation) ;
+			((puango as Transform)).gameObject.transform.position = transform.position ;
+			((puango as Transform)).gameObject.SetActive(true) ;
+			((puango as Transform)).gameObject.transform.position = new Vector3(((puango as Transform)).gameObject.transform.position.x, (((puango as Transform)).gameObject.transform.position.y + 0.5f), ((puango as Transform)).gameObject.transform.position.z) ;
+			Debug.Log(("olustu" + i)) ;
 			olusanpuango ++ ;
 		}
 	}

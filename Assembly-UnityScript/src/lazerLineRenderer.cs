@@ -36,8 +36,7 @@ public class lazerLineRenderer : MonoBehaviour{
 		degmedurum = false ;
 	}
 	public virtual  void FixedUpdate() {
-		var yapanyok = true ;
-		if (durum == yapanyok) {
+		if (durum) {
 			Ray ray = new Ray(transform.position, transform.forward) ;
 			RaycastHit hit = default(RaycastHit) ;
 			line.SetPosition(0, ray.origin) ;
