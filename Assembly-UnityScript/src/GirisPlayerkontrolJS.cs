@@ -25,7 +25,6 @@ public class GirisPlayerkontrolJS : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		bool bt = true;
 		// vertsw remembers that Vertical was pressed, so the 0.95 damping below runs once per
 		// release.
 		if (Input.GetAxis("Vertical") != 0 && !vertsw)
@@ -45,11 +44,11 @@ public class GirisPlayerkontrolJS : MonoBehaviour
 			return;
 		}
 		// No drive while hareketengelle is set, without recent input, or while yeredeg is false.
-		if (tankjs.hareketengelle == bt || !durumaxis || !tankjs.yeredeg)
+		if (tankjs.hareketengelle || !durumaxis || !tankjs.yeredeg)
 		{
 			return;
 		}
-		if (Input.GetAxis("Vertical") == 0f && vertsw == bt)
+		if (Input.GetAxis("Vertical") == 0f && vertsw)
 		{
 			vertsw = false;
 			this.rigidbody.velocity = this.rigidbody.velocity.normalized * 0.95f;
@@ -71,7 +70,7 @@ public class GirisPlayerkontrolJS : MonoBehaviour
 		// with sectanksayihiz 5 and full Vertical it is 500.
 		this.gameObject.rigidbody.AddForce(tankyon.transform.right * (-100 * PlayerPrefs.GetFloat("sectanksayihiz") * Input.GetAxis("Vertical")));
 		// Once both axes are released, speed drops to 0.8 and the tread values reset.
-		if (Input.GetAxis("Horizontal") == 0f && Input.GetAxis("Vertical") == 0f && durumaxis == bt)
+		if (Input.GetAxis("Horizontal") == 0f && Input.GetAxis("Vertical") == 0f && durumaxis)
 		{
 			this.rigidbody.velocity = this.rigidbody.velocity.normalized * 0.8f;
 			durumaxis = false;

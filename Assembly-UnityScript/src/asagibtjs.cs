@@ -17,8 +17,7 @@ public class asagibtjs : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool value = true;
-		if (MPdurum == value)
+		if (MPdurum)
 		{
 			adkontrolfn();
 		}
@@ -32,8 +31,8 @@ public class asagibtjs : MonoBehaviour
 	{
 		if (GameObject.FindGameObjectWithTag("mpplayerad").name != "PlayerAd")
 		{
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition("kontrolson:", GameObject.FindGameObjectWithTag("mpplayerad").name), "tnk"));
-			playergo = GameObject.Find(RuntimeServices.op_Addition(GameObject.FindGameObjectWithTag("mpplayerad").name, "tnk")).gameObject;
+			Debug.Log("kontrolson:" + GameObject.FindGameObjectWithTag("mpplayerad").name + "tnk");
+			playergo = GameObject.Find(GameObject.FindGameObjectWithTag("mpplayerad").name + "tnk").gameObject;
 		}
 		else
 		{
@@ -43,7 +42,6 @@ public class asagibtjs : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool value = true;
 		// Releasing the mouse anywhere stops the drive, even when it was not pressed on this
 		// button.
 		if (Input.GetMouseButtonUp(0))
@@ -52,8 +50,7 @@ public class asagibtjs : MonoBehaviour
 			durum = false;
 			tankjs.hareketsw = false;
 		}
-		bool flag = durum;
-		if (flag != value)
+		if (!durum)
 		{
 			return;
 		}
@@ -62,7 +59,7 @@ public class asagibtjs : MonoBehaviour
 		tankjs.paletsolbilgi = 1;
 		// Force is pushed only when movement is not blocked and the tank is on the ground; it
 		// scales by 55 times the saved tank speed.
-		if (tankjs.hareketengelle != value && tankjs.yeredeg && durum)
+		if (!tankjs.hareketengelle && tankjs.yeredeg && durum)
 		{
 			tankjs.hareketsw = true;
 			playergo.gameObject.rigidbody.AddRelativeForce(Vector3.right * (55f * PlayerPrefs.GetFloat("sectanksayihiz")));
@@ -75,14 +72,12 @@ public class asagibtjs : MonoBehaviour
 	/// </summary>
 	public virtual void OnPress()
 	{
-		bool value = true;
-		bool flag = durum;
-		if (!flag)
+		if (!durum)
 		{
 			durum = true;
 			Debug.Log("sagi>>true");
 		}
-		else if (flag == value)
+		else if (durum)
 		{
 			Debug.Log("asagi>>false");
 			((tankjs)playergo.gameObject.GetComponent(typeof(tankjs))).hareketdurdur();

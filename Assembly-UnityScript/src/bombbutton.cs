@@ -68,11 +68,10 @@ public class bombbutton : MonoBehaviour
 
 	public virtual void OnClick()
 	{
-		bool value = true;
 		CancelInvoke("bessnfn");
 		// Ignores clicks during the 0.4 s cooldown or when the stock is 0 or below, so the stock
 		// never goes below zero here.
-		if (aktif != value || PlayerPrefs.GetFloat("roketbtbecerisayi") <= 0f)
+		if (!aktif || PlayerPrefs.GetFloat("roketbtbecerisayi") <= 0f)
 		{
 			return;
 		}
