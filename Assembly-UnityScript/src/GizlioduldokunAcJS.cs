@@ -25,9 +25,9 @@ public class GizlioduldokunAcJS : MonoBehaviour
 
 	public void OnTriggerStay(Collider gizliodultemas)
 	{
-		Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("GiZLi ÖDÜL:", (object)gizliodultemas.gameObject), ":::"), PlayerPrefs.GetString(alindikayit)));
+		Debug.Log("GiZLi ÖDÜL:" + gizliodultemas.gameObject + ":::" + PlayerPrefs.GetString(alindikayit));
 		// Only a collider tagged tank whose root is tagged Player claims the reward.
-		if (gizliodultemas.gameObject.tag == "tank" && ((UnityEngine.Component)gizliodultemas.gameObject.transform.root).gameObject.tag == "Player")
+		if (gizliodultemas.gameObject.tag == "tank" && gizliodultemas.gameObject.transform.root.gameObject.tag == "Player")
 		{
 			odulgo.SetActive(true);
 			PlayerPrefs.SetString(alindikayit, "alindi");
@@ -37,6 +37,6 @@ public class GizlioduldokunAcJS : MonoBehaviour
 
 	public void Main()
 	{
-		Debug.Log(RuntimeServices.op_Addition(":::", PlayerPrefs.GetString(alindikayit)));
+		Debug.Log(":::" + PlayerPrefs.GetString(alindikayit));
 	}
 }

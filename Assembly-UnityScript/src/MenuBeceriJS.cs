@@ -35,14 +35,14 @@ public class MenuBeceriJS : MonoBehaviour
 	{
 		// Deferred by 0.05 s so the page refresh runs after Start has filled the lists.
 		Invoke("goruntulefn", 0.05f);
-		becerisayilabel.text = PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tagbilgi, "becerisayi")).ToString();
+		becerisayilabel.text = PlayerPrefs.GetFloat(tagbilgi + "becerisayi").ToString();
 	}
 
 	public void Start()
 	{
 		// With an empty list maxnum is -1, and goruntulefn would index out of range.
 		maxnum = ARRbeceritaglar.length - 1;
-		Debug.Log(RuntimeServices.op_Addition(maxnum, "MAXNUMMM"));
+		Debug.Log(maxnum + "MAXNUMMM");
 		for (int i = 0; i < ARRbeceritaglar.length; i++)
 		{
 			Debug.Log(i);
@@ -59,7 +59,7 @@ public class MenuBeceriJS : MonoBehaviour
 
 	public void becerilerigoster()
 	{
-		Debug.Log(RuntimeServices.op_Addition("becerileri goster.........", ARRbecerisimgeler.length));
+		Debug.Log("becerileri goster........." + ARRbecerisimgeler.length);
 		for (int i = 0; i < ARRbecerisimgeler.length; i++)
 		{
 			GameObject gameObject = ARRbecerisimgeler[i] as GameObject;
@@ -100,7 +100,7 @@ public class MenuBeceriJS : MonoBehaviour
 		gelistirbtmerkezJS gelistirbtmerkezJS = (gelistirbtmerkezJS)gbtmerkez.GetComponent("gelistirbtmerkezJS");
 		gelistirbtmerkezJS.tagbilgi = tagbilgi;
 		gelistirbtmerkezJS.ayarlafn();
-		becerisayilabel.text = PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tagbilgi, "becerisayi")).ToString();
+		becerisayilabel.text = PlayerPrefs.GetFloat(tagbilgi + "becerisayi").ToString();
 		// savunmabt has no count shown.
 		if (tagbilgi == "savunmabt")
 		{
@@ -121,6 +121,6 @@ public class MenuBeceriJS : MonoBehaviour
 		ARRbecerisimgeler.Add(GameObject.Find("hizlivurbtsimge"));
 		ARRbecerisimgeler.Add(GameObject.Find("savunmabtsimge"));
 		ARRbecerisimgeler.Add(GameObject.Find("hortumbtsimge"));
-		Debug.Log(RuntimeServices.op_Addition("SiMGELER:::", ARRbecerisimgeler));
+		Debug.Log("SiMGELER:::" + ARRbecerisimgeler);
 	}
 }

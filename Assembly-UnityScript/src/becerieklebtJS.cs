@@ -40,8 +40,8 @@ public class becerieklebtJS : MonoBehaviour
 				PlayerPrefs.SetString(kayityer, gelistirbtmerkezJS.tagbilgi);
 			}
 		}
-		Debug.Log(RuntimeServices.op_Addition("özellik bir >>", PlayerPrefs.GetString("ozelleikbir")));
-		Debug.Log(RuntimeServices.op_Addition("özellik iki >>", PlayerPrefs.GetString("ozelleikiki")));
+		Debug.Log("özellik bir >>" + PlayerPrefs.GetString("ozelleikbir"));
+		Debug.Log("özellik iki >>" + PlayerPrefs.GetString("ozelleikiki"));
 	}
 
 	public virtual void Main()

@@ -26,7 +26,7 @@ public class becerisilbtJS : MonoBehaviour
 	public virtual void silfn()
 	{
 		PlayerPrefs.SetString(kayityer, string.Empty);
-		Debug.Log(RuntimeServices.op_Addition("SiLiNDi:", PlayerPrefs.GetString(kayityer)));
+		Debug.Log("SiLiNDi:" + PlayerPrefs.GetString(kayityer));
 	}
 
 	public virtual void Main()

@@ -18,7 +18,7 @@ public class gizliodul2JS : MonoBehaviour
 		// "alindi", so that value does not remove it.
 		if (PlayerPrefs.GetString(alindikayit) == "bitti")
 		{
-			Object.Destroy((Object)((Component)this).gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 
@@ -28,11 +28,10 @@ public class gizliodul2JS : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider gizliodul)
 	{
-		bool flag = true;
-		Debug.Log((object)RuntimeServices.op_Addition("@@@", ((Component)((Component)gizliodul).gameObject.transform.root).gameObject.tag));
+		Debug.Log("@@@" + gizliodul.gameObject.transform.root.gameObject.tag);
 		// The reward fires once. It needs a "tank" collider whose root is tagged "Player", and
 		// clearing durum makes later touches do nothing.
-		if (((Component)gizliodul).gameObject.tag == "tank" && ((Component)((Component)gizliodul).gameObject.transform.root).gameObject.tag == "Player" && durum == flag)
+		if (gizliodul.gameObject.tag == "tank" && gizliodul.gameObject.transform.root.gameObject.tag == "Player" && durum)
 		{
 			durum = false;
 			odulgo.SetActive(true);

@@ -9,12 +9,12 @@ public class ilkgiriskayitlarJS : MonoBehaviour
 
 	public virtual void Start()
 	{
-		Debug.Log((object)RuntimeServices.op_Addition("iLK GiRiSSS", (object)((Component)this).gameObject));
+		Debug.Log("iLK GiRiSSS" + gameObject);
 		// A changed version string only logs the update; saved values are left as they are.
 		if (PlayerPrefs.GetString("versiyonbilgi") != versiyonbilgi)
 		{
 			PlayerPrefs.SetString("versiyonbilgi", versiyonbilgi);
-			((ilkgiriskayitlarJS)this).versiyonguncellendifn();
+			versiyonguncellendifn();
 		}
 		// First launch is detected by an empty "ilkkezoyunagir". The defaults below are written
 		// once and are not rerun on a version change.
@@ -24,7 +24,7 @@ public class ilkgiriskayitlarJS : MonoBehaviour
 			PlayerPrefs.SetFloat("sectanksayi", 0f);
 			PlayerPrefs.SetFloat("tank1", 1f);
 			PlayerPrefs.SetString("minimapdurum", "sec");
-			((ilkgiriskayitlarJS)this).ilkkezoyunagirbecerilerfn();
+			ilkkezoyunagirbecerilerfn();
 		}
 	}
 
@@ -41,11 +41,11 @@ public class ilkgiriskayitlarJS : MonoBehaviour
 		PlayerPrefs.SetFloat("testerebtbecerisayi", 1f);
 		PlayerPrefs.SetFloat("hizlivurbtbecerisayi", 1f);
 		PlayerPrefs.SetFloat("mayinbtbecerisayi", 1f);
-		Debug.Log((object)"Beceriler dağıtıldı...");
+		Debug.Log("Beceriler dağıtıldı...");
 	}
 
 	public virtual void versiyonguncellendifn()
 	{
-		Debug.Log((object)"versiyon güncellendi...");
+		Debug.Log("versiyon güncellendi...");
 	}
 }

@@ -14,19 +14,19 @@ public class katlivursimgejs : MonoBehaviour
 		// Looked up once: OnDisable hides the icon, and a tag search finds no inactive object.
 		if (simgeobje == null)
 		{
-			((katlivursimgejs)this).ekransimgeGO = (Image)(object)GameObject.FindGameObjectWithTag("MPikikatsimge").GetComponent(typeof(Image));
-			((katlivursimgejs)this).simgeobje = GameObject.FindGameObjectWithTag("MPikikatsimge").gameObject;
+			ekransimgeGO = (Image)GameObject.FindGameObjectWithTag("MPikikatsimge").GetComponent(typeof(Image));
+			simgeobje = GameObject.FindGameObjectWithTag("MPikikatsimge").gameObject;
 		}
 		// Toggling off then on makes the icon's own OnEnable handlers run again even if it was
 		// already active.
 		simgeobje.SetActive(false);
 		simgeobje.SetActive(true);
-		((Behaviour)ekransimgeGO).enabled = true;
+		ekransimgeGO.enabled = true;
 	}
 
 	public virtual void OnDisable()
 	{
-		((Behaviour)ekransimgeGO).enabled = false;
+		ekransimgeGO.enabled = false;
 		simgeobje.SetActive(false);
 	}
 }
