@@ -46,9 +46,9 @@ public class MenuBeceriJS : MonoBehaviour
 		for (int i = 0; i < ARRbeceritaglar.length; i++)
 		{
 			Debug.Log(i);
-			GameObject gameObject = ARRbeceritaglar[i] as GameObject;
-			ARRbecerigerGO.Add(gameObject);
-			gameObject.SetActive(false);
+			GameObject beceribt = ARRbeceritaglar[i] as GameObject;
+			ARRbecerigerGO.Add(beceribt);
+			beceribt.SetActive(false);
 		}
 		goruntulefn();
 	}
@@ -62,10 +62,10 @@ public class MenuBeceriJS : MonoBehaviour
 		Debug.Log("becerileri goster........." + ARRbecerisimgeler.length);
 		for (int i = 0; i < ARRbecerisimgeler.length; i++)
 		{
-			GameObject gameObject = ARRbecerisimgeler[i] as GameObject;
+			GameObject simge = ARRbecerisimgeler[i] as GameObject;
 			// Turning each icon off then on restarts it.
-			gameObject.SetActive(false);
-			gameObject.SetActive(true);
+			simge.SetActive(false);
+			simge.SetActive(true);
 		}
 	}
 
@@ -90,13 +90,13 @@ public class MenuBeceriJS : MonoBehaviour
 	{
 		for (int i = 0; i < ARRbeceritaglar.length; i++)
 		{
-			GameObject gameObject = ARRbeceritaglar[i] as GameObject;
-			gameObject.SetActive(false);
+			GameObject beceribt = ARRbeceritaglar[i] as GameObject;
+			beceribt.SetActive(false);
 		}
-		GameObject gameObject2 = ARRbeceritaglar[MenuBeceriJS.goruntunumara] as GameObject;
-		gameObject2.gameObject.SetActive(true);
+		GameObject gosterilenbt = ARRbeceritaglar[MenuBeceriJS.goruntunumara] as GameObject;
+		gosterilenbt.gameObject.SetActive(true);
 		// The shown button's tag picks both the PlayerPrefs key and the upgrade panel's target.
-		tagbilgi = gameObject2.gameObject.tag;
+		tagbilgi = gosterilenbt.gameObject.tag;
 		gelistirbtmerkezJS gelistirbtmerkezJS = (gelistirbtmerkezJS)gbtmerkez.GetComponent("gelistirbtmerkezJS");
 		gelistirbtmerkezJS.tagbilgi = tagbilgi;
 		gelistirbtmerkezJS.ayarlafn();
