@@ -35,20 +35,20 @@ public class MenuBeceriJS : MonoBehaviour
 	{
 		// Deferred by 0.05 s so the page refresh runs after Start has filled the lists.
 		Invoke("goruntulefn", 0.05f);
-		becerisayilabel.text = PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tagbilgi, "becerisayi")).ToString();
+		becerisayilabel.text = PlayerPrefs.GetFloat(tagbilgi + "becerisayi").ToString();
 	}
 
 	public void Start()
 	{
 		// With an empty list maxnum is -1, and goruntulefn would index out of range.
 		maxnum = ARRbeceritaglar.length - 1;
-		Debug.Log(RuntimeServices.op_Addition(maxnum, "MAXNUMMM"));
+		Debug.Log(maxnum + "MAXNUMMM");
 		for (int i = 0; i < ARRbeceritaglar.length; i++)
 		{
 			Debug.Log(i);
-			GameObject gameObject = ARRbeceritaglar[i] as GameObject;
-			ARRbecerigerGO.Add(gameObject);
-			gameObject.SetActive(false);
+			GameObject beceribt = ARRbeceritaglar[i] as GameObject;
+			ARRbecerigerGO.Add(beceribt);
+			beceribt.SetActive(false);
 		}
 		goruntulefn();
 	}
@@ -59,13 +59,13 @@ public class MenuBeceriJS : MonoBehaviour
 
 	public void becerilerigoster()
 	{
-		Debug.Log(RuntimeServices.op_Addition("becerileri goster.........", ARRbecerisimgeler.length));
+		Debug.Log("becerileri goster........." + ARRbecerisimgeler.length);
 		for (int i = 0; i < ARRbecerisimgeler.length; i++)
 		{
-			GameObject gameObject = ARRbecerisimgeler[i] as GameObject;
+			GameObject simge = ARRbecerisimgeler[i] as GameObject;
 			// Turning each icon off then on restarts it.
-			gameObject.SetActive(false);
-			gameObject.SetActive(true);
+			simge.SetActive(false);
+			simge.SetActive(true);
 		}
 	}
 
@@ -90,17 +90,17 @@ public class MenuBeceriJS : MonoBehaviour
 	{
 		for (int i = 0; i < ARRbeceritaglar.length; i++)
 		{
-			GameObject gameObject = ARRbeceritaglar[i] as GameObject;
-			gameObject.SetActive(false);
+			GameObject beceribt = ARRbeceritaglar[i] as GameObject;
+			beceribt.SetActive(false);
 		}
-		GameObject gameObject2 = ARRbeceritaglar[MenuBeceriJS.goruntunumara] as GameObject;
-		gameObject2.gameObject.SetActive(true);
+		GameObject gosterilenbt = ARRbeceritaglar[MenuBeceriJS.goruntunumara] as GameObject;
+		gosterilenbt.gameObject.SetActive(true);
 		// The shown button's tag picks both the PlayerPrefs key and the upgrade panel's target.
-		tagbilgi = gameObject2.gameObject.tag;
+		tagbilgi = gosterilenbt.gameObject.tag;
 		gelistirbtmerkezJS gelistirbtmerkezJS = (gelistirbtmerkezJS)gbtmerkez.GetComponent("gelistirbtmerkezJS");
 		gelistirbtmerkezJS.tagbilgi = tagbilgi;
 		gelistirbtmerkezJS.ayarlafn();
-		becerisayilabel.text = PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tagbilgi, "becerisayi")).ToString();
+		becerisayilabel.text = PlayerPrefs.GetFloat(tagbilgi + "becerisayi").ToString();
 		// savunmabt has no count shown.
 		if (tagbilgi == "savunmabt")
 		{
@@ -121,6 +121,6 @@ public class MenuBeceriJS : MonoBehaviour
 		ARRbecerisimgeler.Add(GameObject.Find("hizlivurbtsimge"));
 		ARRbecerisimgeler.Add(GameObject.Find("savunmabtsimge"));
 		ARRbecerisimgeler.Add(GameObject.Find("hortumbtsimge"));
-		Debug.Log(RuntimeServices.op_Addition("SiMGELER:::", ARRbecerisimgeler));
+		Debug.Log("SiMGELER:::" + ARRbecerisimgeler);
 	}
 }
