@@ -161,13 +161,13 @@ public class MenuTanklarJS : MonoBehaviour
 
 	public void TankSecEkranKapat()
 	{
-		object obj = tanktaglar[(int)MenuTanklarJS.tanksayi];
-		if (!(obj is string))
+		object tanktag = tanktaglar[(int)MenuTanklarJS.tanksayi];
+		if (!(tanktag is string))
 		{
-			obj = RuntimeServices.Coerce(obj, typeof(string));
+			tanktag = RuntimeServices.Coerce(tanktag, typeof(string));
 		}
 		// A tank key of 1 means owned; if not owned, the view snaps back to the saved selection.
-		if (PlayerPrefs.GetFloat((string)obj) != 1f)
+		if (PlayerPrefs.GetFloat((string)tanktag) != 1f)
 		{
 			MenuTanklarJS.tanksayi = PlayerPrefs.GetFloat("sectanksayi");
 			Debug.Log(RuntimeServices.op_Addition("SEC TANK SAYi111:", PlayerPrefs.GetFloat("sectanksayi")));
@@ -195,15 +195,15 @@ public class MenuTanklarJS : MonoBehaviour
 	{
 		// The cost table is found by field name, e.g. "tank2"+"gelistir" gives tank2gelistir;
 		// renaming a field breaks this lookup.
-		object index = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")).GetValue(this);
-		if (!(index is Array))
+		object gelistirtablo = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")).GetValue(this);
+		if (!(gelistirtablo is Array))
 		{
-			index = RuntimeServices.Coerce(index, typeof(Array));
+			gelistirtablo = RuntimeServices.Coerce(gelistirtablo, typeof(Array));
 		}
-		Array array = (Array)index;
+		Array gelistirfiyatlar = (Array)gelistirtablo;
 		// Cost is read at the current level before the level is raised; level 1 of tank2 costs
 		// 2700.
-		float gelistir = RuntimeServices.UnboxSingle(array[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
+		float gelistir = RuntimeServices.UnboxSingle(gelistirfiyatlar[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
 		PlayerPrefs.SetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"), PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) + 1f);
 		// No check for enough points here; callers must only allow this while the green button is
 		// shown.
@@ -215,33 +215,33 @@ public class MenuTanklarJS : MonoBehaviour
 	public void tankkontolfn()
 	{
 		puangosterlabel.text = PlayerPrefs.GetFloat("playerpuan").ToString();
-		object obj = becerikayittaglar[(int)MenuTanklarJS.tanksayi];
-		if (!(obj is string))
+		object becerikayittag = becerikayittaglar[(int)MenuTanklarJS.tanksayi];
+		if (!(becerikayittag is string))
 		{
-			obj = RuntimeServices.Coerce(obj, typeof(string));
+			becerikayittag = RuntimeServices.Coerce(becerikayittag, typeof(string));
 		}
-		MenuTanklarJS.beceritanktag = (string)obj;
-		object index = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")).GetValue(this);
-		if (!(index is Array))
+		MenuTanklarJS.beceritanktag = (string)becerikayittag;
+		object gelistirtablo = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")).GetValue(this);
+		if (!(gelistirtablo is Array))
 		{
-			index = RuntimeServices.Coerce(index, typeof(Array));
+			gelistirtablo = RuntimeServices.Coerce(gelistirtablo, typeof(Array));
 		}
-		Array array = (Array)index;
-		float single;
+		Array gelistirfiyatlar = (Array)gelistirtablo;
+		float gelistirfiyat;
 		// Upgrades are offered only below three levels and only for owned tanks.
-		if (PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) < (float)array.length)
+		if (PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) < (float)gelistirfiyatlar.length)
 		{
-			object obj2 = tanktaglar[(int)MenuTanklarJS.tanksayi];
-			if (!(obj2 is string))
+			object tanktag = tanktaglar[(int)MenuTanklarJS.tanksayi];
+			if (!(tanktag is string))
 			{
-				obj2 = RuntimeServices.Coerce(obj2, typeof(string));
+				tanktag = RuntimeServices.Coerce(tanktag, typeof(string));
 			}
-			if (PlayerPrefs.GetFloat((string)obj2) == 1f)
+			if (PlayerPrefs.GetFloat((string)tanktag) == 1f)
 			{
-				single = RuntimeServices.UnboxSingle(array[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
-				this.gelistirmelabel.text = single.ToString();
+				gelistirfiyat = RuntimeServices.UnboxSingle(gelistirfiyatlar[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
+				this.gelistirmelabel.text = gelistirfiyat.ToString();
 				this.gelistirBT.SetActive(true);
-				if (PlayerPrefs.GetFloat("playerpuan") < single)
+				if (PlayerPrefs.GetFloat("playerpuan") < gelistirfiyat)
 				{
 					this.gelistirkirmizibt.SetActive(true);
 					this.gelistiryesilbt.SetActive(false);
@@ -261,69 +261,70 @@ public class MenuTanklarJS : MonoBehaviour
 		{
 			this.gelistirBT.SetActive(false);
 		}
-		// flag also governs whether the next-level bars are shown, read before any level change.
-		bool flag = PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) < (float)array.length;
-		object index2 = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "cangelistir")).GetValue(this);
-		if (!(index2 is Array))
+		// gelistirilebilir also governs whether the next-level bars are shown, read before any level
+		// change.
+		bool gelistirilebilir = PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) < (float)gelistirfiyatlar.length;
+		object cantablo = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "cangelistir")).GetValue(this);
+		if (!(cantablo is Array))
 		{
-			index2 = RuntimeServices.Coerce(index2, typeof(Array));
+			cantablo = RuntimeServices.Coerce(cantablo, typeof(Array));
 		}
-		Array array2 = (Array)index2;
-		float single2 = RuntimeServices.UnboxSingle(array2[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
+		Array canlar = (Array)cantablo;
+		float can = RuntimeServices.UnboxSingle(canlar[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
 		// Bar fill is value over the fixed maximum: tank2 level 0 health 850 / 3600 fills about
 		// 0.24.
-		this.cangosterge.fillAmount = single2 * this.toplamboylar / this.maxcan;
-		if (flag)
+		this.cangosterge.fillAmount = can * this.toplamboylar / this.maxcan;
+		if (gelistirilebilir)
 		{
 			// Reads level+1, which stays within the five-entry tables while level is below 3.
-			float single3 = RuntimeServices.UnboxSingle(array2[(int)(PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) + 1f)]);
+			float sonrakican = RuntimeServices.UnboxSingle(canlar[(int)(PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) + 1f)]);
 			this.sonrakicangosterge.enabled = true;
-			this.sonrakicangosterge.fillAmount = single3 * this.toplamboylar / this.maxcan;
+			this.sonrakicangosterge.fillAmount = sonrakican * this.toplamboylar / this.maxcan;
 		}
 		else
 		{
 			this.sonrakicangosterge.enabled = false;
 		}
-		object index3 = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "hizgelistir")).GetValue(this);
-		if (!(index3 is Array))
+		object hiztablo = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "hizgelistir")).GetValue(this);
+		if (!(hiztablo is Array))
 		{
-			index3 = RuntimeServices.Coerce(index3, typeof(Array));
+			hiztablo = RuntimeServices.Coerce(hiztablo, typeof(Array));
 		}
-		Array array3 = (Array)index3;
-		float single4 = RuntimeServices.UnboxSingle(array3[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
-		this.hizgosterge.fillAmount = single4 * this.toplamboylar / this.maxhiz;
-		if (flag)
+		Array hizlar = (Array)hiztablo;
+		float hiz = RuntimeServices.UnboxSingle(hizlar[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
+		this.hizgosterge.fillAmount = hiz * this.toplamboylar / this.maxhiz;
+		if (gelistirilebilir)
 		{
-			float single5 = RuntimeServices.UnboxSingle(array3[(int)(PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) + 1f)]);
+			float sonrakihiz = RuntimeServices.UnboxSingle(hizlar[(int)(PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) + 1f)]);
 			this.sonrakihizgosterge.enabled = true;
-			this.sonrakihizgosterge.fillAmount = single5 * this.toplamboylar / this.maxhiz;
+			this.sonrakihizgosterge.fillAmount = sonrakihiz * this.toplamboylar / this.maxhiz;
 		}
 		else
 		{
 			this.sonrakihizgosterge.enabled = false;
 		}
-		object obj3 = tanktaglar[(int)MenuTanklarJS.tanksayi];
-		if (!(obj3 is string))
+		object sectanktag = tanktaglar[(int)MenuTanklarJS.tanksayi];
+		if (!(sectanktag is string))
 		{
-			obj3 = RuntimeServices.Coerce(obj3, typeof(string));
+			sectanktag = RuntimeServices.Coerce(sectanktag, typeof(string));
 		}
 		// Only an owned tank's stats are saved as the selection used in play.
-		if (PlayerPrefs.GetFloat((string)obj3) == 1f)
+		if (PlayerPrefs.GetFloat((string)sectanktag) == 1f)
 		{
 			PlayerPrefs.SetFloat("sectanksayi", MenuTanklarJS.tanksayi);
-			PlayerPrefs.SetFloat("sectanksayican", single2);
-			PlayerPrefs.SetFloat("sectanksayihiz", single4);
+			PlayerPrefs.SetFloat("sectanksayican", can);
+			PlayerPrefs.SetFloat("sectanksayihiz", hiz);
 		}
-		float single6 = RuntimeServices.UnboxSingle(this.tankfiyatlar[(int)MenuTanklarJS.tanksayi]);
-		object obj4 = this.tanktaglar[(int)MenuTanklarJS.tanksayi];
-		if (!(obj4 is string))
+		float tankfiyat = RuntimeServices.UnboxSingle(this.tankfiyatlar[(int)MenuTanklarJS.tanksayi]);
+		object satinaltanktag = this.tanktaglar[(int)MenuTanklarJS.tanksayi];
+		if (!(satinaltanktag is string))
 		{
-			obj4 = RuntimeServices.Coerce(obj4, typeof(string));
+			satinaltanktag = RuntimeServices.Coerce(satinaltanktag, typeof(string));
 		}
-		if (PlayerPrefs.GetFloat((string)obj4) == 0f)
+		if (PlayerPrefs.GetFloat((string)satinaltanktag) == 0f)
 		{
 			this.satinalBT.SetActive(true);
-			if (PlayerPrefs.GetFloat("playerpuan") < single6)
+			if (PlayerPrefs.GetFloat("playerpuan") < tankfiyat)
 			{
 				this.kirmizibt.SetActive(true);
 				this.yesilbt.SetActive(false);
@@ -343,15 +344,15 @@ public class MenuTanklarJS : MonoBehaviour
 
 	public void tanksatinal()
 	{
-		float single = RuntimeServices.UnboxSingle(this.tankfiyatlar[(int)MenuTanklarJS.tanksayi]);
+		float tankfiyat = RuntimeServices.UnboxSingle(this.tankfiyatlar[(int)MenuTanklarJS.tanksayi]);
 		// Points are taken without a balance check; the buy button colours show affordability.
-		PlayerPrefs.SetFloat("playerpuan", PlayerPrefs.GetFloat("playerpuan") - single);
-		object obj = this.tanktaglar[(int)MenuTanklarJS.tanksayi];
-		if (!(obj is string))
+		PlayerPrefs.SetFloat("playerpuan", PlayerPrefs.GetFloat("playerpuan") - tankfiyat);
+		object tanktag = this.tanktaglar[(int)MenuTanklarJS.tanksayi];
+		if (!(tanktag is string))
 		{
-			obj = RuntimeServices.Coerce(obj, typeof(string));
+			tanktag = RuntimeServices.Coerce(tanktag, typeof(string));
 		}
-		PlayerPrefs.SetFloat((string)obj, 1f);
+		PlayerPrefs.SetFloat((string)tanktag, 1f);
 		this.tankkontolfn();
 	}
 
@@ -362,38 +363,37 @@ public class MenuTanklarJS : MonoBehaviour
 		if (this.durum)
 		{
 			this.transform.Translate(this.objetransfom * Time.deltaTime, 0f, 0f);
-			float num = MenuTanklarJS.tanksayi;
-			if (num == 0f)
+			if (MenuTanklarJS.tanksayi == 0f)
 			{
-				float single = Mathf.Clamp(this.transform.position.x, -48f, 0f);
+				float x = Mathf.Clamp(this.transform.position.x, -48f, 0f);
 				Vector3 position = this.transform.position;
-				position.x = single;
+				position.x = x;
 				this.transform.position = position;
 			}
-			else if (num == 1f)
+			else if (MenuTanklarJS.tanksayi == 1f)
 			{
 				// For the middle tank the clamp depends on direction, so the row stops at -24 from
 				// either side.
 				if (this.objetransfom < 0f)
 				{
-					float single2 = Mathf.Clamp(this.transform.position.x, -24f, 0f);
+					float x = Mathf.Clamp(this.transform.position.x, -24f, 0f);
 					Vector3 position = this.transform.position;
-					position.x = single2;
+					position.x = x;
 					this.transform.position = position;
 				}
 				else
 				{
-					float single3 = Mathf.Clamp(this.transform.position.x, -48f, -24f);
+					float x = Mathf.Clamp(this.transform.position.x, -48f, -24f);
 					Vector3 position = this.transform.position;
-					position.x = single3;
+					position.x = x;
 					this.transform.position = position;
 				}
 			}
-			else if (num == 2f)
+			else if (MenuTanklarJS.tanksayi == 2f)
 			{
-				float single4 = Mathf.Clamp(this.transform.position.x, -48f, 0f);
+				float x = Mathf.Clamp(this.transform.position.x, -48f, 0f);
 				Vector3 position = this.transform.position;
-				position.x = single4;
+				position.x = x;
 				this.transform.position = position;
 			}
 		}
