@@ -202,7 +202,6 @@ public class tankjs : MonoBehaviour
 
     public new void FixedUpdate()
     {
-        bool run = true;
         // The end check runs only when the enemy total is positive, so a level with zero enemies
         // never ends by this path.
         if (merkezbilgi.toplamdusman > 0 && ((merkezbilgi)GameObject.FindGameObjectWithTag("merkezgo").GetComponent(typeof(merkezbilgi))).yokedilendusman >= merkezbilgi.toplamdusman)
@@ -210,19 +209,15 @@ public class tankjs : MonoBehaviour
             ((merkezbilgi)GameObject.FindGameObjectWithTag("merkezgo").GetComponent(typeof(merkezbilgi))).oyunbitirtetiklefn();
         }
         tankyon.gameObject.transform.eulerAngles = new Vector3(0, this.transform.eulerAngles.y, 0);
-        bool run3 = enfazlax >= joyxfloat;
-        bool gain = !run3;
-        if (gain)
+        if (!(enfazlax >= joyxfloat))
         {
             enfazlax = joyxfloat;
         }
-        bool run4 = !tuskontrol;
-        if (run4)
+        if (!tuskontrol)
         {
             // The joystick object's name works as a state flag: "sw0" means released. Renaming it
             // to "sw00" makes the release handling run only once.
-            bool run5 = sw.gameObject.name == "sw0";
-            if (run5)
+            if (sw.gameObject.name == "sw0")
             {
                 paletsagbilgi = 0;
                 paletsolbilgi = 0;
@@ -239,49 +234,39 @@ public class tankjs : MonoBehaviour
             }
             else
             {
-                bool run6 = Mathf.Abs(joyxfloat) + Mathf.Abs(joyyfloat) != 0;
-                if (run6)
+                if (Mathf.Abs(joyxfloat) + Mathf.Abs(joyyfloat) != 0)
                 {
                     hareketsw = true;
                 }
             }
         }
-        bool run7 = hareketsw;
-        bool run8 = run7 == run;
-        if (run8)
+        if (hareketsw)
         {
-            bool run9 = !this.audio.isPlaying;
-            if (run9)
+            if (!this.audio.isPlaying)
             {
                 // Engine pitch restarts at 0, is clamped up to at least 0.9, and then rises by
                 // 0.0025 per step. Since the clamp comes first, the pitch can never exceed 1.0025.
                 this.audio.pitch = 0;
                 this.audio.Play();
             }
-            float pitch3 = Mathf.Clamp(this.audio.pitch, 0.9f, 1);
-            this.audio.pitch = pitch3;
-            float pitch4 = this.audio.pitch + 0.0025f;
-            this.audio.pitch = pitch4;
+            this.audio.pitch = Mathf.Clamp(this.audio.pitch, 0.9f, 1);
+            this.audio.pitch = this.audio.pitch + 0.0025f;
         }
         else
         {
-            bool run10 = !run7;
-            if (run10)
+            if (!hareketsw)
             {
-                bool run11 = !(this.audio.pitch <= 0);
-                if (run11)
+                if (!(this.audio.pitch <= 0))
                 {
                     // When not moving, the pitch decays by 30% per step toward zero.
-                    float pitch6 = this.audio.pitch * 0.7f;
-                    this.audio.pitch = pitch6;
+                    this.audio.pitch = this.audio.pitch * 0.7f;
                 }
             }
         }
         scoretextm.text = scoresayi.ToString();
         ((canjs)tango.GetComponent(typeof(canjs))).can = Mathf.Clamp(((canjs)tango.GetComponent(typeof(canjs))).can, 0, maxhealt);
         shield = Mathf.Clamp(shield, 0, maxshield);
-        bool run12 = speedattsw == run;
-        if (run12)
+        if (speedattsw)
         {
             // Each skill flag is cleared as soon as it is handled, so one button press fires the
             // skill once.
@@ -301,26 +286,22 @@ public class tankjs : MonoBehaviour
             sariok.SetActive(true);
             PlayerPrefs.SetFloat("istkullanilanbeceri", PlayerPrefs.GetFloat("istkullanilanbeceri") + 1);
         }
-        bool run13 = !(shield >= 1);
-        if (run13)
+        if (!(shield >= 1))
         {
             protectGO.SetActive(false);
         }
-        bool run14 = protectsw == run;
-        if (run14)
+        if (protectsw)
         {
             // The shield drains 0.15 per step while it is up and collapses at 1 or below. When the
             // shield is off it regains 0.01 per step, always capped at the maximum.
-            bool run15 = !(shield <= 1);
-            if (run15)
+            if (!(shield <= 1))
             {
                 shield -= 0.15f;
                 Debug.Log(shield);
                 GameObject protectClone = null;
                 // The clone is found by name, with the tank name as suffix, so only one shield
                 // clone exists per tank and the else branch can destroy it.
-                bool run16 = GameObject.Find("0protectGO(Clone)" + tankAd) == null;
-                if (run16)
+                if (GameObject.Find("0protectGO(Clone)" + tankAd) == null)
                 {
                     protectClone = (GameObject)UnityEngine.Object.Instantiate(protectGO, this.transform.position, this.transform.rotation);
                     protectClone.name = protectClone.name + tankAd;
@@ -337,16 +318,14 @@ public class tankjs : MonoBehaviour
         {
             shield += 0.01f;
         }
-        bool run17 = testeresw == run;
-        if (run17)
+        if (testeresw)
         {
             testeresw = false;
             testere.SetActive(true);
             ((deneme11)testere.GetComponent(typeof(deneme11))).guckatsayi = vuruskatlar;
             PlayerPrefs.SetFloat("istkullanilanbeceri", PlayerPrefs.GetFloat("istkullanilanbeceri") + 1);
         }
-        bool run18 = mayinsw == run;
-        if (run18)
+        if (mayinsw)
         {
             mayinsw = false;
             Transform mayin = (Transform)UnityEngine.Object.Instantiate(MayinPrefab, this.transform.position, this.transform.rotation);
@@ -360,8 +339,7 @@ public class tankjs : MonoBehaviour
             mayin.gameObject.SetActive(true);
             PlayerPrefs.SetFloat("istkullanilanbeceri", PlayerPrefs.GetFloat("istkullanilanbeceri") + 1);
         }
-        bool run19 = hortumsw == run;
-        if (run19)
+        if (hortumsw)
         {
             hortumsw = false;
             Transform hortum = (Transform)UnityEngine.Object.Instantiate(HortumPrefab, this.transform.position, this.transform.rotation);
@@ -370,8 +348,7 @@ public class tankjs : MonoBehaviour
             hortum.gameObject.SetActive(true);
             PlayerPrefs.SetFloat("istkullanilanbeceri", PlayerPrefs.GetFloat("istkullanilanbeceri") + 1);
         }
-        bool run20 = bombbutton.bomb == run;
-        if (run20)
+        if (bombbutton.bomb)
         {
             Rigidbody rigidbody2 = (Rigidbody)UnityEngine.Object.Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation);
             // A charged shot's bonus multiplier is used by one rocket and then reset to 1. These
@@ -389,17 +366,14 @@ public class tankjs : MonoBehaviour
             PlayerPrefs.SetFloat("istatilanroket", PlayerPrefs.GetFloat("istatilanroket") + 1);
         }
         // Speed is capped at maxSpeed, keeping the direction.
-        bool run21 = !(this.rigidbody.velocity.magnitude <= maxSpeed);
-        if (run21)
+        if (!(this.rigidbody.velocity.magnitude <= maxSpeed))
         {
             Vector3 normalized = this.rigidbody.velocity.normalized;
             Vector3 vector = normalized * maxSpeed;
             this.rigidbody.velocity = vector;
         }
         eklesayi = cmgo.transform.rotation.eulerAngles.y;
-        string text = sw.gameObject.name;
-        string text2 = text;
-        if (text2 == "sw1")
+        if (sw.gameObject.name == "sw1")
         {
             // Joystick axis values are read by parsing the names of the joystick objects, so those
             // names must always be numeric strings.
@@ -408,8 +382,7 @@ public class tankjs : MonoBehaviour
             // Degrees comes from the Radians value of the previous step, because Radians is
             // updated further down.
             Degrees = 360 * Radians / 6.2831855f;
-            bool run22 = !(((canjs)tango.GetComponent(typeof(canjs))).can <= 0);
-            if (run22)
+            if (!(((canjs)tango.GetComponent(typeof(canjs))).can <= 0))
             {
                 // The speed pref is multiplied in twice, once directly and once through tankhiz,
                 // so thrust scales with its square.
@@ -423,11 +396,9 @@ public class tankjs : MonoBehaviour
             Debug.Log((("sag>" + paletsagbilgi + "sol>") + paletsolbilgi));
             // Steering happens only when the horizontal deflection is above 15. When pulling back
             // past -20, the heading sign and track directions are reversed.
-            bool run23 = !(Mathf.Abs(joyxfloat) <= 15);
-            if (run23)
+            if (!(Mathf.Abs(joyxfloat) <= 15))
             {
-                bool run24 = !(joyyfloat <= -20);
-                if (run24)
+                if (!(joyyfloat <= -20))
                 {
                     paletsagbilgi = 1;
                     paletsolbilgi = -1;
@@ -440,8 +411,7 @@ public class tankjs : MonoBehaviour
                     Quaternion rotation2 = donenbolum.transform.rotation;
                     // The turn speed per step is tankhiz * deltaTime / 5 of the way to the target
                     // heading.
-                    float num131 = tankhiz * (Time.deltaTime / 5);
-                    this.transform.rotation = Quaternion.Slerp(rotation, rotation2, num131);
+                    this.transform.rotation = Quaternion.Slerp(rotation, rotation2, tankhiz * (Time.deltaTime / 5));
                 }
                 else
                 {
@@ -454,8 +424,7 @@ public class tankjs : MonoBehaviour
                     donenbolum.transform.eulerAngles = eulerAngles5;
                     Quaternion rotation3 = this.transform.rotation;
                     Quaternion rotation4 = donenbolum.transform.rotation;
-                    float num132 = tankhiz * (Time.deltaTime / 5);
-                    this.transform.rotation = Quaternion.Slerp(rotation3, rotation4, num132);
+                    this.transform.rotation = Quaternion.Slerp(rotation3, rotation4, tankhiz * (Time.deltaTime / 5));
                 }
             }
         }
