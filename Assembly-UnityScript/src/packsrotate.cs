@@ -17,7 +17,7 @@ public class packsrotate : MonoBehaviour
 	public virtual void Update()
 	{
 		// Spins 130 degrees per second about Y, independent of frame rate.
-		this.@transform.Rotate(0f, 130 * Time.deltaTime, 0f);
+		this.transform.Rotate(0f, 130 * Time.deltaTime, 0f);
 	}
 
 	public virtual void Main()

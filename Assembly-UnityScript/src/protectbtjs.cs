@@ -65,9 +65,9 @@ public class protectbtjs : MonoBehaviour
 		// The spawned shield clone is found by the name "0protectGO(Clone)" followed by tankAd, so
 		// any rename of that prefab or of tankAd breaks this lookup.
 		aktif = false;
-		if (GameObject.Find(RuntimeServices.op_Addition("0protectGO(Clone)", ((tankjs)this.tanggo.GetComponent(typeof(tankjs))).tankAd)) != null)
+		if (GameObject.Find("0protectGO(Clone)" + ((tankjs)this.tanggo.GetComponent(typeof(tankjs))).tankAd) != null)
 		{
-			UnityEngine.Object.Destroy(GameObject.Find(RuntimeServices.op_Addition("0protectGO(Clone)", ((tankjs)this.tanggo.GetComponent(typeof(tankjs))).tankAd)).gameObject);
+			UnityEngine.Object.Destroy(GameObject.Find("0protectGO(Clone)" + ((tankjs)this.tanggo.GetComponent(typeof(tankjs))).tankAd).gameObject);
 		}
 		((tankjs)this.tanggo.GetComponent(typeof(tankjs))).protectsw = false;
 		((tankjs)this.tanggo.GetComponent(typeof(tankjs))).protectGO.SetActive(false);

@@ -70,22 +70,22 @@ public class puantoplaJS : MonoBehaviour
 			{
 				if (PlayerPrefs.GetFloat("puantoplasaniye") < 10)
 				{
-					this.gosterlabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PlayerPrefs.GetFloat("puantopladakika").ToString(), ":0"), PlayerPrefs.GetFloat("puantoplasaniye").ToString());
+					this.gosterlabel.text = PlayerPrefs.GetFloat("puantopladakika").ToString() + ":0" + PlayerPrefs.GetFloat("puantoplasaniye").ToString();
 				}
 				else
 				{
-					this.gosterlabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PlayerPrefs.GetFloat("puantopladakika").ToString(), ":"), PlayerPrefs.GetFloat("puantoplasaniye").ToString());
+					this.gosterlabel.text = PlayerPrefs.GetFloat("puantopladakika").ToString() + ":" + PlayerPrefs.GetFloat("puantoplasaniye").ToString();
 				}
 			}
 			else
 			{
 				if (PlayerPrefs.GetFloat("puantoplasaniye") < 10)
 				{
-					this.gosterlabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("0", PlayerPrefs.GetFloat("puantopladakika").ToString()), ":0"), PlayerPrefs.GetFloat("puantoplasaniye").ToString());
+					this.gosterlabel.text = "0" + PlayerPrefs.GetFloat("puantopladakika").ToString() + ":0" + PlayerPrefs.GetFloat("puantoplasaniye").ToString();
 				}
 				else
 				{
-					this.gosterlabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("0", PlayerPrefs.GetFloat("puantopladakika").ToString()), ":"), PlayerPrefs.GetFloat("puantoplasaniye").ToString());
+					this.gosterlabel.text = "0" + PlayerPrefs.GetFloat("puantopladakika").ToString() + ":" + PlayerPrefs.GetFloat("puantoplasaniye").ToString();
 				}
 			}
 		}

@@ -102,7 +102,7 @@ public class rocketjs : MonoBehaviour
 				{
 					this.targetGO = temas.collider.gameObject;
 					this.durum = false;
-					Debug.Log(RuntimeServices.op_Addition("Roket dokun:", temas.collider.gameObject.name));
+					Debug.Log("Roket dokun:" + temas.collider.gameObject.name);
 					((canjs)this.targetGO.gameObject.GetComponent(typeof(canjs))).can = ((canjs)this.targetGO.gameObject.GetComponent(typeof(canjs))).can - roketguc * guckatsayi;
 					((canjs)this.targetGO.gameObject.GetComponent(typeof(canjs))).kirmiziaktive();
 					// The hit tank is made to target the shooter, if its root has a targetjs.

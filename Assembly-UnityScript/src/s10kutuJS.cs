@@ -13,10 +13,10 @@ public class s10kutuJS : MonoBehaviour
 	{
 		// The saved key is "s10" plus the object name, so boxes must have unique names to be
 		// tracked separately.
-		if (PlayerPrefs.GetString(RuntimeServices.op_Addition("s10", this.gameObject.name)) == "alindi0")
+		if (PlayerPrefs.GetString("s10" + this.gameObject.name) == "alindi0")
 		{
 			this.gameObject.SetActive(false);
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.gameObject.name, ":"), "destroy"));
+			Debug.Log(this.gameObject.name + ":" + "destroy");
 		}
 	}
 	
@@ -26,8 +26,8 @@ public class s10kutuJS : MonoBehaviour
 		// scene does not mark it.
 		if (((canjs)this.gameObject.GetComponent(typeof(canjs))).can < 1)
 		{
-			PlayerPrefs.SetString(RuntimeServices.op_Addition("s10", this.gameObject.name), "alindi0");
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.gameObject.name, ":"), "destroyFN"));
+			PlayerPrefs.SetString("s10" + this.gameObject.name, "alindi0");
+			Debug.Log(this.gameObject.name + ":" + "destroyFN");
 		}
 	}
 	

@@ -26,7 +26,7 @@ public class s7gizliodulJS : MonoBehaviour
 	
 	public  virtual void OnTriggerEnter(Collider gizliodultemas)
 	{
-		Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("GiZLi ÖDÜL:", (object)gizliodultemas.gameObject), ":::"), PlayerPrefs.GetString(this.alindikayit)));
+		Debug.Log("GiZLi ÖDÜL:" + gizliodultemas.gameObject + ":::" + PlayerPrefs.GetString(this.alindikayit));
 		if (gizliodultemas.gameObject.tag == "tank")
 		{
 			this.odulgo.SetActive(true);
@@ -37,7 +37,7 @@ public class s7gizliodulJS : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		Debug.Log(RuntimeServices.op_Addition(":::", PlayerPrefs.GetString(this.alindikayit)));
+		Debug.Log(":::" + PlayerPrefs.GetString(this.alindikayit));
 	}
 
 }

@@ -29,8 +29,8 @@ public class sagabtjs : MonoBehaviour
 		// is retried until that name is no longer "PlayerAd".
 		if (GameObject.FindGameObjectWithTag("mpplayerad").name != "PlayerAd")
 		{
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition("kontrolson:", GameObject.FindGameObjectWithTag("mpplayerad").name), "tnk"));
-			this.playergo = GameObject.Find(RuntimeServices.op_Addition(GameObject.FindGameObjectWithTag("mpplayerad").name, "tnk")).gameObject;
+			Debug.Log("kontrolson:" + GameObject.FindGameObjectWithTag("mpplayerad").name + "tnk");
+			this.playergo = GameObject.Find(GameObject.FindGameObjectWithTag("mpplayerad").name + "tnk").gameObject;
 		}
 		else
 		{

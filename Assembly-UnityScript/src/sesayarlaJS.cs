@@ -20,15 +20,15 @@ public class sesayarlaJS : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		if (!this.@transform.root.gameObject.audio.isPlaying)
+		if (!this.transform.root.gameObject.audio.isPlaying)
 		{
-			this.@transform.root.gameObject.audio.pitch = 0.4f;
-			this.@transform.root.gameObject.audio.Play();
+			this.transform.root.gameObject.audio.pitch = 0.4f;
+			this.transform.root.gameObject.audio.Play();
 		}
-		this.@transform.root.gameObject.audio.pitch = this.@transform.root.gameObject.audio.pitch + 0.0015f;
+		this.transform.root.gameObject.audio.pitch = this.transform.root.gameObject.audio.pitch + 0.0015f;
 		// The clamp lifts pitch straight to at least 0.8, so the 0.0015 ramp acts only between 0.8
 		// and 1; a pitch under 0.4, which durfn sets to stop the sound, is left for its next check.
-		this.@transform.root.gameObject.audio.pitch = Mathf.Clamp(this.@transform.root.gameObject.audio.pitch, this.@transform.root.gameObject.audio.pitch < 0.4f ? 0f : 0.8f, 1f);
+		this.transform.root.gameObject.audio.pitch = Mathf.Clamp(this.transform.root.gameObject.audio.pitch, this.transform.root.gameObject.audio.pitch < 0.4f ? 0f : 0.8f, 1f);
 		if (this.name != "devam")
 		{
 			// Queued every physics step, so durfn calls pile up while active.
@@ -38,18 +38,18 @@ public class sesayarlaJS : MonoBehaviour
 
 	public virtual void durfn()
 	{
-		if (this.@transform.root.gameObject.audio.pitch <= 0.4f)
+		if (this.transform.root.gameObject.audio.pitch <= 0.4f)
 		{
-			Debug.Log(RuntimeServices.op_Addition("pitch:", (object)this.@transform.root.gameObject.audio.pitch));
+			Debug.Log(RuntimeServices.op_Addition("pitch:", this.transform.root.gameObject.audio.pitch));
 			this.gameObject.SetActive(false);
-			this.@transform.root.gameObject.audio.Stop();
+			this.transform.root.gameObject.audio.Stop();
 			this.CancelInvoke("durfn");
 		}
 		else
 		{
 			// Drops pitch below 0.4 so the next call, 0.02 seconds later, stops the sound and
 			// disables this object.
-			this.@transform.root.gameObject.audio.pitch = 0.39f;
+			this.transform.root.gameObject.audio.pitch = 0.39f;
 			this.Invoke("durfn", 0.02f * Time.timeScale);
 		}
 	}

@@ -40,7 +40,7 @@ public class varildumanjs_canazalt : MonoBehaviour
 		if (temasvarilpatla.gameObject.layer == 8 || temasvarilpatla.gameObject.layer == 9)
 		{
 			// Damage applies once per entry, not per frame spent inside the cloud.
-			temasvarilpatla.gameObject.GetComponent<canjs>().@can = temasvarilpatla.gameObject.GetComponent<canjs>().@can - this.canazaltsayi;
+			temasvarilpatla.gameObject.GetComponent<canjs>().can = temasvarilpatla.gameObject.GetComponent<canjs>().can - this.canazaltsayi;
 			temasvarilpatla.collider.gameObject.GetComponent<canjs>().kirmiziaktive();
 		}
 	}

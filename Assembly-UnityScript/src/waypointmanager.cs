@@ -21,11 +21,11 @@ public class waypointmanager : MonoBehaviour
 	{
 		// This returns this object's own Transform, so the loop walks its direct children in
 		// hierarchy order.
-		Transform componentInChildren = (Transform)base.gameObject.GetComponentInChildren<Transform>();
+		Transform componentInChildren = base.gameObject.GetComponentInChildren<Transform>();
 		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(componentInChildren);
 		while (enumerator.MoveNext())
 		{
-			object current = enumerator.@Current;
+			object current = enumerator.Current;
 			if (!(current is Transform))
 			{
 				current = RuntimeServices.Coerce(current, typeof(Transform));
@@ -39,7 +39,7 @@ public class waypointmanager : MonoBehaviour
 			// previous pass.
 			Gizmos.DrawLine(currentPath.position, this.lastPos);
 			UnityRuntimeServices.Update(enumerator, currentPath);
-			this.lastPos = currentPath.@transform.position;
+			this.lastPos = currentPath.transform.position;
 			UnityRuntimeServices.Update(enumerator, currentPath);
 		}
 	}
