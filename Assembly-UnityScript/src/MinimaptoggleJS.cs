@@ -37,8 +37,7 @@ public class MinimaptoggleJS : MonoBehaviour
 	/// </summary>
 	public void calistirfn()
 	{
-		bool bt = true;
-		if (this.toggle.isOn == bt)
+		if (this.toggle.isOn)
 		{
 			Debug.Log("TRUE MiNiMAP");
 			PlayerPrefs.SetString("minimapdurum", "sec");

@@ -108,7 +108,6 @@ public class RoketAtarJS : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider temasroketatar)
 	{
-		bool value = true;
 		if (temasroketatar.gameObject.layer != gameObject.layer && temasroketatar.gameObject.tag == "tank")
 		{
 			Debug.Log(temasroketatar.collider.gameObject);
@@ -122,7 +121,7 @@ public class RoketAtarJS : MonoBehaviour
 				// donenbolumrotation.
 				eulerAngles.y = donenbolumrotation.transform.eulerAngles.y + 90f;
 				donenbolum.transform.eulerAngles = eulerAngles;
-				if (atesdurum == value)
+				if (atesdurum)
 				{
 					StartCoroutine(ates());
 				}

@@ -79,9 +79,7 @@ public class SeviyeYuklemeJS : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		bool value = true;
-		bool flag = durum;
-		if (flag != value)
+		if (!durum)
 		{
 			return;
 		}

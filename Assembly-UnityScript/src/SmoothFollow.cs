@@ -28,8 +28,7 @@ public class SmoothFollow : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool value = true;
-		if (MPdurum == value)
+		if (MPdurum)
 		{
 			adkontrolfn();
 		}
@@ -43,8 +42,8 @@ public class SmoothFollow : MonoBehaviour
 	{
 		if (GameObject.FindGameObjectWithTag("mpplayerad").name != "PlayerAd")
 		{
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition("kontrolson:", GameObject.FindGameObjectWithTag("mpplayerad").name), "tnk"));
-			target = GameObject.Find(RuntimeServices.op_Addition(GameObject.FindGameObjectWithTag("mpplayerad").name, "tnk")).transform.Find("0Minimap").transform;
+			Debug.Log("kontrolson:" + GameObject.FindGameObjectWithTag("mpplayerad").name + "tnk");
+			target = GameObject.Find(GameObject.FindGameObjectWithTag("mpplayerad").name + "tnk").transform.Find("0Minimap").transform;
 		}
 		else
 		{

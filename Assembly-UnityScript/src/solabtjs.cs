@@ -8,8 +8,7 @@ public class solabtjs : MonoBehaviour
 	public bool MPdurum;
 	public void Start ()
 	{
-		bool a = true;
-		if ((MPdurum == a))
+		if (MPdurum)
 		{
 			adkontrolfn();
 		}
@@ -30,7 +29,6 @@ public class solabtjs : MonoBehaviour
 	}
 	public void Update ()
 	{
-		bool x = true;
 		// Releasing the touch anywhere stops the turn, since OnClick alone may not fire if the
 		// finger leaves the button.
 		if (Input.GetMouseButtonUp(0))
@@ -38,8 +36,7 @@ public class solabtjs : MonoBehaviour
 			durum = false;
 			tankjs.hareketsw = false;
 		}
-		bool a = durum;
-		if ((a == x))
+		if (durum)
 		{
 			tankjs.paletsagbilgi = -1;
 			tankjs.paletsolbilgi = 1;

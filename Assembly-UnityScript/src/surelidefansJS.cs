@@ -11,14 +11,13 @@ public class surelidefansJS : MonoBehaviour
 	}
 	public virtual void OnEnable ()
 	{
-		bool a = true;
 		playertank = UnityEngine.GameObject.FindGameObjectWithTag("playerkonum");
 		// The shield follows the tank given by tankjs on the root of the object tagged
 		// "playerkonum", not that object itself.
 		playertank = ((tankjs) playertank.transform.root.gameObject.GetComponent(typeof(tankjs)) ).tango.gameObject;
 		// Ignoring collision with the player's tank keeps the shield from blocking its own tank.
 		Physics.IgnoreCollision(gameObject.collider, playertank.gameObject.collider);
-		if ((sureli == a))
+		if (sureli)
 		{
 			// Lasts 24 times timeScale seconds; at timeScale 1 that is 24 seconds.
 			Invoke("bitirfn", (24 * Time.timeScale));

@@ -27,8 +27,7 @@ public class yukaribtjs : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
-		if (this.MPdurum == flag)
+		if (this.MPdurum)
 		{
 			// In multiplayer the player tank is only known once the name tag object has been
 			// renamed.
@@ -40,9 +39,9 @@ public class yukaribtjs : MonoBehaviour
 	{
 		if (GameObject.FindGameObjectWithTag("mpplayerad").name != "PlayerAd")
 		{
-			Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition("kontrolson:", GameObject.FindGameObjectWithTag("mpplayerad").name), "tnk"));
+			Debug.Log("kontrolson:" + GameObject.FindGameObjectWithTag("mpplayerad").name + "tnk");
 			// The tank object is found by the player name plus the suffix "tnk".
-			this.@playergo = GameObject.Find(RuntimeServices.op_Addition(GameObject.FindGameObjectWithTag("mpplayerad").name, "tnk")).gameObject;
+			this.playergo = GameObject.Find(GameObject.FindGameObjectWithTag("mpplayerad").name + "tnk").gameObject;
 		}
 		else
 		{
@@ -53,19 +52,17 @@ public class yukaribtjs : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		bool flag2 = this.durum;
-		if (flag2 == flag)
+		if (this.durum)
 		{
 			tankjs.paletsagbilgi = 1;
 			tankjs.paletsolbilgi = 1;
 			// Force is applied only when movement is not blocked and yeredeg is set.
-			if (tankjs.hareketengelle != flag && tankjs.yeredeg && this.durum)
+			if (!tankjs.hareketengelle && tankjs.yeredeg && this.durum)
 			{
 				tankjs.hareketsw = true;
 				// Local negative X is forward for this tank; force scales with the saved speed,
 				// e.g. speed 2 gives 110.
-				this.@playergo.gameObject.rigidbody.AddRelativeForce(Vector3.right * -(55 * PlayerPrefs.GetFloat("sectanksayihiz")));
+				this.playergo.gameObject.rigidbody.AddRelativeForce(Vector3.right * -(55 * PlayerPrefs.GetFloat("sectanksayihiz")));
 				Debug.Log("yukarı>>>>>>>");
 			}
 		}
@@ -73,17 +70,15 @@ public class yukaribtjs : MonoBehaviour
 
 	public virtual void OnPress()
 	{
-		bool flag = true;
-		bool flag2 = this.durum;
-		if (flag2 == !flag)
+		if (!this.durum)
 		{
 			this.durum = true;
 			Debug.Log("yukarı>>true");
 		}
-		else if (flag2 == flag)
+		else if (this.durum)
 		{
 			Debug.Log("yukarı>>false");
-			((tankjs)this.@playergo.gameObject.GetComponent("tankjs")).hareketdurdur();
+			((tankjs)this.playergo.gameObject.GetComponent("tankjs")).hareketdurdur();
 			this.durum = false;
 			tankjs.hareketsw = false;
 		}
@@ -96,7 +91,7 @@ public class yukaribtjs : MonoBehaviour
 	{
 		Debug.Log("yukarı>>>>>>>iptal");
 		this.durum = false;
-		((tankjs)this.@playergo.gameObject.GetComponent("tankjs")).hareketdurdur();
+		((tankjs)this.playergo.gameObject.GetComponent("tankjs")).hareketdurdur();
 		tankjs.paletsagbilgi = 0;
 		tankjs.paletsolbilgi = 0;
 		tankjs.hareketsw = false;
