@@ -15,14 +15,6 @@ public class speedattackbtJS : MonoBehaviour
 	}
 	public virtual void OnEnable ()
 	{
-		int a;
-		Vector3 x;
-		int y;
-		Vector3 z;
-		int @as;
-		Vector3 bt;
-		int by;
-		Vector3 cj;
 		// The counter is stored as a float in PlayerPrefs, so the label shows the float's string
 		// form.
 		sayilabel.text = UnityEngine.PlayerPrefs.GetFloat("hizlivurbtbecerisayi").ToString();
@@ -30,25 +22,21 @@ public class speedattackbtJS : MonoBehaviour
 		// otherwise it hides itself.
 		if ((gameObject.tag == UnityEngine.PlayerPrefs.GetString("ozelleikbir")))
 		{
-			x = transform.localPosition;
-			float cl;
-			x.x = (float) (cl = (a = 50));
-			transform.localPosition = x;
-			z = transform.localPosition;
-			float cm;
-			z.y = (float) (cm = (y = 145));
-			transform.localPosition = z;
+			Vector3 posx = transform.localPosition;
+			posx.x = 50;
+			transform.localPosition = posx;
+			Vector3 posy = transform.localPosition;
+			posy.y = 145;
+			transform.localPosition = posy;
 		}
 		else if ((gameObject.tag == UnityEngine.PlayerPrefs.GetString("ozelleikiki")))
 		{
-			bt = transform.localPosition;
-			float cn;
-			bt.x = (float) (cn = (@as = 150));
-			transform.localPosition = bt;
-			cj = transform.localPosition;
-			float co;
-			cj.y = (float) (co = (by = 40));
-			transform.localPosition = cj;
+			Vector3 posx = transform.localPosition;
+			posx.x = 150;
+			transform.localPosition = posx;
+			Vector3 posy = transform.localPosition;
+			posy.y = 40;
+			transform.localPosition = posy;
 		}
 		else
 		{
@@ -61,14 +49,9 @@ public class speedattackbtJS : MonoBehaviour
 		// Each tick adds 0.17, so a full refill from zero takes six ticks.
 		imageui.fillAmount = (imageui.fillAmount + 0.17f);
 		imageui.color = Color.grey;
-		float a = 0.7f;
-		Color x = imageui.color;
-		int y;
-		Color z;
-		float @as;
-		x.a = (float) (@as = a);
-		Color bt;
-		imageui.color = (Color) (bt = x);
+		Color gri = imageui.color;
+		gri.a = 0.7f;
+		imageui.color = gri;
 		Debug.Log("doldur");
 		// The threshold sits just below 1 because six steps of 0.17 give 1.02 and float sums can
 		// land slightly off.
@@ -79,12 +62,9 @@ public class speedattackbtJS : MonoBehaviour
 		{
 			aktiffn();
 			imageui.color = Color.white;
-			y = 1;
-			z = imageui.color;
-			float by;
-			z.a = (float) (by = y);
-			Color cj;
-			imageui.color = (Color) (cj = z);
+			Color beyaz = imageui.color;
+			beyaz.a = 1;
+			imageui.color = beyaz;
 			CancelInvoke("dolmafn");
 		}
 	}
@@ -97,9 +77,8 @@ public class speedattackbtJS : MonoBehaviour
 	}
 	public void OnClick ()
 	{
-		bool y = true;
 		// Fires only when the cooldown has ended and at least one use remains.
-		if ((((aktif == y) && !((UnityEngine.PlayerPrefs.GetFloat("hizlivurbtbecerisayi") <= 0)))))
+		if (aktif && !(UnityEngine.PlayerPrefs.GetFloat("hizlivurbtbecerisayi") <= 0))
 		{
 			UnityEngine.PlayerPrefs.SetFloat("hizlivurbtbecerisayi", (UnityEngine.PlayerPrefs.GetFloat("hizlivurbtbecerisayi") - 1));
 			sayilabel.text = UnityEngine.PlayerPrefs.GetFloat("hizlivurbtbecerisayi").ToString();
