@@ -17,15 +17,12 @@ public class surelidefanspackJS : MonoBehaviour
 	}
 	public void Update ()
 	{
-		bool cm = true;
-		if ((alindi == cm))
+		if (alindi)
 		{
 			// After pickup the pack rises 0.05 units per frame until it is destroyed.
-			float a = (transform.position.y + 0.05f);
-			Vector3 x = transform.position;
-			float z;
-			x.y = (float) (z = a);
-			transform.position = x;
+			Vector3 pos = transform.position;
+			pos.y = transform.position.y + 0.05f;
+			transform.position = pos;
 		}
 	}
 	public virtual IEnumerator bitir ()
@@ -37,15 +34,14 @@ public class surelidefanspackJS : MonoBehaviour
 	}
 	public void OnTriggerEnter ( Collider playertemas  )
 	{
-		bool x = true;
-		GameObject a = null;
+		GameObject defans = null;
 		if ((playertemas.gameObject.tag == "tank") && !alindi)
 		{
 			// The first tank touch spawns the shield; alindi keeps later touches from spawning more.
-			a = (GameObject) Instantiate(defanskure, transform.position, transform.rotation);
-			if ((ozelAddurum == x))
+			defans = (GameObject) Instantiate(defanskure, transform.position, transform.rotation);
+			if (ozelAddurum)
 			{
-				a.gameObject.name = ozelAd;
+				defans.gameObject.name = ozelAd;
 			}
 			alindi = true;
 			StartCoroutine(bitir());
