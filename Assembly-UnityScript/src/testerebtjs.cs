@@ -25,8 +25,7 @@ public class testerebtjs : MonoBehaviour
         }
         else
         {
-            bool run2 = this.gameObject.tag == PlayerPrefs.GetString("ozelleikiki");
-            if (run2)
+            if (this.gameObject.tag == PlayerPrefs.GetString("ozelleikiki"))
             {
                 int x = 150;
                 int y = 40;
@@ -45,21 +44,18 @@ public class testerebtjs : MonoBehaviour
         // which the image clamps.
         imageui.fillAmount = imageui.fillAmount + 0.17f;
         imageui.color = Color.grey;
-        float num56 = 0.7f;
-        Color color = imageui.color;
-        color.a = num56;
-        imageui.color = color;
+        Color gri = imageui.color;
+        gri.a = 0.7f;
+        imageui.color = gri;
         // The threshold sits just under 1 so that float drift cannot stop the refill; the
         // repeating call stops itself at that point.
-        bool run = !(imageui.fillAmount < 0.99823f);
-        if (run)
+        if (!(imageui.fillAmount < 0.99823f))
         {
             aktiffn();
             imageui.color = Color.white;
-            int num57 = 1;
-            Color color2 = imageui.color;
-            color2.a = num57;
-            imageui.color = color2;
+            Color beyaz = imageui.color;
+            beyaz.a = 1;
+            imageui.color = beyaz;
             CancelInvoke("dolmafn");
         }
     }
@@ -75,14 +71,11 @@ public class testerebtjs : MonoBehaviour
 
     public new void OnClick()
     {
-        bool run = true;
         // The button works only when it is ready and the stored saw count is positive. Each use
         // spends one and starts the refill cycle.
-        bool run2 = aktif == run && !(PlayerPrefs.GetFloat("testerebtbecerisayi") <= 0);
-        if (run2)
+        if (aktif && !(PlayerPrefs.GetFloat("testerebtbecerisayi") <= 0))
         {
-            float num53 = PlayerPrefs.GetFloat("testerebtbecerisayi");
-            PlayerPrefs.SetFloat("testerebtbecerisayi", num53 - 1);
+            PlayerPrefs.SetFloat("testerebtbecerisayi", PlayerPrefs.GetFloat("testerebtbecerisayi") - 1);
             sayilabel.text = PlayerPrefs.GetFloat("testerebtbecerisayi").ToString();
             ((tankjs)tanggo.GetComponent(typeof(tankjs))).testeresw = true;
             aktif = false;
