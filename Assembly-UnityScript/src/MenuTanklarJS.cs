@@ -170,7 +170,7 @@ public class MenuTanklarJS : MonoBehaviour
 		if (PlayerPrefs.GetFloat((string)tanktag) != 1f)
 		{
 			MenuTanklarJS.tanksayi = PlayerPrefs.GetFloat("sectanksayi");
-			Debug.Log(RuntimeServices.op_Addition("SEC TANK SAYi111:", PlayerPrefs.GetFloat("sectanksayi")));
+			Debug.Log("SEC TANK SAYi111:" + PlayerPrefs.GetFloat("sectanksayi"));
 			objetransfom = 0f;
 			this.gameObject.transform.position = new Vector3(RuntimeServices.UnboxSingle(pozisyonlar[(int)MenuTanklarJS.tanksayi]), this.transform.position.y, this.transform.position.z);
 			durum = true;
@@ -181,7 +181,7 @@ public class MenuTanklarJS : MonoBehaviour
 	{
 		objetransfom = 0f;
 		puangosterlabel.text = PlayerPrefs.GetFloat("playerpuan").ToString();
-		Debug.Log(RuntimeServices.op_Addition("PLAYER PUAN111:", PlayerPrefs.GetFloat("playerpuan")));
+		Debug.Log("PLAYER PUAN111:" + PlayerPrefs.GetFloat("playerpuan"));
 		MenuTanklarJS.tanksayi = PlayerPrefs.GetFloat("sectanksayi");
 		object pozisyon = pozisyonlar[(int)MenuTanklarJS.tanksayi];
 		Vector3 position = this.transform.position;
@@ -195,7 +195,7 @@ public class MenuTanklarJS : MonoBehaviour
 	{
 		// The cost table is found by field name, e.g. "tank2"+"gelistir" gives tank2gelistir;
 		// renaming a field breaks this lookup.
-		object gelistirtablo = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")).GetValue(this);
+		object gelistirtablo = this.GetType().GetField(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir").GetValue(this);
 		if (!(gelistirtablo is Array))
 		{
 			gelistirtablo = RuntimeServices.Coerce(gelistirtablo, typeof(Array));
@@ -203,8 +203,8 @@ public class MenuTanklarJS : MonoBehaviour
 		Array gelistirfiyatlar = (Array)gelistirtablo;
 		// Cost is read at the current level before the level is raised; level 1 of tank2 costs
 		// 2700.
-		float gelistir = RuntimeServices.UnboxSingle(gelistirfiyatlar[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
-		PlayerPrefs.SetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"), PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) + 1f);
+		float gelistir = RuntimeServices.UnboxSingle(gelistirfiyatlar[(int)PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir")]);
+		PlayerPrefs.SetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir", PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir") + 1f);
 		// No check for enough points here; callers must only allow this while the green button is
 		// shown.
 		PlayerPrefs.SetFloat("playerpuan", PlayerPrefs.GetFloat("playerpuan") - gelistir);
@@ -221,7 +221,7 @@ public class MenuTanklarJS : MonoBehaviour
 			becerikayittag = RuntimeServices.Coerce(becerikayittag, typeof(string));
 		}
 		MenuTanklarJS.beceritanktag = (string)becerikayittag;
-		object gelistirtablo = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")).GetValue(this);
+		object gelistirtablo = this.GetType().GetField(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir").GetValue(this);
 		if (!(gelistirtablo is Array))
 		{
 			gelistirtablo = RuntimeServices.Coerce(gelistirtablo, typeof(Array));
@@ -229,7 +229,7 @@ public class MenuTanklarJS : MonoBehaviour
 		Array gelistirfiyatlar = (Array)gelistirtablo;
 		float gelistirfiyat;
 		// Upgrades are offered only below three levels and only for owned tanks.
-		if (PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) < (float)gelistirfiyatlar.length)
+		if (PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir") < (float)gelistirfiyatlar.length)
 		{
 			object tanktag = tanktaglar[(int)MenuTanklarJS.tanksayi];
 			if (!(tanktag is string))
@@ -238,7 +238,7 @@ public class MenuTanklarJS : MonoBehaviour
 			}
 			if (PlayerPrefs.GetFloat((string)tanktag) == 1f)
 			{
-				gelistirfiyat = RuntimeServices.UnboxSingle(gelistirfiyatlar[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
+				gelistirfiyat = RuntimeServices.UnboxSingle(gelistirfiyatlar[(int)PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir")]);
 				this.gelistirmelabel.text = gelistirfiyat.ToString();
 				this.gelistirBT.SetActive(true);
 				if (PlayerPrefs.GetFloat("playerpuan") < gelistirfiyat)
@@ -263,21 +263,21 @@ public class MenuTanklarJS : MonoBehaviour
 		}
 		// gelistirilebilir also governs whether the next-level bars are shown, read before any level
 		// change.
-		bool gelistirilebilir = PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) < (float)gelistirfiyatlar.length;
-		object cantablo = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "cangelistir")).GetValue(this);
+		bool gelistirilebilir = PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir") < (float)gelistirfiyatlar.length;
+		object cantablo = this.GetType().GetField(tanktaglar[(int)MenuTanklarJS.tanksayi] + "cangelistir").GetValue(this);
 		if (!(cantablo is Array))
 		{
 			cantablo = RuntimeServices.Coerce(cantablo, typeof(Array));
 		}
 		Array canlar = (Array)cantablo;
-		float can = RuntimeServices.UnboxSingle(canlar[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
+		float can = RuntimeServices.UnboxSingle(canlar[(int)PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir")]);
 		// Bar fill is value over the fixed maximum: tank2 level 0 health 850 / 3600 fills about
 		// 0.24.
 		this.cangosterge.fillAmount = can * this.toplamboylar / this.maxcan;
 		if (gelistirilebilir)
 		{
 			// Reads level+1, which stays within the five-entry tables while level is below 3.
-			float sonrakican = RuntimeServices.UnboxSingle(canlar[(int)(PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) + 1f)]);
+			float sonrakican = RuntimeServices.UnboxSingle(canlar[(int)(PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir") + 1f)]);
 			this.sonrakicangosterge.enabled = true;
 			this.sonrakicangosterge.fillAmount = sonrakican * this.toplamboylar / this.maxcan;
 		}
@@ -285,17 +285,17 @@ public class MenuTanklarJS : MonoBehaviour
 		{
 			this.sonrakicangosterge.enabled = false;
 		}
-		object hiztablo = this.GetType().GetField(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "hizgelistir")).GetValue(this);
+		object hiztablo = this.GetType().GetField(tanktaglar[(int)MenuTanklarJS.tanksayi] + "hizgelistir").GetValue(this);
 		if (!(hiztablo is Array))
 		{
 			hiztablo = RuntimeServices.Coerce(hiztablo, typeof(Array));
 		}
 		Array hizlar = (Array)hiztablo;
-		float hiz = RuntimeServices.UnboxSingle(hizlar[(int)PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir"))]);
+		float hiz = RuntimeServices.UnboxSingle(hizlar[(int)PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir")]);
 		this.hizgosterge.fillAmount = hiz * this.toplamboylar / this.maxhiz;
 		if (gelistirilebilir)
 		{
-			float sonrakihiz = RuntimeServices.UnboxSingle(hizlar[(int)(PlayerPrefs.GetFloat(RuntimeServices.op_Addition(tanktaglar[(int)MenuTanklarJS.tanksayi], "gelistir")) + 1f)]);
+			float sonrakihiz = RuntimeServices.UnboxSingle(hizlar[(int)(PlayerPrefs.GetFloat(tanktaglar[(int)MenuTanklarJS.tanksayi] + "gelistir") + 1f)]);
 			this.sonrakihizgosterge.enabled = true;
 			this.sonrakihizgosterge.fillAmount = sonrakihiz * this.toplamboylar / this.maxhiz;
 		}

@@ -36,7 +36,7 @@ public class rocketjs : MonoBehaviour
 	{
 		// These layer-pair ignores are global physics settings and stay in force after this rocket
 		// is gone.
-		Debug.Log(RuntimeServices.op_Addition("Roket VURMA:", roketguc));
+		Debug.Log("Roket VURMA:" + roketguc);
 		Physics.IgnoreLayerCollision(8, 10);
 		Physics.IgnoreLayerCollision(8, 10);
 		Physics.IgnoreLayerCollision(15, 8);

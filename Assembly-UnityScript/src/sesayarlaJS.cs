@@ -40,7 +40,7 @@ public class sesayarlaJS : MonoBehaviour
 	{
 		if (this.transform.root.gameObject.audio.pitch <= 0.4f)
 		{
-			Debug.Log(RuntimeServices.op_Addition("pitch:", this.transform.root.gameObject.audio.pitch));
+			Debug.Log("pitch:" + this.transform.root.gameObject.audio.pitch);
 			this.gameObject.SetActive(false);
 			this.transform.root.gameObject.audio.Stop();
 			this.CancelInvoke("durfn");

@@ -13,22 +13,6 @@ namespace Boo.Lang.Runtime
 
 		static string Text(object o) { return o == null ? "" : Convert.ToString(o, CultureInfo.InvariantCulture); }
 
-		/// <summary>A string on either side joins the two as text; two numbers add.</summary>
-		public static string op_Addition(string a, string b) { return (a ?? "") + (b ?? ""); }
-		public static string op_Addition(string a, object b) { return (a ?? "") + Text(b); }
-		public static string op_Addition(object a, string b) { return Text(a) + (b ?? ""); }
-		public static object op_Addition(object a, object b)
-		{
-			if (a is string || b is string) return Text(a) + Text(b);
-			if (Numeric(a) && Numeric(b))
-			{
-				if (a is int && b is int) return (int)a + (int)b;
-				if (a is double || b is double) return Convert.ToDouble(a) + Convert.ToDouble(b);
-				return Convert.ToSingle(a) + Convert.ToSingle(b);
-			}
-			throw new InvalidOperationException("Operator '+' is not applicable to " + a + " and " + b);
-		}
-
 		/// <summary>Converts a dynamic value to the type the caller names.</summary>
 		public static object Coerce(object value, Type toType)
 		{
