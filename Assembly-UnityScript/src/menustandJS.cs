@@ -18,11 +18,10 @@ public class menustandJS : MonoBehaviour{
 		aktiffn () ;
 	}
 	public virtual  void aktiffn() {
-		var yapanyok = true ;
 		Debug.Log("dondur") ;
 		// While active, it calls itself every 0.025 s and turns the stand and all three tanks by
 		// the same mouse movement.
-		if (aktif == yapanyok) {
+		if (aktif) {
 			Invoke("aktiffn", 0.025f) ;
 		}
 		gameObject.transform.Rotate(0, (Input.GetAxis("Mouse X") * -8), 0) ;

@@ -59,8 +59,7 @@ public class merkezbilgi : MonoBehaviour{
 		Invoke("oyunbitirfn", 2) ;
 	}
 	public virtual  void oyunbitirfn() {
-		const bool durum = false;
-		(giriskontrol as Behaviour).enabled = false ;
+		giriskontrol.enabled = false ;
 		bitisGO.SetActive(true) ;
 		// playerdurum decides between the win screen and the lose screen.
 		if (playerdurum == true) {
@@ -85,7 +84,7 @@ public class merkezbilgi : MonoBehaviour{
 			bonusodului.text = ((yokedilenkule + yokedilentank) * 10).ToString() ;
 			toplamodului.text = ((tankjs.scmc / 145) + ((yokedilenkule + yokedilentank) * 10)).ToString() ;
 			zamansayitxt.text = zamantext.text ;
-		} else if (playerdurum == durum) {
+		} else if (!playerdurum) {
 			basariligo.SetActive(false) ;
 			basarisizgo.SetActive(true) ;
 			PlayerPrefs.SetFloat("playerpuan", (PlayerPrefs.GetFloat("playerpuan") - 100)) ;

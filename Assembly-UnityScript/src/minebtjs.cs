@@ -38,10 +38,9 @@ public class minebtjs : MonoBehaviour{
 	public virtual  void Update() {
 	}
 	public virtual  void OnClick() {
-		const bool yapanyok = true;
 		// Needs the button to be ready and at least one stored mine charge; each press uses up
 		// one.
-		if (aktif == yapanyok && !(PlayerPrefs.GetFloat("mayinbtbecerisayi") <= 0)) {
+		if (aktif && !(PlayerPrefs.GetFloat("mayinbtbecerisayi") <= 0)) {
 			PlayerPrefs.SetFloat("mayinbtbecerisayi", (PlayerPrefs.GetFloat("mayinbtbecerisayi") - 1)) ;
 			sayilabel.text = ("" + PlayerPrefs.GetFloat("mayinbtbecerisayi")) ;
 			((tankjs)tanggo.GetComponent(typeof(tankjs))).mayinsw = true ;
