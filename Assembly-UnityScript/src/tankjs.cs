@@ -99,10 +99,7 @@ public class tankjs : MonoBehaviour
         if (tanktemas.gameObject.tag == "duvar")
         {
             Debug.Log(tanktemas.gameObject.tag);
-            GameObject gameObject = this.gameObject;
-            Rigidbody rigidbody = gameObject.rigidbody;
-            RigidbodyConstraints constraints = RigidbodyConstraints.FreezePositionY;
-            rigidbody.constraints = constraints;
+            this.gameObject.rigidbody.constraints = RigidbodyConstraints.FreezePositionY;
         }
     }
 
@@ -140,9 +137,7 @@ public class tankjs : MonoBehaviour
         shield = maxshield;
         paletsolbilgi = 0;
         paletsagbilgi = 0;
-        GameObject gameObject = this.gameObject;
-        Rigidbody rigidbody = gameObject.rigidbody;
-        rigidbody.angularDrag = 25;
+        this.gameObject.rigidbody.angularDrag = 25;
         tankgoruntulefn();
         protectgost = protectGO.gameObject.collider;
         mayinyazist = mayinyazi.gameObject;
@@ -190,12 +185,9 @@ public class tankjs : MonoBehaviour
         {
             Transform tank3 = (Transform)UnityEngine.Object.Instantiate(tank3Prefab, new Vector3(tank3bilgi.transform.position.x, tank3bilgi.transform.position.y, tank3bilgi.transform.position.z), tank3bilgi.transform.rotation);
             tank3.transform.parent = tank3bilgi;
-            float x = 9.101957f;
-            tango.transform.localScale = new Vector3(x, tango.transform.localScale.y, tango.transform.localScale.z);
-            float y = 8.033617f;
-            tango.transform.localScale = new Vector3(tango.transform.localScale.x, y, tango.transform.localScale.z);
-            float z = 4.346701f;
-            tango.transform.localScale = new Vector3(tango.transform.localScale.x, tango.transform.localScale.y, z);
+            tango.transform.localScale = new Vector3(9.101957f, tango.transform.localScale.y, tango.transform.localScale.z);
+            tango.transform.localScale = new Vector3(tango.transform.localScale.x, 8.033617f, tango.transform.localScale.z);
+            tango.transform.localScale = new Vector3(tango.transform.localScale.x, tango.transform.localScale.y, 4.346701f);
             tankgorunumGO.SetActive(false);
         }
     }
@@ -228,9 +220,7 @@ public class tankjs : MonoBehaviour
                 joyyfloat = 0;
                 // This keeps the direction but sets the speed to 0.95 units per second whatever
                 // the earlier speed was.
-                Vector3 normalized = this.rigidbody.velocity.normalized;
-                Vector3 multiply = normalized * 0.95f;
-                this.rigidbody.velocity = multiply;
+                this.rigidbody.velocity = this.rigidbody.velocity.normalized * 0.95f;
             }
             else
             {
@@ -275,14 +265,9 @@ public class tankjs : MonoBehaviour
             hizlivurusGO.SetActive(true);
             ((hizlivurusJS)hizlivurusGO.gameObject.GetComponent(typeof(hizlivurusJS))).vurusguc = hizlivurushasar;
             ((hizlivurusJS)hizlivurusGO.gameObject.GetComponent(typeof(hizlivurusJS))).guckatsayi = vuruskatlar;
-            GameObject gameObject2 = this.gameObject;
-            Rigidbody rigidbody3 = gameObject2.rigidbody;
-            Vector3 right = this.transform.right;
             // Dash pushes the tank along its negative right axis, which the movement code also
             // treats as forward.
-            Vector3 right3 = right * -60;
-            ForceMode modus = ForceMode.VelocityChange;
-            rigidbody3.AddForce(right3, modus);
+            this.gameObject.rigidbody.AddForce(this.transform.right * -60, ForceMode.VelocityChange);
             sariok.SetActive(true);
             PlayerPrefs.SetFloat("istkullanilanbeceri", PlayerPrefs.GetFloat("istkullanilanbeceri") + 1);
         }
@@ -358,19 +343,15 @@ public class tankjs : MonoBehaviour
             rigidbody2.gameObject.layer = this.gameObject.layer;
             ((rocketjs)rigidbody2.GetComponent(typeof(rocketjs))).kaynakGO = tango.gameObject;
             rocketjs.roketguc = vurmasayi;
-            Vector3 forward = barrelEnd.forward;
             // The rocket gets a single frame of force at 400 units along the barrel.
-            Vector3 forward2 = forward * 400;
-            rigidbody2.AddForce(forward2, ForceMode.Force);
+            rigidbody2.AddForce(barrelEnd.forward * 400, ForceMode.Force);
             bombbutton.bomb = false;
             PlayerPrefs.SetFloat("istatilanroket", PlayerPrefs.GetFloat("istatilanroket") + 1);
         }
         // Speed is capped at maxSpeed, keeping the direction.
         if (!(this.rigidbody.velocity.magnitude <= maxSpeed))
         {
-            Vector3 normalized = this.rigidbody.velocity.normalized;
-            Vector3 vector = normalized * maxSpeed;
-            this.rigidbody.velocity = vector;
+            this.rigidbody.velocity = this.rigidbody.velocity.normalized * maxSpeed;
         }
         eklesayi = cmgo.transform.rotation.eulerAngles.y;
         if (sw.gameObject.name == "sw1")
@@ -386,8 +367,7 @@ public class tankjs : MonoBehaviour
             {
                 // The speed pref is multiplied in twice, once directly and once through tankhiz,
                 // so thrust scales with its square.
-                Vector3 right2 = this.transform.right * -(joyyfloat * PlayerPrefs.GetFloat("sectanksayihiz") * tankhiz) * Time.deltaTime;
-                this.rigidbody.AddForce(right2);
+                this.rigidbody.AddForce(this.transform.right * -(joyyfloat * PlayerPrefs.GetFloat("sectanksayihiz") * tankhiz) * Time.deltaTime);
                 // Integer division by 7 makes the track info 0 for any joystick value of magnitude
                 // below 7.
                 paletsagbilgi = Mathf.RoundToInt(joyyfloat) / 7;
@@ -407,11 +387,9 @@ public class tankjs : MonoBehaviour
                     Vector3 eulerAngles = donenbolum.transform.eulerAngles;
                     eulerAngles.y = siradakidonus;
                     donenbolum.transform.eulerAngles = eulerAngles;
-                    Quaternion rotation = this.transform.rotation;
-                    Quaternion rotation2 = donenbolum.transform.rotation;
                     // The turn speed per step is tankhiz * deltaTime / 5 of the way to the target
                     // heading.
-                    this.transform.rotation = Quaternion.Slerp(rotation, rotation2, tankhiz * (Time.deltaTime / 5));
+                    this.transform.rotation = Quaternion.Slerp(this.transform.rotation, donenbolum.transform.rotation, tankhiz * (Time.deltaTime / 5));
                 }
                 else
                 {
@@ -419,12 +397,10 @@ public class tankjs : MonoBehaviour
                     paletsolbilgi = 1;
                     Radians = Mathf.Atan2(joyxfloat, 40);
                     siradakidonus = -Degrees + 80 + eklesayi;
-                    Vector3 eulerAngles5 = donenbolum.transform.eulerAngles;
-                    eulerAngles5.y = siradakidonus;
-                    donenbolum.transform.eulerAngles = eulerAngles5;
-                    Quaternion rotation3 = this.transform.rotation;
-                    Quaternion rotation4 = donenbolum.transform.rotation;
-                    this.transform.rotation = Quaternion.Slerp(rotation3, rotation4, tankhiz * (Time.deltaTime / 5));
+                    Vector3 eulerAngles = donenbolum.transform.eulerAngles;
+                    eulerAngles.y = siradakidonus;
+                    donenbolum.transform.eulerAngles = eulerAngles;
+                    this.transform.rotation = Quaternion.Slerp(this.transform.rotation, donenbolum.transform.rotation, tankhiz * (Time.deltaTime / 5));
                 }
             }
         }
@@ -432,13 +408,10 @@ public class tankjs : MonoBehaviour
 
     public void hareketdurdur()
     {
-        GameObject gameObject = this.gameObject;
-        Rigidbody rigidbody = gameObject.rigidbody;
-        Vector3 velocity = rigidbody.velocity;
-        Vector3 normalized = velocity.normalized;
+        Rigidbody rigidbody = this.gameObject.rigidbody;
         // This sets the speed to exactly 0.95 in the current direction, without damping it in
         // proportion.
-        rigidbody.velocity = normalized * 0.95f;
+        rigidbody.velocity = rigidbody.velocity.normalized * 0.95f;
     }
 
     public new void Main()
