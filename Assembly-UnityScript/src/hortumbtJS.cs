@@ -21,21 +21,21 @@ public class hortumbtJS : MonoBehaviour
 		// (50, 145) and slot two at (150, 40); any other tag hides it.
 		if (gameObject.tag == PlayerPrefs.GetString("ozelleikbir"))
 		{
-			Vector3 localPosition = transform.localPosition;
-			localPosition.x = 50;
-			transform.localPosition = localPosition;
-			Vector3 localPosition2 = transform.localPosition;
-			localPosition2.y = 145;
-			transform.localPosition = localPosition2;
+			Vector3 posx = transform.localPosition;
+			posx.x = 50;
+			transform.localPosition = posx;
+			Vector3 posy = transform.localPosition;
+			posy.y = 145;
+			transform.localPosition = posy;
 		}
 		else if (gameObject.tag == PlayerPrefs.GetString("ozelleikiki"))
 		{
-			Vector3 localPosition3 = transform.localPosition;
-			localPosition3.x = 150;
-			transform.localPosition = localPosition3;
-			Vector3 localPosition4 = transform.localPosition;
-			localPosition4.y = 40;
-			transform.localPosition = localPosition4;
+			Vector3 posx = transform.localPosition;
+			posx.x = 150;
+			transform.localPosition = posx;
+			Vector3 posy = transform.localPosition;
+			posy.y = 40;
+			transform.localPosition = posy;
 		}
 		else
 		{

@@ -19,17 +19,13 @@ public class testerebtjs : MonoBehaviour
         // each slot has a fixed position. Otherwise it hides itself.
         if (this.gameObject.tag == PlayerPrefs.GetString("ozelleikbir"))
         {
-            int x = 50;
-            int y = 145;
-            this.transform.localPosition = new Vector3(x, y, this.transform.localPosition.z);
+            this.transform.localPosition = new Vector3(50, 145, this.transform.localPosition.z);
         }
         else
         {
             if (this.gameObject.tag == PlayerPrefs.GetString("ozelleikiki"))
             {
-                int x = 150;
-                int y = 40;
-                this.transform.localPosition = new Vector3(x, y, this.transform.localPosition.z);
+                this.transform.localPosition = new Vector3(150, 40, this.transform.localPosition.z);
             }
             else
             {
