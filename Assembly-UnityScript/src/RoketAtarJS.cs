@@ -81,16 +81,15 @@ public class RoketAtarJS : MonoBehaviour
 			// do not queue extra shots.
 			atesdurum = false;
 			yield return new WaitForSeconds(0.3f * Time.timeScale);
-			Rigidbody rigidbody = null;
-			rigidbody = (Rigidbody)UnityEngine.Object.Instantiate(rocketPrefab, atesetTransform.position, atesetTransform.rotation);
+			Rigidbody rocketInstance = (Rigidbody)UnityEngine.Object.Instantiate(rocketPrefab, atesetTransform.position, atesetTransform.rotation);
 			// Stops the new rocket from hitting the turret body it spawns inside.
-			Physics.IgnoreCollision(donenbolum.gameObject.collider, rigidbody.gameObject.collider);
-			rigidbody.gameObject.layer = gameObject.layer;
-			rigidbody.AddForce(atesetTransform.forward * 400f);
+			Physics.IgnoreCollision(donenbolum.gameObject.collider, rocketInstance.gameObject.collider);
+			rocketInstance.gameObject.layer = gameObject.layer;
+			rocketInstance.AddForce(atesetTransform.forward * 400f);
 			// roketguc is static, so this damage value applies to every rocketjs, not only to this
 			// rocket.
 			rocketjs.roketguc = vurmasayi;
-			((rocketjs)rigidbody.GetComponent(typeof(rocketjs))).kaynakGO = gameObject;
+			((rocketjs)rocketInstance.GetComponent(typeof(rocketjs))).kaynakGO = gameObject;
 			yield return new WaitForSeconds(1.5f * Time.timeScale);
 			atesdurum = true;
 		}

@@ -188,8 +188,7 @@ public class dusmantankjs : MonoBehaviour {
 		// every 1.8 s at timeScale 1.
 		atesdurum=false;
 		yield return new WaitForSeconds (0.30f*Time.timeScale);
-		Rigidbody rocketInstance = null;
-			rocketInstance = (Rigidbody)Instantiate (rocketPrefab, barrelEnd.position, barrelEnd.rotation);
+		Rigidbody rocketInstance = (Rigidbody)Instantiate (rocketPrefab, barrelEnd.position, barrelEnd.rotation);
 			rocketInstance.gameObject.layer=gameObject.layer;
 
 			rocketInstance.AddForce(barrelEnd.forward *450 );

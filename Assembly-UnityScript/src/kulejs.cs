@@ -58,10 +58,9 @@ public class kulejs : MonoBehaviour{
 		Object.Destroy(gameObject) ;
 	}
 	public virtual  void ates() {
-		Rigidbody atesjs = null  ;
 		// Bullet gets its target, power, colour index and shooter; the shooter's own collider is
 		// ignored so the bullet does not hit the tower it left.
-		atesjs = Instantiate(atesprofab, barrelEnd.position, barrelEnd.rotation) as Rigidbody ;
+		Rigidbody atesjs = Instantiate(atesprofab, barrelEnd.position, barrelEnd.rotation) as Rigidbody ;
 		Physics.IgnoreCollision(kulemain.gameObject.collider, atesjs.gameObject.collider) ;
 		((kuleatesjs)atesjs.gameObject.GetComponent(typeof(kuleatesjs))).target = target.gameObject ;
 		((kuleatesjs)atesjs.gameObject.GetComponent(typeof(kuleatesjs))).atesguc = atessayi ;
@@ -121,13 +120,12 @@ public class kulejs : MonoBehaviour{
 		}
 	}
 	public virtual  void bitirme() {
-		var puango = default(Object) ;
 		// Starts from olusanpuango, so a second call spawns nothing already spawned.
 		for (var i = olusanpuango; (i < toplampuango); ++i) {
-			puango = Instantiate(puangopre, transform.position, transform.rotation) ;
-			((puango as Transform)).gameObject.transform.position = transform.position ;
-			((puango as Transform)).gameObject.SetActive(true) ;
-			((puango as Transform)).gameObject.transform.position = new Vector3(((puango as Transform)).gameObject.transform.position.x, (((puango as Transform)).gameObject.transform.position.y + 0.5f), ((puango as Transform)).gameObject.transform.position.z) ;
+			Transform puango = Instantiate(puangopre, transform.position, transform.rotation) as Transform ;
+			puango.gameObject.transform.position = transform.position ;
+			puango.gameObject.SetActive(true) ;
+			puango.gameObject.transform.position = new Vector3(puango.gameObject.transform.position.x, (puango.gameObject.transform.position.y + 0.5f), puango.gameObject.transform.position.z) ;
 			Debug.Log(("olustu" + i)) ;
 			olusanpuango ++ ;
 		}

@@ -27,17 +27,14 @@ public class playerdenetle1JS : MonoBehaviour
 
 	public virtual void kontrol()
 	{
-		int i = 0;
 		GameObject[] objectsWithTag = GameObject.FindGameObjectsWithTag("Player");
-		for (int length = objectsWithTag.Length; i < length; i++)
+		for (int i = 0; i < objectsWithTag.Length; i++)
 		{
 			if (objectsWithTag[i].gameObject.name == "false")
 			{
-				tankjs tankjs = null;
-				GirisPlayerkontrolJS girisPlayerkontrolJS = null;
-				tankjs = (tankjs)objectsWithTag[i].gameObject.GetComponent("tankjs");
+				tankjs tankjs = (tankjs)objectsWithTag[i].gameObject.GetComponent("tankjs");
 				tankjs.enabled = false;
-				girisPlayerkontrolJS = (GirisPlayerkontrolJS)objectsWithTag[i].gameObject.GetComponent("GirisPlayerkontrolJS");
+				GirisPlayerkontrolJS girisPlayerkontrolJS = (GirisPlayerkontrolJS)objectsWithTag[i].gameObject.GetComponent("GirisPlayerkontrolJS");
 				girisPlayerkontrolJS.enabled = false;
 				objectsWithTag[i].layer = 20;
 				// The child "Tank1" must exist, or this throws.
