@@ -34,11 +34,10 @@ public class surelidefanspackJS : MonoBehaviour
 	}
 	public void OnTriggerEnter ( Collider playertemas  )
 	{
-		GameObject defans = null;
 		if ((playertemas.gameObject.tag == "tank") && !alindi)
 		{
 			// The first tank touch spawns the shield; alindi keeps later touches from spawning more.
-			defans = (GameObject) Instantiate(defanskure, transform.position, transform.rotation);
+			GameObject defans = (GameObject) Instantiate(defanskure, transform.position, transform.rotation);
 			if (ozelAddurum)
 			{
 				defans.gameObject.name = ozelAd;

@@ -283,12 +283,11 @@ public class tankjs : MonoBehaviour
             {
                 shield -= 0.15f;
                 Debug.Log(shield);
-                GameObject protectClone = null;
                 // The clone is found by name, with the tank name as suffix, so only one shield
                 // clone exists per tank and the else branch can destroy it.
                 if (GameObject.Find("0protectGO(Clone)" + tankAd) == null)
                 {
-                    protectClone = (GameObject)UnityEngine.Object.Instantiate(protectGO, this.transform.position, this.transform.rotation);
+                    GameObject protectClone = (GameObject)UnityEngine.Object.Instantiate(protectGO, this.transform.position, this.transform.rotation);
                     protectClone.name = protectClone.name + tankAd;
                     protectClone.SetActive(true);
                 }
